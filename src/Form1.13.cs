@@ -408,7 +408,7 @@ namespace Wiz_ARM
                 lbl_rcc_mcof.Text = "Не вкл. PLL";
             }
 
-            // AHB prescaler index n divides by 2^n, so index 0 gives /1 and index 9 gives /512.
+            // AHB prescaler index n divides by 2^n up to /16, then /64 to /512 as cb_rcc_ahb lists.
             // Any other index, including -1 with nothing selected, leaves f_hclk at its previous
             // value.
             int index;
@@ -431,18 +431,15 @@ namespace Wiz_ARM
                     f_hclk = f_sysclk / 16;
                     break;
                 case 5:
-                    f_hclk = f_sysclk / 32;
-                    break;
-                case 6:
                     f_hclk = f_sysclk / 64;
                     break;
-                case 7:
+                case 6:
                     f_hclk = f_sysclk / 128;
                     break;
-                case 8:
+                case 7:
                     f_hclk = f_sysclk / 256;
                     break;
-                case 9:
+                case 8:
                     f_hclk = f_sysclk / 512;
                     break;
                 default:
@@ -657,18 +654,15 @@ namespace Wiz_ARM
                     f_hclk = f_sysclk / 16;
                     break;
                 case 5:
-                    f_hclk = f_sysclk / 32;
-                    break;
-                case 6:
                     f_hclk = f_sysclk / 64;
                     break;
-                case 7:
+                case 6:
                     f_hclk = f_sysclk / 128;
                     break;
-                case 8:
+                case 7:
                     f_hclk = f_sysclk / 256;
                     break;
-                case 9:
+                case 8:
                     f_hclk = f_sysclk / 512;
                     break;
                 default:

@@ -253,8 +253,8 @@ namespace Wiz_ARM
         //AHB(HCLK) clock calculation
             switch (cb_rcc_ahb.SelectedIndex)
             {
-                // Index n divides SYSCLK by 2^n, up to 512. Example: 72000000 with index 3 gives
-                // 9000000. Integer division drops any remainder.
+                // Index n divides SYSCLK by 2^n up to /16, then /64 to /512 as listed. Example:
+                // 72000000 with index 3 gives 9000000. Integer division drops any remainder.
                 case 0:
                     f_hclk = f_sysclk;
                     break;
@@ -271,18 +271,15 @@ namespace Wiz_ARM
                     f_hclk = f_sysclk / 16;
                     break;
                 case 5:
-                    f_hclk = f_sysclk / 32;
-                    break;
-                case 6:
                     f_hclk = f_sysclk / 64;
                     break;
-                case 7:
+                case 6:
                     f_hclk = f_sysclk / 128;
                     break;
-                case 8:
+                case 7:
                     f_hclk = f_sysclk / 256;
                     break;
-                case 9:
+                case 8:
                     f_hclk = f_sysclk / 512;
                     break;
             }

@@ -1,6 +1,6 @@
 /*
  * Keeps each pin's option boxes in step with that pin's mode box, and puts port A's boxes back to
- * their first entries. Each mode box (cb_gpa3 to cb_gpa15, cb_gpb0, cb_gpb1) has a
+ * their first entries. Each mode box (cb_gpa0 to cb_gpa15, cb_gpb0, cb_gpb1) has a
  * SelectedIndexChanged handler. The handler refills the paired cb_gpa2N or cb_gpb2N box with pull
  * or output-type choices, and it fills, shows or hides the paired cb_gpa3N or cb_gpb3N speed box.
  * Modes 1 and 2 produce identical boxes, mode 3 hides both boxes, and any other index changes
@@ -15,6 +15,105 @@ namespace Wiz_ARM
 {
     public partial class Form1 : Form
     {
+        private void cb_gpa0_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cb_gpa0.SelectedIndex == 0)
+            {
+                cb_gpa20.Items.Clear();
+                cb_gpa20.Items.Add("floating");
+                cb_gpa20.Items.Add("pull up");
+                cb_gpa20.Items.Add("pull down");
+                cb_gpa20.SelectedIndex = 0;
+                cb_gpa20.Visible = true;
+                cb_gpa30.Visible = false;
+            }
+            if (cb_gpa0.SelectedIndex == 1 || cb_gpa0.SelectedIndex == 2)
+            {
+                cb_gpa20.Items.Clear();
+                cb_gpa20.Items.Add("open-drain");
+                cb_gpa20.Items.Add("push-pull");
+                cb_gpa20.SelectedIndex = 0;
+                cb_gpa20.Visible = true;
+                cb_gpa30.Items.Clear();
+                cb_gpa30.Visible = true;
+                cb_gpa30.Items.Add("10 MHz");
+                cb_gpa30.Items.Add(" 2 MHz");
+                cb_gpa30.Items.Add("50 MHz");
+                cb_gpa30.SelectedIndex = 0;
+            }
+            if (cb_gpa0.SelectedIndex == 3)
+            {
+                cb_gpa20.Visible = false;
+                cb_gpa30.Visible = false;
+            }
+        }
+
+        private void cb_gpa1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cb_gpa1.SelectedIndex == 0)
+            {
+                cb_gpa21.Items.Clear();
+                cb_gpa21.Items.Add("floating");
+                cb_gpa21.Items.Add("pull up");
+                cb_gpa21.Items.Add("pull down");
+                cb_gpa21.SelectedIndex = 0;
+                cb_gpa21.Visible = true;
+                cb_gpa31.Visible = false;
+            }
+            if (cb_gpa1.SelectedIndex == 1 || cb_gpa1.SelectedIndex == 2)
+            {
+                cb_gpa21.Items.Clear();
+                cb_gpa21.Items.Add("open-drain");
+                cb_gpa21.Items.Add("push-pull");
+                cb_gpa21.SelectedIndex = 0;
+                cb_gpa21.Visible = true;
+                cb_gpa31.Items.Clear();
+                cb_gpa31.Visible = true;
+                cb_gpa31.Items.Add("10 MHz");
+                cb_gpa31.Items.Add(" 2 MHz");
+                cb_gpa31.Items.Add("50 MHz");
+                cb_gpa31.SelectedIndex = 0;
+            }
+            if (cb_gpa1.SelectedIndex == 3)
+            {
+                cb_gpa21.Visible = false;
+                cb_gpa31.Visible = false;
+            }
+        }
+
+        private void cb_gpa2_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cb_gpa2.SelectedIndex == 0)
+            {
+                cb_gpa22.Items.Clear();
+                cb_gpa22.Items.Add("floating");
+                cb_gpa22.Items.Add("pull up");
+                cb_gpa22.Items.Add("pull down");
+                cb_gpa22.SelectedIndex = 0;
+                cb_gpa22.Visible = true;
+                cb_gpa32.Visible = false;
+            }
+            if (cb_gpa2.SelectedIndex == 1 || cb_gpa2.SelectedIndex == 2)
+            {
+                cb_gpa22.Items.Clear();
+                cb_gpa22.Items.Add("open-drain");
+                cb_gpa22.Items.Add("push-pull");
+                cb_gpa22.SelectedIndex = 0;
+                cb_gpa22.Visible = true;
+                cb_gpa32.Items.Clear();
+                cb_gpa32.Visible = true;
+                cb_gpa32.Items.Add("10 MHz");
+                cb_gpa32.Items.Add(" 2 MHz");
+                cb_gpa32.Items.Add("50 MHz");
+                cb_gpa32.SelectedIndex = 0;
+            }
+            if (cb_gpa2.SelectedIndex == 3)
+            {
+                cb_gpa22.Visible = false;
+                cb_gpa32.Visible = false;
+            }
+        }
+
         /// <summary>
         /// Runs whenever cb_gpa3's index changes, by the user or by code such as the reset handler,
         /// and rebuilds cb_gpa23 and cb_gpa33 from the new index. The four tests are separate ifs
@@ -750,7 +849,7 @@ namespace Wiz_ARM
         {
             // A chained assignment runs the rightmost setter first, so cb_gpa3 changes before
             // cb_gpa2, cb_gpa1 and cb_gpa0, and each receives the constant 0. A box moving from
-            // another index raises SelectedIndexChanged, so for pins 3 to 15 the handlers above
+            // another index raises SelectedIndexChanged, so for each pin the handlers above
             // refill cb_gpa2N with the pull list and hide cb_gpa3N while these lines run. A box
             // already at 0 raises no event.
             cb_gpa0.SelectedIndex = cb_gpa1.SelectedIndex = cb_gpa2.SelectedIndex = cb_gpa3.SelectedIndex = 0;

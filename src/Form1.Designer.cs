@@ -6,55 +6,6 @@ namespace Wiz_ARM
 {
 	public partial class Form1 : System.Windows.Forms.Form
 	{
-		private System.Windows.Forms.Label l_gpc7;
-		private System.Windows.Forms.ComboBox cb_gpc7;
-		private System.Windows.Forms.Label l_gpc6;
-		private System.Windows.Forms.ComboBox cb_gpc6;
-		private System.Windows.Forms.Label l_gpc5;
-		private System.Windows.Forms.ComboBox cb_gpc5;
-		private System.Windows.Forms.Label l_gpc4;
-		private System.Windows.Forms.ComboBox cb_gpc4;
-		private System.Windows.Forms.Label l_gpc3;
-		private System.Windows.Forms.ComboBox cb_gpc3;
-		private System.Windows.Forms.Label l_gpc2;
-		private System.Windows.Forms.ComboBox cb_gpc2;
-		private System.Windows.Forms.Label l_gpc1;
-		private System.Windows.Forms.ComboBox cb_gpc1;
-		private System.Windows.Forms.Label l_gpc0;
-		private System.Windows.Forms.ComboBox cb_gpc0;
-		private System.Windows.Forms.CheckBox chBox_C;
-		private System.Windows.Forms.Label l_gpc15;
-		private System.Windows.Forms.ComboBox cb_gpc15;
-		private System.Windows.Forms.Label l_gpc14;
-		private System.Windows.Forms.ComboBox cb_gpc14;
-		private System.Windows.Forms.Label l_gpc13;
-		private System.Windows.Forms.ComboBox cb_gpc13;
-		private System.Windows.Forms.Label l_gpc12;
-		private System.Windows.Forms.ComboBox cb_gpc12;
-		private System.Windows.Forms.Label l_gpc11;
-		private System.Windows.Forms.ComboBox cb_gpc11;
-		private System.Windows.Forms.Label l_gpc10;
-		private System.Windows.Forms.ComboBox cb_gpc10;
-		private System.Windows.Forms.Label l_gpc9;
-		private System.Windows.Forms.ComboBox cb_gpc9;
-		private System.Windows.Forms.Label l_gpc8;
-		private System.Windows.Forms.ComboBox cb_gpc8;
-		private System.Windows.Forms.ComboBox cb_gpc215;
-		private System.Windows.Forms.ComboBox cb_gpc214;
-		private System.Windows.Forms.ComboBox cb_gpc213;
-		private System.Windows.Forms.ComboBox cb_gpc212;
-		private System.Windows.Forms.ComboBox cb_gpc211;
-		private System.Windows.Forms.ComboBox cb_gpc210;
-		private System.Windows.Forms.ComboBox cb_gpc29;
-		private System.Windows.Forms.ComboBox cb_gpc28;
-		private System.Windows.Forms.ComboBox cb_gpc27;
-		private System.Windows.Forms.ComboBox cb_gpc26;
-		private System.Windows.Forms.ComboBox cb_gpc25;
-		private System.Windows.Forms.ComboBox cb_gpc24;
-		private System.Windows.Forms.ComboBox cb_gpc23;
-		private System.Windows.Forms.ComboBox cb_gpc22;
-		private System.Windows.Forms.ComboBox cb_gpc21;
-		private System.Windows.Forms.ComboBox cb_gpc20;
 		
 		
 		private void InitializeComponentPart3()

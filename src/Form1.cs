@@ -549,6 +549,59 @@ namespace Wiz_ARM
             Close();
         }
 
+        private void previewToolStripMenuItem_Click(object sender, System.EventArgs e)
+        {
+            Preview();
+        }
+
+        private void aboutToolStripMenuItem_Click(object sender, System.EventArgs e)
+        {
+            About();
+        }
+
+        private void chBox_A_CheckedChanged(object sender, System.EventArgs e)
+        {
+            Port_Show(tab_gpioA, "a", chBox_A.Checked);
+        }
+
+        private void chBox_B_CheckedChanged(object sender, System.EventArgs e)
+        {
+            Port_Show(tab_gpioB, "b", chBox_B.Checked);
+        }
+
+        private void chBox_C_CheckedChanged(object sender, System.EventArgs e)
+        {
+            Port_Show(tab_gpioC, "c", chBox_C.Checked);
+        }
+
+        private void chBox_D_CheckedChanged(object sender, System.EventArgs e)
+        {
+            Port_Show(tab_gpioD, "d", chBox_D.Checked);
+        }
+
+        private void chBox_E_CheckedChanged(object sender, System.EventArgs e)
+        {
+            Port_Show(tab_gpioE, "e", chBox_E.Checked);
+        }
+
+        /// <summary>
+        /// Shows or hides the sixteen pin labels and mode boxes of one port page; hiding also hides
+        /// the pins' second and speed boxes.
+        /// </summary>
+        private void Port_Show(System.Windows.Forms.TabPage page, string port, bool on)
+        {
+            for (int n = 0; n < 16; n++)
+            {
+                page.Controls["l_gp" + port + n].Visible = on;
+                page.Controls["cb_gp" + port + n].Visible = on;
+                if (!on)
+                {
+                    page.Controls["cb_gp" + port + "2" + n].Visible = false;
+                    page.Controls["cb_gp" + port + "3" + n].Visible = false;
+                }
+            }
+        }
+
         /// <summary>
         /// Builds the output text and shows it in a new preview window on each call. Show is
         /// modeless, so earlier preview windows stay open next to the new one.
