@@ -474,8 +474,6 @@ namespace Wiz_ARM
       this.InitializeComponentPart3();
       this.InitializeComponentPart4();
       this.InitializeComponentPart5();
-      this.AutoScaleDimensions = new SizeF(8f, 16f);
-      this.AutoScaleMode = AutoScaleMode.Font;
       this.ClientSize = new Size(0x41b, 0x1f9);
       this.Controls.Add(this.tab_gpio);
       this.Controls.Add(this.but_exit);
@@ -612,7 +610,7 @@ namespace Wiz_ARM
       this.ch_HSEen.CheckedChanged += new EventHandler(this.chBox_HSEen_CheckedChanged);
       this.lbl_rcc_error.AutoSize = true;
       this.lbl_rcc_error.ForeColor = Color.Red;
-      this.lbl_rcc_error.Location = new Point(0x26b, 0x135);
+      this.lbl_rcc_error.Location = new Point(0x31f, 0x147);
       this.lbl_rcc_error.Name = "lbl_rcc_error";
       this.lbl_rcc_error.Size = new Size(40, 0x11);
       this.lbl_rcc_error.TabIndex = 2;
