@@ -17,100 +17,52 @@ namespace Wiz_ARM
     {
         private void cb_gpa0_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (cb_gpa0.SelectedIndex == 0)
-            {
-                cb_gpa20.Items.Clear();
-                cb_gpa20.Items.Add("floating");
-                cb_gpa20.Items.Add("pull up");
-                cb_gpa20.Items.Add("pull down");
-                cb_gpa20.SelectedIndex = 0;
-                cb_gpa20.Visible = true;
-                cb_gpa30.Visible = false;
-            }
-            if (cb_gpa0.SelectedIndex == 1 || cb_gpa0.SelectedIndex == 2)
-            {
-                cb_gpa20.Items.Clear();
-                cb_gpa20.Items.Add("open-drain");
-                cb_gpa20.Items.Add("push-pull");
-                cb_gpa20.SelectedIndex = 0;
-                cb_gpa20.Visible = true;
-                cb_gpa30.Items.Clear();
-                cb_gpa30.Visible = true;
-                cb_gpa30.Items.Add("10 MHz");
-                cb_gpa30.Items.Add(" 2 MHz");
-                cb_gpa30.Items.Add("50 MHz");
-                cb_gpa30.SelectedIndex = 0;
-            }
-            if (cb_gpa0.SelectedIndex == 3)
-            {
-                cb_gpa20.Visible = false;
-                cb_gpa30.Visible = false;
-            }
+            Pin_Mode(cb_gpa0, cb_gpa20, cb_gpa30);
         }
 
         private void cb_gpa1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (cb_gpa1.SelectedIndex == 0)
-            {
-                cb_gpa21.Items.Clear();
-                cb_gpa21.Items.Add("floating");
-                cb_gpa21.Items.Add("pull up");
-                cb_gpa21.Items.Add("pull down");
-                cb_gpa21.SelectedIndex = 0;
-                cb_gpa21.Visible = true;
-                cb_gpa31.Visible = false;
-            }
-            if (cb_gpa1.SelectedIndex == 1 || cb_gpa1.SelectedIndex == 2)
-            {
-                cb_gpa21.Items.Clear();
-                cb_gpa21.Items.Add("open-drain");
-                cb_gpa21.Items.Add("push-pull");
-                cb_gpa21.SelectedIndex = 0;
-                cb_gpa21.Visible = true;
-                cb_gpa31.Items.Clear();
-                cb_gpa31.Visible = true;
-                cb_gpa31.Items.Add("10 MHz");
-                cb_gpa31.Items.Add(" 2 MHz");
-                cb_gpa31.Items.Add("50 MHz");
-                cb_gpa31.SelectedIndex = 0;
-            }
-            if (cb_gpa1.SelectedIndex == 3)
-            {
-                cb_gpa21.Visible = false;
-                cb_gpa31.Visible = false;
-            }
+            Pin_Mode(cb_gpa1, cb_gpa21, cb_gpa31);
         }
 
         private void cb_gpa2_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (cb_gpa2.SelectedIndex == 0)
+            Pin_Mode(cb_gpa2, cb_gpa22, cb_gpa32);
+        }
+
+        /// <summary>
+        /// The rules of the cb_gpa3 handler below for one pin's mode, second and speed boxes.
+        /// </summary>
+        private void Pin_Mode(ComboBox mode, ComboBox second, ComboBox speed)
+        {
+            if (mode.SelectedIndex == 0)
             {
-                cb_gpa22.Items.Clear();
-                cb_gpa22.Items.Add("floating");
-                cb_gpa22.Items.Add("pull up");
-                cb_gpa22.Items.Add("pull down");
-                cb_gpa22.SelectedIndex = 0;
-                cb_gpa22.Visible = true;
-                cb_gpa32.Visible = false;
+                second.Items.Clear();
+                second.Items.Add("floating");
+                second.Items.Add("pull up");
+                second.Items.Add("pull down");
+                second.SelectedIndex = 0;
+                second.Visible = true;
+                speed.Visible = false;
             }
-            if (cb_gpa2.SelectedIndex == 1 || cb_gpa2.SelectedIndex == 2)
+            if (mode.SelectedIndex == 1 || mode.SelectedIndex == 2)
             {
-                cb_gpa22.Items.Clear();
-                cb_gpa22.Items.Add("open-drain");
-                cb_gpa22.Items.Add("push-pull");
-                cb_gpa22.SelectedIndex = 0;
-                cb_gpa22.Visible = true;
-                cb_gpa32.Items.Clear();
-                cb_gpa32.Visible = true;
-                cb_gpa32.Items.Add("10 MHz");
-                cb_gpa32.Items.Add(" 2 MHz");
-                cb_gpa32.Items.Add("50 MHz");
-                cb_gpa32.SelectedIndex = 0;
+                second.Items.Clear();
+                second.Items.Add("open-drain");
+                second.Items.Add("push-pull");
+                second.SelectedIndex = 0;
+                second.Visible = true;
+                speed.Items.Clear();
+                speed.Visible = true;
+                speed.Items.Add("10 MHz");
+                speed.Items.Add(" 2 MHz");
+                speed.Items.Add("50 MHz");
+                speed.SelectedIndex = 0;
             }
-            if (cb_gpa2.SelectedIndex == 3)
+            if (mode.SelectedIndex == 3)
             {
-                cb_gpa22.Visible = false;
-                cb_gpa32.Visible = false;
+                second.Visible = false;
+                speed.Visible = false;
             }
         }
 
