@@ -81,12 +81,12 @@ namespace Wiz_ARM
                     if (cb_gpd20.SelectedIndex == 2) { b_str_A = "8"; Bs_Off += 1; } // PULL DOWN
                 }
                 // Output mode. Here the speed box is read, and the sub-mode box now means
-                // push-pull or open-drain instead of input kinds.
+                // open-drain or push-pull instead of input kinds.
                 if (cb_gpd0.SelectedIndex == 1) // Режим Output
                 {
-                    // Sub-mode index 0 means push-pull here but plain input in input mode, so the
+                    // Sub-mode index 0 means open-drain here but plain input in input mode, so the
                     // meaning of cb_gpd20 depends on the mode box.
-                    if (cb_gpd20.SelectedIndex == 0) // Output PP
+                    if (cb_gpd20.SelectedIndex == 0) // Output OD
                     {
                         // The speed box order is 10, 2, 50 MHz, and the digits follow the box
                         // order: index 0 gives 5, index 1 gives 6, index 2 gives 7. The digit's
@@ -95,30 +95,30 @@ namespace Wiz_ARM
                         if (cb_gpd30.SelectedIndex == 1) { b_str_A = "6"; } // 2 MHz
                         if (cb_gpd30.SelectedIndex == 2) { b_str_A = "7"; } // 50 MHz
                     }
-                    // Open-drain digits are the push-pull digits minus 4 for the same speed. At 10
-                    // MHz, push-pull gives 5 and open-drain gives 1. A sub-mode index of 2 in
+                    // Push-pull digits are the open-drain digits minus 4 for the same speed. At 10
+                    // MHz, open-drain gives 5 and push-pull gives 1. A sub-mode index of 2 in
                     // output mode matches neither branch and leaves b_str_A empty.
-                    if (cb_gpd20.SelectedIndex == 1) // Output OD
+                    if (cb_gpd20.SelectedIndex == 1) // Output PP
                     {
                         if (cb_gpd30.SelectedIndex == 0) { b_str_A = "1"; } // 10 MHz
                         if (cb_gpd30.SelectedIndex == 1) { b_str_A = "2"; } // 2 MHz
                         if (cb_gpd30.SelectedIndex == 2) { b_str_A = "3"; } // 50 MHz
                     }
                 }
-                // Alternate-function digits are the plain output digits plus 8. Push-pull at 50
+                // Alternate-function digits are the plain output digits plus 8. Open-drain at 50
                 // MHz gives 7 in output mode and F here, the same speed index mapped one group
                 // higher.
                 if (cb_gpd0.SelectedIndex == 2) // Режим Alternate function output
                 {
-                    if (cb_gpd20.SelectedIndex == 0) // Push-pull
+                    if (cb_gpd20.SelectedIndex == 0) // Open-drain
                     {
                         if (cb_gpd30.SelectedIndex == 0) { b_str_A = "D"; } // 10 MHz
                         if (cb_gpd30.SelectedIndex == 1) { b_str_A = "E"; } // 2 MHz
                         if (cb_gpd30.SelectedIndex == 2) { b_str_A = "F"; } // 50 MHz
                     }
-                    // Open-drain alternate function gives 9, A and B: the open-drain output digits
+                    // Push-pull alternate function gives 9, A and B: the push-pull output digits
                     // 1, 2 and 3 plus 8, in the same speed-box order.
-                    if (cb_gpd20.SelectedIndex == 1) // Open-drain
+                    if (cb_gpd20.SelectedIndex == 1) // Push-pull
                     {
                         if (cb_gpd30.SelectedIndex == 0) { b_str_A = "9"; } // 10 MHz
                         if (cb_gpd30.SelectedIndex == 1) { b_str_A = "A"; } // 2 MHz
@@ -139,13 +139,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd1.SelectedIndex == 1) // Режим Output
                 {
-                    if (cb_gpd21.SelectedIndex == 0) // Output PP
+                    if (cb_gpd21.SelectedIndex == 0) // Output OD
                     {
                         if (cb_gpd31.SelectedIndex == 0) { b_str_B = "5"; } // 10 MHz
                         if (cb_gpd31.SelectedIndex == 1) { b_str_B = "6"; } // 2 MHz
                         if (cb_gpd31.SelectedIndex == 2) { b_str_B = "7"; } // 50 MHz
                     }
-                    if (cb_gpd21.SelectedIndex == 1) // Output OD
+                    if (cb_gpd21.SelectedIndex == 1) // Output PP
                     {
                         if (cb_gpd31.SelectedIndex == 0) { b_str_B = "1"; } // 10 MHz
                         if (cb_gpd31.SelectedIndex == 1) { b_str_B = "2"; } // 2 MHz
@@ -154,13 +154,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd1.SelectedIndex == 2) // Режим Alternate function output
                 {
-                    if (cb_gpd21.SelectedIndex == 0) // Push-pull
+                    if (cb_gpd21.SelectedIndex == 0) // Open-drain
                     {
                         if (cb_gpd31.SelectedIndex == 0) { b_str_B = "D"; } // 10 MHz
                         if (cb_gpd31.SelectedIndex == 1) { b_str_B = "E"; } // 2 MHz
                         if (cb_gpd31.SelectedIndex == 2) { b_str_B = "F"; } // 50 MHz
                     }
-                    if (cb_gpd21.SelectedIndex == 1) // Open-drain
+                    if (cb_gpd21.SelectedIndex == 1) // Push-pull
                     {
                         if (cb_gpd31.SelectedIndex == 0) { b_str_B = "9"; } // 10 MHz
                         if (cb_gpd31.SelectedIndex == 1) { b_str_B = "A"; } // 2 MHz
@@ -178,13 +178,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd2.SelectedIndex == 1) // Режим Output
                 {
-                    if (cb_gpd22.SelectedIndex == 0) // Output PP
+                    if (cb_gpd22.SelectedIndex == 0) // Output OD
                     {
                         if (cb_gpd32.SelectedIndex == 0) { b_str_C = "5"; } // 10 MHz
                         if (cb_gpd32.SelectedIndex == 1) { b_str_C = "6"; } // 2 MHz
                         if (cb_gpd32.SelectedIndex == 2) { b_str_C = "7"; } // 50 MHz
                     }
-                    if (cb_gpd22.SelectedIndex == 1) // Output OD
+                    if (cb_gpd22.SelectedIndex == 1) // Output PP
                     {
                         if (cb_gpd32.SelectedIndex == 0) { b_str_C = "1"; } // 10 MHz
                         if (cb_gpd32.SelectedIndex == 1) { b_str_C = "2"; } // 2 MHz
@@ -193,13 +193,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd2.SelectedIndex == 2) // Режим Alternate function output
                 {
-                    if (cb_gpd22.SelectedIndex == 0) // Push-pull
+                    if (cb_gpd22.SelectedIndex == 0) // Open-drain
                     {
                         if (cb_gpd32.SelectedIndex == 0) { b_str_C = "D"; } // 10 MHz
                         if (cb_gpd32.SelectedIndex == 1) { b_str_C = "E"; } // 2 MHz
                         if (cb_gpd32.SelectedIndex == 2) { b_str_C = "F"; } // 50 MHz
                     }
-                    if (cb_gpd22.SelectedIndex == 1) // Open-drain
+                    if (cb_gpd22.SelectedIndex == 1) // Push-pull
                     {
                         if (cb_gpd32.SelectedIndex == 0) { b_str_C = "9"; } // 10 MHz
                         if (cb_gpd32.SelectedIndex == 1) { b_str_C = "A"; } // 2 MHz
@@ -218,13 +218,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd3.SelectedIndex == 1) // Режим Output
                 {
-                    if (cb_gpd23.SelectedIndex == 0) // Output PP
+                    if (cb_gpd23.SelectedIndex == 0) // Output OD
                     {
                         if (cb_gpd33.SelectedIndex == 0) { b_str_D = "5"; } // 10 MHz
                         if (cb_gpd33.SelectedIndex == 1) { b_str_D = "6"; } // 2 MHz
                         if (cb_gpd33.SelectedIndex == 2) { b_str_D = "7"; } // 50 MHz
                     }
-                    if (cb_gpd23.SelectedIndex == 1) // Output OD
+                    if (cb_gpd23.SelectedIndex == 1) // Output PP
                     {
                         if (cb_gpd33.SelectedIndex == 0) { b_str_D = "1"; } // 10 MHz
                         if (cb_gpd33.SelectedIndex == 1) { b_str_D = "2"; } // 2 MHz
@@ -233,13 +233,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd3.SelectedIndex == 2) // Режим Alternate function output
                 {
-                    if (cb_gpd23.SelectedIndex == 0) // Push-pull
+                    if (cb_gpd23.SelectedIndex == 0) // Open-drain
                     {
                         if (cb_gpd33.SelectedIndex == 0) { b_str_D = "D"; } // 10 MHz
                         if (cb_gpd33.SelectedIndex == 1) { b_str_D = "E"; } // 2 MHz
                         if (cb_gpd33.SelectedIndex == 2) { b_str_D = "F"; } // 50 MHz
                     }
-                    if (cb_gpd23.SelectedIndex == 1) // Open-drain
+                    if (cb_gpd23.SelectedIndex == 1) // Push-pull
                     {
                         if (cb_gpd33.SelectedIndex == 0) { b_str_D = "9"; } // 10 MHz
                         if (cb_gpd33.SelectedIndex == 1) { b_str_D = "A"; } // 2 MHz
@@ -257,13 +257,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd4.SelectedIndex == 1) // Режим Output
                 {
-                    if (cb_gpd24.SelectedIndex == 0) // Output PP
+                    if (cb_gpd24.SelectedIndex == 0) // Output OD
                     {
                         if (cb_gpd34.SelectedIndex == 0) { g_str_D = "5"; } // 10 MHz
                         if (cb_gpd34.SelectedIndex == 1) { g_str_D = "6"; } // 2 MHz
                         if (cb_gpd34.SelectedIndex == 2) { g_str_D = "7"; } // 50 MHz
                     }
-                    if (cb_gpd24.SelectedIndex == 1) // Output OD
+                    if (cb_gpd24.SelectedIndex == 1) // Output PP
                     {
                         if (cb_gpd34.SelectedIndex == 0) { g_str_D = "1"; } // 10 MHz
                         if (cb_gpd34.SelectedIndex == 1) { g_str_D = "2"; } // 2 MHz
@@ -272,13 +272,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd4.SelectedIndex == 2) // Режим Alternate function output
                 {
-                    if (cb_gpd24.SelectedIndex == 0) // Push-pull
+                    if (cb_gpd24.SelectedIndex == 0) // Open-drain
                     {
                         if (cb_gpd34.SelectedIndex == 0) { g_str_D = "D"; } // 10 MHz
                         if (cb_gpd34.SelectedIndex == 1) { g_str_D = "E"; } // 2 MHz
                         if (cb_gpd34.SelectedIndex == 2) { g_str_D = "F"; } // 50 MHz
                     }
-                    if (cb_gpd24.SelectedIndex == 1) // Open-drain
+                    if (cb_gpd24.SelectedIndex == 1) // Push-pull
                     {
                         if (cb_gpd34.SelectedIndex == 0) { g_str_D = "9"; } // 10 MHz
                         if (cb_gpd34.SelectedIndex == 1) { g_str_D = "A"; } // 2 MHz
@@ -296,13 +296,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd5.SelectedIndex == 1) // Режим Output
                 {
-                    if (cb_gpd25.SelectedIndex == 0) // Output PP
+                    if (cb_gpd25.SelectedIndex == 0) // Output OD
                     {
                         if (cb_gpd35.SelectedIndex == 0) { g_str_C = "5"; } // 10 MHz
                         if (cb_gpd35.SelectedIndex == 1) { g_str_C = "6"; } // 2 MHz
                         if (cb_gpd35.SelectedIndex == 2) { g_str_C = "7"; } // 50 MHz
                     }
-                    if (cb_gpd25.SelectedIndex == 1) // Output OD
+                    if (cb_gpd25.SelectedIndex == 1) // Output PP
                     {
                         if (cb_gpd35.SelectedIndex == 0) { g_str_C = "1"; } // 10 MHz
                         if (cb_gpd35.SelectedIndex == 1) { g_str_C = "2"; } // 2 MHz
@@ -311,13 +311,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd5.SelectedIndex == 2) // Режим Alternate function output
                 {
-                    if (cb_gpd25.SelectedIndex == 0) // Push-pull
+                    if (cb_gpd25.SelectedIndex == 0) // Open-drain
                     {
                         if (cb_gpd35.SelectedIndex == 0) { g_str_C = "D"; } // 10 MHz
                         if (cb_gpd35.SelectedIndex == 1) { g_str_C = "E"; } // 2 MHz
                         if (cb_gpd35.SelectedIndex == 2) { g_str_C = "F"; } // 50 MHz
                     }
-                    if (cb_gpd25.SelectedIndex == 1) // Open-drain
+                    if (cb_gpd25.SelectedIndex == 1) // Push-pull
                     {
                         if (cb_gpd35.SelectedIndex == 0) { g_str_C = "9"; } // 10 MHz
                         if (cb_gpd35.SelectedIndex == 1) { g_str_C = "A"; } // 2 MHz
@@ -335,13 +335,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd6.SelectedIndex == 1) // Режим Output
                 {
-                    if (cb_gpd26.SelectedIndex == 0) // Output PP
+                    if (cb_gpd26.SelectedIndex == 0) // Output OD
                     {
                         if (cb_gpd36.SelectedIndex == 0) { g_str_B = "5"; } // 10 MHz
                         if (cb_gpd36.SelectedIndex == 1) { g_str_B = "6"; } // 2 MHz
                         if (cb_gpd36.SelectedIndex == 2) { g_str_B = "7"; } // 50 MHz
                     }
-                    if (cb_gpd26.SelectedIndex == 1) // Output OD
+                    if (cb_gpd26.SelectedIndex == 1) // Output PP
                     {
                         if (cb_gpd36.SelectedIndex == 0) { g_str_B = "1"; } // 10 MHz
                         if (cb_gpd36.SelectedIndex == 1) { g_str_B = "2"; } // 2 MHz
@@ -350,13 +350,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd6.SelectedIndex == 2) // Режим Alternate function output
                 {
-                    if (cb_gpd26.SelectedIndex == 0) // Push-pull
+                    if (cb_gpd26.SelectedIndex == 0) // Open-drain
                     {
                         if (cb_gpd36.SelectedIndex == 0) { g_str_B = "D"; } // 10 MHz
                         if (cb_gpd36.SelectedIndex == 1) { g_str_B = "E"; } // 2 MHz
                         if (cb_gpd36.SelectedIndex == 2) { g_str_B = "F"; } // 50 MHz
                     }
-                    if (cb_gpd26.SelectedIndex == 1) // Open-drain
+                    if (cb_gpd26.SelectedIndex == 1) // Push-pull
                     {
                         if (cb_gpd36.SelectedIndex == 0) { g_str_B = "9"; } // 10 MHz
                         if (cb_gpd36.SelectedIndex == 1) { g_str_B = "A"; } // 2 MHz
@@ -374,13 +374,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd7.SelectedIndex == 1) // Режим Output
                 {
-                    if (cb_gpd27.SelectedIndex == 0) // Output PP
+                    if (cb_gpd27.SelectedIndex == 0) // Output OD
                     {
                         if (cb_gpd37.SelectedIndex == 0) { g_str_A = "5"; } // 10 MHz
                         if (cb_gpd37.SelectedIndex == 1) { g_str_A = "6"; } // 2 MHz
                         if (cb_gpd37.SelectedIndex == 2) { g_str_A = "7"; } // 50 MHz
                     }
-                    if (cb_gpd27.SelectedIndex == 1) // Output OD
+                    if (cb_gpd27.SelectedIndex == 1) // Output PP
                     {
                         if (cb_gpd37.SelectedIndex == 0) { g_str_A = "1"; } // 10 MHz
                         if (cb_gpd37.SelectedIndex == 1) { g_str_A = "2"; } // 2 MHz
@@ -389,13 +389,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd7.SelectedIndex == 2) // Режим Alternate function output
                 {
-                    if (cb_gpd27.SelectedIndex == 0) // Push-pull
+                    if (cb_gpd27.SelectedIndex == 0) // Open-drain
                     {
                         if (cb_gpd37.SelectedIndex == 0) { g_str_A = "D"; } // 10 MHz
                         if (cb_gpd37.SelectedIndex == 1) { g_str_A = "E"; } // 2 MHz
                         if (cb_gpd37.SelectedIndex == 2) { g_str_A = "F"; } // 50 MHz
                     }
-                    if (cb_gpd27.SelectedIndex == 1) // Open-drain
+                    if (cb_gpd27.SelectedIndex == 1) // Push-pull
                     {
                         if (cb_gpd37.SelectedIndex == 0) { g_str_A = "9"; } // 10 MHz
                         if (cb_gpd37.SelectedIndex == 1) { g_str_A = "A"; } // 2 MHz
@@ -413,13 +413,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd8.SelectedIndex == 1) // Режим Output
                 {
-                    if (cb_gpd28.SelectedIndex == 0) // Output PP
+                    if (cb_gpd28.SelectedIndex == 0) // Output OD
                     {
                         if (cb_gpd38.SelectedIndex == 0) { bs_str_8 = "5"; } // 10 MHz
                         if (cb_gpd38.SelectedIndex == 1) { bs_str_8 = "6"; } // 2 MHz
                         if (cb_gpd38.SelectedIndex == 2) { bs_str_8 = "7"; } // 50 MHz
                     }
-                    if (cb_gpd28.SelectedIndex == 1) // Output OD
+                    if (cb_gpd28.SelectedIndex == 1) // Output PP
                     {
                         if (cb_gpd38.SelectedIndex == 0) { bs_str_8 = "1"; } // 10 MHz
                         if (cb_gpd38.SelectedIndex == 1) { bs_str_8 = "2"; } // 2 MHz
@@ -428,13 +428,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd8.SelectedIndex == 2) // Режим Alternate function output
                 {
-                    if (cb_gpd28.SelectedIndex == 0) // Push-pull
+                    if (cb_gpd28.SelectedIndex == 0) // Open-drain
                     {
                         if (cb_gpd38.SelectedIndex == 0) { bs_str_8 = "D"; } // 10 MHz
                         if (cb_gpd38.SelectedIndex == 1) { bs_str_8 = "E"; } // 2 MHz
                         if (cb_gpd38.SelectedIndex == 2) { bs_str_8 = "F"; } // 50 MHz
                     }
-                    if (cb_gpd28.SelectedIndex == 1) // Open-drain
+                    if (cb_gpd28.SelectedIndex == 1) // Push-pull
                     {
                         if (cb_gpd38.SelectedIndex == 0) { bs_str_8 = "9"; } // 10 MHz
                         if (cb_gpd38.SelectedIndex == 1) { bs_str_8 = "A"; } // 2 MHz
@@ -451,13 +451,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd9.SelectedIndex == 1) // Режим Output
                 {
-                    if (cb_gpd29.SelectedIndex == 0) // Output PP
+                    if (cb_gpd29.SelectedIndex == 0) // Output OD
                     {
                         if (cb_gpd39.SelectedIndex == 0) { bs_str_9 = "5"; } // 10 MHz
                         if (cb_gpd39.SelectedIndex == 1) { bs_str_9 = "6"; } // 2 MHz
                         if (cb_gpd39.SelectedIndex == 2) { bs_str_9 = "7"; } // 50 MHz
                     }
-                    if (cb_gpd29.SelectedIndex == 1) // Output OD
+                    if (cb_gpd29.SelectedIndex == 1) // Output PP
                     {
                         if (cb_gpd39.SelectedIndex == 0) { bs_str_9 = "1"; } // 10 MHz
                         if (cb_gpd39.SelectedIndex == 1) { bs_str_9 = "2"; } // 2 MHz
@@ -466,13 +466,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd9.SelectedIndex == 2) // Режим Alternate function output
                 {
-                    if (cb_gpd29.SelectedIndex == 0) // Push-pull
+                    if (cb_gpd29.SelectedIndex == 0) // Open-drain
                     {
                         if (cb_gpd39.SelectedIndex == 0) { bs_str_9 = "D"; } // 10 MHz
                         if (cb_gpd39.SelectedIndex == 1) { bs_str_9 = "E"; } // 2 MHz
                         if (cb_gpd39.SelectedIndex == 2) { bs_str_9 = "F"; } // 50 MHz
                     }
-                    if (cb_gpd29.SelectedIndex == 1) // Open-drain
+                    if (cb_gpd29.SelectedIndex == 1) // Push-pull
                     {
                         if (cb_gpd39.SelectedIndex == 0) { bs_str_9 = "9"; } // 10 MHz
                         if (cb_gpd39.SelectedIndex == 1) { bs_str_9 = "A"; } // 2 MHz
@@ -489,13 +489,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd10.SelectedIndex == 1) // Режим Output
                 {
-                    if (cb_gpd210.SelectedIndex == 0) // Output PP
+                    if (cb_gpd210.SelectedIndex == 0) // Output OD
                     {
                         if (cb_gpd310.SelectedIndex == 0) { bs_str_10 = "5"; } // 10 MHz
                         if (cb_gpd310.SelectedIndex == 1) { bs_str_10 = "6"; } // 2 MHz
                         if (cb_gpd310.SelectedIndex == 2) { bs_str_10 = "7"; } // 50 MHz
                     }
-                    if (cb_gpd210.SelectedIndex == 1) // Output OD
+                    if (cb_gpd210.SelectedIndex == 1) // Output PP
                     {
                         if (cb_gpd310.SelectedIndex == 0) { bs_str_10 = "1"; } // 10 MHz
                         if (cb_gpd310.SelectedIndex == 1) { bs_str_10 = "2"; } // 2 MHz
@@ -504,13 +504,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd10.SelectedIndex == 2) // Режим Alternate function output
                 {
-                    if (cb_gpd210.SelectedIndex == 0) // Push-pull
+                    if (cb_gpd210.SelectedIndex == 0) // Open-drain
                     {
                         if (cb_gpd310.SelectedIndex == 0) { bs_str_10 = "D"; } // 10 MHz
                         if (cb_gpd310.SelectedIndex == 1) { bs_str_10 = "E"; } // 2 MHz
                         if (cb_gpd310.SelectedIndex == 2) { bs_str_10 = "F"; } // 50 MHz
                     }
-                    if (cb_gpd210.SelectedIndex == 1) // Open-drain
+                    if (cb_gpd210.SelectedIndex == 1) // Push-pull
                     {
                         if (cb_gpd310.SelectedIndex == 0) { bs_str_10 = "9"; } // 10 MHz
                         if (cb_gpd310.SelectedIndex == 1) { bs_str_10 = "A"; } // 2 MHz
@@ -528,13 +528,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd11.SelectedIndex == 1) // Режим Output
                 {
-                    if (cb_gpd211.SelectedIndex == 0) // Output PP
+                    if (cb_gpd211.SelectedIndex == 0) // Output OD
                     {
                         if (cb_gpd311.SelectedIndex == 0) { bs_str_11 = "5"; } // 10 MHz
                         if (cb_gpd311.SelectedIndex == 1) { bs_str_11 = "6"; } // 2 MHz
                         if (cb_gpd311.SelectedIndex == 2) { bs_str_11 = "7"; } // 50 MHz
                     }
-                    if (cb_gpd211.SelectedIndex == 1) // Output OD
+                    if (cb_gpd211.SelectedIndex == 1) // Output PP
                     {
                         if (cb_gpd311.SelectedIndex == 0) { bs_str_11 = "1"; } // 10 MHz
                         if (cb_gpd311.SelectedIndex == 1) { bs_str_11 = "2"; } // 2 MHz
@@ -543,13 +543,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd11.SelectedIndex == 2) // Режим Alternate function output
                 {
-                    if (cb_gpd211.SelectedIndex == 0) // Push-pull
+                    if (cb_gpd211.SelectedIndex == 0) // Open-drain
                     {
                         if (cb_gpd311.SelectedIndex == 0) { bs_str_11 = "D"; } // 10 MHz
                         if (cb_gpd311.SelectedIndex == 1) { bs_str_11 = "E"; } // 2 MHz
                         if (cb_gpd311.SelectedIndex == 2) { bs_str_11 = "F"; } // 50 MHz
                     }
-                    if (cb_gpd211.SelectedIndex == 1) // Open-drain
+                    if (cb_gpd211.SelectedIndex == 1) // Push-pull
                     {
                         if (cb_gpd311.SelectedIndex == 0) { bs_str_11 = "9"; } // 10 MHz
                         if (cb_gpd311.SelectedIndex == 1) { bs_str_11 = "A"; } // 2 MHz
@@ -567,13 +567,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd12.SelectedIndex == 1) // Режим Output
                 {
-                    if (cb_gpd212.SelectedIndex == 0) // Output PP
+                    if (cb_gpd212.SelectedIndex == 0) // Output OD
                     {
                         if (cb_gpd312.SelectedIndex == 0) { bs_str_12 = "5"; } // 10 MHz
                         if (cb_gpd312.SelectedIndex == 1) { bs_str_12 = "6"; } // 2 MHz
                         if (cb_gpd312.SelectedIndex == 2) { bs_str_12 = "7"; } // 50 MHz
                     }
-                    if (cb_gpd212.SelectedIndex == 1) // Output OD
+                    if (cb_gpd212.SelectedIndex == 1) // Output PP
                     {
                         if (cb_gpd312.SelectedIndex == 0) { bs_str_12 = "1"; } // 10 MHz
                         if (cb_gpd312.SelectedIndex == 1) { bs_str_12 = "2"; } // 2 MHz
@@ -582,13 +582,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd12.SelectedIndex == 2) // Режим Alternate function output
                 {
-                    if (cb_gpd212.SelectedIndex == 0) // Push-pull
+                    if (cb_gpd212.SelectedIndex == 0) // Open-drain
                     {
                         if (cb_gpd312.SelectedIndex == 0) { bs_str_12 = "D"; } // 10 MHz
                         if (cb_gpd312.SelectedIndex == 1) { bs_str_12 = "E"; } // 2 MHz
                         if (cb_gpd312.SelectedIndex == 2) { bs_str_12 = "F"; } // 50 MHz
                     }
-                    if (cb_gpd212.SelectedIndex == 1) // Open-drain
+                    if (cb_gpd212.SelectedIndex == 1) // Push-pull
                     {
                         if (cb_gpd312.SelectedIndex == 0) { bs_str_12 = "9"; } // 10 MHz
                         if (cb_gpd312.SelectedIndex == 1) { bs_str_12 = "A"; } // 2 MHz
@@ -605,13 +605,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd13.SelectedIndex == 1) // Режим Output
                 {
-                    if (cb_gpd213.SelectedIndex == 0) // Output PP
+                    if (cb_gpd213.SelectedIndex == 0) // Output OD
                     {
                         if (cb_gpd313.SelectedIndex == 0) { bs_str_13 = "5"; } // 10 MHz
                         if (cb_gpd313.SelectedIndex == 1) { bs_str_13 = "6"; } // 2 MHz
                         if (cb_gpd313.SelectedIndex == 2) { bs_str_13 = "7"; } // 50 MHz
                     }
-                    if (cb_gpd213.SelectedIndex == 1) // Output OD
+                    if (cb_gpd213.SelectedIndex == 1) // Output PP
                     {
                         if (cb_gpd313.SelectedIndex == 0) { bs_str_13 = "1"; } // 10 MHz
                         if (cb_gpd313.SelectedIndex == 1) { bs_str_13 = "2"; } // 2 MHz
@@ -620,13 +620,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd13.SelectedIndex == 2) // Режим Alternate function output
                 {
-                    if (cb_gpd213.SelectedIndex == 0) // Push-pull
+                    if (cb_gpd213.SelectedIndex == 0) // Open-drain
                     {
                         if (cb_gpd313.SelectedIndex == 0) { bs_str_13 = "D"; } // 10 MHz
                         if (cb_gpd313.SelectedIndex == 1) { bs_str_13 = "E"; } // 2 MHz
                         if (cb_gpd313.SelectedIndex == 2) { bs_str_13 = "F"; } // 50 MHz
                     }
-                    if (cb_gpd213.SelectedIndex == 1) // Open-drain
+                    if (cb_gpd213.SelectedIndex == 1) // Push-pull
                     {
                         if (cb_gpd313.SelectedIndex == 0) { bs_str_13 = "9"; } // 10 MHz
                         if (cb_gpd313.SelectedIndex == 1) { bs_str_13 = "A"; } // 2 MHz
@@ -643,13 +643,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd14.SelectedIndex == 1) // Режим Output
                 {
-                    if (cb_gpd214.SelectedIndex == 0) // Output PP
+                    if (cb_gpd214.SelectedIndex == 0) // Output OD
                     {
                         if (cb_gpd314.SelectedIndex == 0) { bs_str_14 = "5"; } // 10 MHz
                         if (cb_gpd314.SelectedIndex == 1) { bs_str_14 = "6"; } // 2 MHz
                         if (cb_gpd314.SelectedIndex == 2) { bs_str_14 = "7"; } // 50 MHz
                     }
-                    if (cb_gpd214.SelectedIndex == 1) // Output OD
+                    if (cb_gpd214.SelectedIndex == 1) // Output PP
                     {
                         if (cb_gpd314.SelectedIndex == 0) { bs_str_14 = "1"; } // 10 MHz
                         if (cb_gpd314.SelectedIndex == 1) { bs_str_14 = "2"; } // 2 MHz
@@ -658,13 +658,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd14.SelectedIndex == 2) // Режим Alternate function output
                 {
-                    if (cb_gpd214.SelectedIndex == 0) // Push-pull
+                    if (cb_gpd214.SelectedIndex == 0) // Open-drain
                     {
                         if (cb_gpd314.SelectedIndex == 0) { bs_str_14 = "D"; } // 10 MHz
                         if (cb_gpd314.SelectedIndex == 1) { bs_str_14 = "E"; } // 2 MHz
                         if (cb_gpd314.SelectedIndex == 2) { bs_str_14 = "F"; } // 50 MHz
                     }
-                    if (cb_gpd214.SelectedIndex == 1) // Open-drain
+                    if (cb_gpd214.SelectedIndex == 1) // Push-pull
                     {
                         if (cb_gpd314.SelectedIndex == 0) { bs_str_14 = "9"; } // 10 MHz
                         if (cb_gpd314.SelectedIndex == 1) { bs_str_14 = "A"; } // 2 MHz
@@ -683,13 +683,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd15.SelectedIndex == 1) // Режим Output
                 {
-                    if (cb_gpd215.SelectedIndex == 0) // Output PP
+                    if (cb_gpd215.SelectedIndex == 0) // Output OD
                     {
                         if (cb_gpd315.SelectedIndex == 0) { bs_str_15 = "5"; } // 10 MHz
                         if (cb_gpd315.SelectedIndex == 1) { bs_str_15 = "6"; } // 2 MHz
                         if (cb_gpd315.SelectedIndex == 2) { bs_str_15 = "7"; } // 50 MHz
                     }
-                    if (cb_gpd215.SelectedIndex == 1) // Output OD
+                    if (cb_gpd215.SelectedIndex == 1) // Output PP
                     {
                         if (cb_gpd315.SelectedIndex == 0) { bs_str_15 = "1"; } // 10 MHz
                         if (cb_gpd315.SelectedIndex == 1) { bs_str_15 = "2"; } // 2 MHz
@@ -698,13 +698,13 @@ namespace Wiz_ARM
                 }
                 if (cb_gpd15.SelectedIndex == 2) // Режим Alternate function output
                 {
-                    if (cb_gpd215.SelectedIndex == 0) // Push-pull
+                    if (cb_gpd215.SelectedIndex == 0) // Open-drain
                     {
                         if (cb_gpd315.SelectedIndex == 0) { bs_str_15 = "D"; } // 10 MHz
                         if (cb_gpd315.SelectedIndex == 1) { bs_str_15 = "E"; } // 2 MHz
                         if (cb_gpd315.SelectedIndex == 2) { bs_str_15 = "F"; } // 50 MHz
                     }
-                    if (cb_gpd215.SelectedIndex == 1) // Open-drain
+                    if (cb_gpd215.SelectedIndex == 1) // Push-pull
                     {
                         if (cb_gpd315.SelectedIndex == 0) { bs_str_15 = "9"; } // 10 MHz
                         if (cb_gpd315.SelectedIndex == 1) { bs_str_15 = "A"; } // 2 MHz
@@ -742,7 +742,7 @@ namespace Wiz_ARM
                 #region str
                 // CRH joins the digits from pin 15 down to pin 8, so pin 15 is the most
                 // significant digit. All eight pins as plain input give 0x44444444, and pin 8
-                // switched to push-pull at 50 MHz gives 0x44444447. The digits are pasted as text
+                // switched to open-drain output at 50 MHz gives 0x44444447. The digits are pasted as text
                 // without padding, so an empty digit shortens the literal.
                 str += "\nGPIOD->CRH = 0x" + bs_str_15 + bs_str_14 + bs_str_13 + bs_str_12 + bs_str_11 + bs_str_10 + bs_str_9 + bs_str_8 + ";";
                 // CRL uses the same order from pin 7 down to pin 0, which is why the g_str group
