@@ -138,7 +138,7 @@ namespace Wiz_ARM
                     {
                         f_pllclk = Convert.ToInt32(cb_rcc_fe.Text) * (cb_rcc_plmn.SelectedIndex + 2);
                     }
-                    else
+                    else if (cb_rcc_pllsrc.SelectedIndex == 1)
                     {
                         f_pllclk = Convert.ToInt32(cb_rcc_fe.Text) * (cb_rcc_plmn.SelectedIndex + 2) / 2;
                     }
@@ -788,10 +788,9 @@ namespace Wiz_ARM
                     lbl_rcc_error.Visible = true;
                 }
             }
-            // This test runs whatever the system-clock source is, so it checks the last f_pllclk
-            // computed, which may come from this call, the checkbox handler or an earlier
-            // recalculation.
-            if (f_pllclk > 72000000)
+            // As in the first family, the PLL output is checked only when the PLL is the system
+            // source, so a value left from an earlier setting raises no error.
+            if ((cb_rcc_ssysclk.SelectedIndex == 3) && (f_pllclk > 72000000))
             {
                 lbl_rcc_error.Text = "PLLCLK Error";
                 lbl_rcc_error.Visible = true;

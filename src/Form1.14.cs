@@ -135,8 +135,8 @@ namespace Wiz_ARM
                     else
                     {
                         // The chain passes through PLL2. Example: 25000000 × 9 × 8 = 1800000000,
-                        // then ÷ 1 (core_mul), ÷ 1 (prediv1) and ÷ 5 (prediv2) gives 72000000.
-                        f_pllclk = f_input * apbmul * pll2_mul / core_mul / (cb_rcc_prediv1.SelectedIndex + 1) / (cb_rcc_prediv2.SelectedIndex + 1);
+                        // then ÷ 1 (core_mul), ÷ 5 (prediv1) and ÷ 5 (prediv2) gives 72000000.
+                        f_pllclk = (int)((long)f_input * apbmul * pll2_mul / core_mul / (cb_rcc_prediv1.SelectedIndex + 1) / (cb_rcc_prediv2.SelectedIndex + 1));
                         f_sysclk = f_pllclk;
                         lbl_rcc_sysclkf.Text = Convert.ToString(f_sysclk) + " Гц";
                     }
@@ -416,7 +416,7 @@ namespace Wiz_ARM
                 }
             }
         //error check PLLSRC
-            if ((cb_rcc_ssysclk.SelectedIndex == 3) || (cb_rcc_pllsrc.SelectedIndex == 0))
+            if ((cb_rcc_ssysclk.SelectedIndex == 3) && (cb_rcc_pllsrc.SelectedIndex == 0))
             {
                 if (f_pllclk > 36000000)
                 {
@@ -425,7 +425,7 @@ namespace Wiz_ARM
                 }
             }
         //error check PLLCLK
-            if (f_pllclk > 72000000)
+            if ((cb_rcc_ssysclk.SelectedIndex == 3) && (f_pllclk > 72000000))
             {
                 lbl_rcc_error.Text = "PLLCLK Error";
                 lbl_rcc_error.Visible = true;

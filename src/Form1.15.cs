@@ -46,12 +46,12 @@ namespace Wiz_ARM
             if (ch_rcc_csson.Checked)
             {
                 V.Out_RCC += "\nRCC->CR |= RCC_CR_CSSON; // Clock Security System enable" +
-                 "\n-------------------------------------------------------------------" +
+                 "\n//-------------------------------------------------------------------" +
                 "\n/*Для исключения повторных вызовов в обработчике NMI необходимо сбросить флаг системы CSS:" +
                 "\nvoid NMI_Handler(void)  // Обработчик NMI вызывается при сбое HSE.\n{" +
                 "\n   // Сбросить флаг системы контроля CSS  " +
                 "\nif (RCC->CIR & RCC_CIR_CSSF) RCC->CIR|=RCC_CIR_CSSC;\n}*/" +
-                "\n-------------------------------------------------------------------";
+                "\n//-------------------------------------------------------------------";
             }
             // Each case first clears the whole MCO field and then ORs in one source, so the result
             // does not depend on bits left from earlier. Index 0 emits only the clear, which
@@ -220,7 +220,8 @@ namespace Wiz_ARM
             }
             if (cb_rcc_ssysclk.SelectedIndex == 2)
             {
-                V.Out_RCC += "\nRCC->CR |= RCC_CR_HSEON; // Enable HSEBYP" +
+                V.Out_RCC += "\nRCC->CR |= RCC_CR_HSEBYP; // HSE oscillator bypassed with external clock" +
+         "\nRCC->CR |= RCC_CR_HSEON; // Enable HSEBYP" +
          "\nwhile ((RCC->CR & RCC_CR_HSERDY) == 0); {} //Wait for HSERDY = 1 (HSE is ready)" +
          "\nRCC->CFGR &= ~RCC_CFGR_SW; // Reset system clock source" +
          "\nRCC->CFGR |= RCC_CFGR_SW_HSE; // Select HSEBYP as system clock source" +

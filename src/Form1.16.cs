@@ -79,12 +79,12 @@ namespace Wiz_ARM
                 // Besides enabling CSS, a sample NMI handler that clears the CSS flag is appended
                 // inside a C comment between two dashed separator lines, as a hint for the user
                 // and not as code to run.
-                V.Out_RCC += "\n" + "-------------------------------------------------------------------";
+                V.Out_RCC += "\n" + "//-------------------------------------------------------------------";
                 V.Out_RCC += "\n" + "/*Для исключения повторных вызовов в обработчике NMI необходимо сбросить флаг системы CSS:";
                 V.Out_RCC += "\n" + "void NMI_Handler(void)  // Обработчик NMI вызывается при сбое HSE.\n{";
                 V.Out_RCC += "\n" + "   // Сбросить флаг системы контроля CSS  ";
                 V.Out_RCC += "\n" + "if (RCC->CIR & RCC_CIR_CSSF) RCC->CIR|=RCC_CIR_CSSC;\n}*/";
-                V.Out_RCC += "\n" + "-------------------------------------------------------------------";
+                V.Out_RCC += "\n" + "//-------------------------------------------------------------------";
 
             }
             //MCO
@@ -95,8 +95,8 @@ namespace Wiz_ARM
             n = cb_rcc_mco.SelectedIndex;
             switch (n)
             {
-                // Each case clears the MCO field first. Cases 1 to 3 then OR in the chosen source.
-                // Cases 0 and 4 only clear the field.
+                // Each case clears the MCO field first. Cases 1 to 4 then OR in the chosen source.
+                // Case 0 only clears the field.
                 case 0: V.Out_RCC += "\n" + "RCC->CFGR &= ~RCC_CFGR_MCO; // No clock"; break;
                 case 1: V.Out_RCC += "\n" + "RCC->CFGR &= ~RCC_CFGR_MCO; // System clock (SYSCLK) selected";
                     V.Out_RCC += "\n" + "RCC->CFGR |= RCC_CFGR_MCO_SYSCLK; // System clock (SYSCLK) selected"; break;
@@ -104,7 +104,8 @@ namespace Wiz_ARM
                     V.Out_RCC += "\n" + "RCC->CFGR |= RCC_CFGR_MCO_HSI; // HSI clock selected"; break;
                 case 3: V.Out_RCC += "\n" + "RCC->CFGR &= ~RCC_CFGR_MCO; // HSE clock selected";
                     V.Out_RCC += "\n" + "RCC->CFGR |= RCC_CFGR_MCO_HSE; // HSE clock selected"; break;
-                case 4: V.Out_RCC += "\n" + "RCC->CFGR &= ~RCC_CFGR_MCO; // PLL clock divided by 2 selected"; break;
+                case 4: V.Out_RCC += "\n" + "RCC->CFGR &= ~RCC_CFGR_MCO; // PLL clock divided by 2 selected";
+                    V.Out_RCC += "\n" + "RCC->CFGR |= RCC_CFGR_MCO_PLLCLK_Div2; // PLL clock divided by 2 selected"; break;
             }
             // AHB
             n = cb_rcc_ahb.SelectedIndex;
@@ -206,8 +207,9 @@ namespace Wiz_ARM
             //HSEBYP
             if (cb_rcc_ssysclk.SelectedIndex == 2 && f_start == false)
             {
-                // Emits the same register writes as the HSE branch; only the trailing C comments
-                // name HSEBYP instead.
+                // Emits the register writes of the HSE branch, with HSEBYP set before HSE is
+                // enabled, so HSE takes the external clock.
+                V.Out_RCC += "\nRCC->CR |= RCC_CR_HSEBYP; // HSE oscillator bypassed with external clock";
                 V.Out_RCC += "\nRCC->CR |= RCC_CR_HSEON; // Enable HSEBYP";
                 V.Out_RCC += "\nwhile ((RCC->CR & RCC_CR_HSERDY) == 0); {} //Wait for HSERDY = 1 (HSE is ready)";
                 f_start = true;

@@ -78,7 +78,7 @@ namespace Wiz_ARM
              if (ch_rcc_csson.Checked)
              {
             V.Out_RCC += "\nRCC->CR |= RCC_CR_CSSON; // Clock Security System enable";
-            V.Out_RCC += "\n-------------------------------------------------------------------";
+            V.Out_RCC += "\n//-------------------------------------------------------------------";
             // The NMI handler is emitted inside a C block comment as a template for the user to
             // copy. It clears the CSS flag so that the NMI does not fire again after an HSE
             // failure.
@@ -86,7 +86,7 @@ namespace Wiz_ARM
             V.Out_RCC += "\nvoid NMI_Handler(void)  // Обработчик NMI вызывается при сбое HSE.\n{";
             V.Out_RCC += "\n   // Сбросить флаг системы контроля CSS  ";
             V.Out_RCC += "\nif (RCC->CIR & RCC_CIR_CSSF) RCC->CIR|=RCC_CIR_CSSC;\n}*/";
-            V.Out_RCC += "\n-------------------------------------------------------------------";
+            V.Out_RCC += "\n//-------------------------------------------------------------------";
              }
             // Index 0 only clears the MCO field. Every other case clears it and then ORs one
             // source in, because ORing alone would merge with bits already in the field. The
@@ -269,6 +269,7 @@ namespace Wiz_ARM
            {
                if (hweset == false)  
                {
+                   V.Out_RCC += "\nRCC->CR |= RCC_CR_HSEBYP; // HSE oscillator bypassed with external clock";
                    V.Out_RCC += "\nRCC->CR |= RCC_CR_HSEON;  // Enable HSEBYP";
                    V.Out_RCC += "\nwhile ((RCC->CR & RCC_CR_HSERDY) == 0); {} //Wait for HSERDY = 1 (HSEBYP is ready)";
                       hweset=true;
@@ -373,40 +374,40 @@ namespace Wiz_ARM
                switch (cb_rcc_pll3.SelectedIndex) 
             {
                 case 0:
-                    V.Out_RCC += "\nRCC->CFGR &= ~RCC_CFGR2_PLL3MUL;";
-                    V.Out_RCC += "\nRCC->CFGR |= RCC_CFGR2_PLL3MUL8; // PLL3 input clock * 8";
+                    V.Out_RCC += "\nRCC->CFGR2 &= ~RCC_CFGR2_PLL3MUL;";
+                    V.Out_RCC += "\nRCC->CFGR2 |= RCC_CFGR2_PLL3MUL8; // PLL3 input clock * 8";
                     break;
                 case 1:
-                    V.Out_RCC += "\nRCC->CFGR &= ~RCC_CFGR2_PLL3MUL;";
-                    V.Out_RCC += "\nRCC->CFGR |= RCC_CFGR2_PLL3MUL9; // PLL3 input clock * 9";
+                    V.Out_RCC += "\nRCC->CFGR2 &= ~RCC_CFGR2_PLL3MUL;";
+                    V.Out_RCC += "\nRCC->CFGR2 |= RCC_CFGR2_PLL3MUL9; // PLL3 input clock * 9";
                     break;
                 case 2:
-                    V.Out_RCC += "\nRCC->CFGR &= ~RCC_CFGR2_PLL3MUL;";
-                    V.Out_RCC += "\nRCC->CFGR |= RCC_CFGR2_PLL3MUL10; // PLL3 input clock * 10";
+                    V.Out_RCC += "\nRCC->CFGR2 &= ~RCC_CFGR2_PLL3MUL;";
+                    V.Out_RCC += "\nRCC->CFGR2 |= RCC_CFGR2_PLL3MUL10; // PLL3 input clock * 10";
                     break;
                 case 3:
-                    V.Out_RCC += "\nRCC->CFGR &= ~RCC_CFGR2_PLL3MUL;";
-                    V.Out_RCC += "\nRCC->CFGR |= RCC_CFGR2_PLL3MUL11; // PLL3 input clock * 11";
+                    V.Out_RCC += "\nRCC->CFGR2 &= ~RCC_CFGR2_PLL3MUL;";
+                    V.Out_RCC += "\nRCC->CFGR2 |= RCC_CFGR2_PLL3MUL11; // PLL3 input clock * 11";
                     break;
                 case 4:
-                    V.Out_RCC += "\nRCC->CFGR &= ~RCC_CFGR2_PLL3MUL;";
-                    V.Out_RCC += "\nRCC->CFGR |= RCC_CFGR2_PLL3MUL12; // PLL3 input clock * 12";
+                    V.Out_RCC += "\nRCC->CFGR2 &= ~RCC_CFGR2_PLL3MUL;";
+                    V.Out_RCC += "\nRCC->CFGR2 |= RCC_CFGR2_PLL3MUL12; // PLL3 input clock * 12";
                     break;
                 case 5:
-                    V.Out_RCC += "\nRCC->CFGR &= ~RCC_CFGR2_PLL3MUL;";
-                    V.Out_RCC += "\nRCC->CFGR |= RCC_CFGR2_PLL3MUL13; // PLL3 input clock * 13";
+                    V.Out_RCC += "\nRCC->CFGR2 &= ~RCC_CFGR2_PLL3MUL;";
+                    V.Out_RCC += "\nRCC->CFGR2 |= RCC_CFGR2_PLL3MUL13; // PLL3 input clock * 13";
                     break;
                 case 6:
-                    V.Out_RCC += "\nRCC->CFGR &= ~RCC_CFGR2_PLL3MUL;";
-                    V.Out_RCC += "\nRCC->CFGR |= RCC_CFGR2_PLL3MUL14; // PLL3 input clock * 14";
+                    V.Out_RCC += "\nRCC->CFGR2 &= ~RCC_CFGR2_PLL3MUL;";
+                    V.Out_RCC += "\nRCC->CFGR2 |= RCC_CFGR2_PLL3MUL14; // PLL3 input clock * 14";
                     break;
                 case 7:
-                    V.Out_RCC += "\nRCC->CFGR &= ~RCC_CFGR2_PLL3MUL;";
-                    V.Out_RCC += "\nRCC->CFGR |= RCC_CFGR2_PLL3MUL16; // PLL3 input clock * 16";
+                    V.Out_RCC += "\nRCC->CFGR2 &= ~RCC_CFGR2_PLL3MUL;";
+                    V.Out_RCC += "\nRCC->CFGR2 |= RCC_CFGR2_PLL3MUL16; // PLL3 input clock * 16";
                     break;
                 case 8:
-                    V.Out_RCC += "\nRCC->CFGR &= ~RCC_CFGR2_PLL3MUL;";
-                    V.Out_RCC += "\nRCC->CFGR |= RCC_CFGR2_PLL3MUL20; // PLL3 input clock * 20";
+                    V.Out_RCC += "\nRCC->CFGR2 &= ~RCC_CFGR2_PLL3MUL;";
+                    V.Out_RCC += "\nRCC->CFGR2 |= RCC_CFGR2_PLL3MUL20; // PLL3 input clock * 20";
                     break;
             }
                 // The generated loop blocks until PLL3 reports ready, so the I2S lines after it
@@ -519,40 +520,40 @@ namespace Wiz_ARM
                     switch (cb_rcc_pll2.SelectedIndex)
                     {
                         case 0:
-                            V.Out_RCC += "\nRCC->CFGR &= ~RCC_CFGR2_PLL2MUL;";
-                            V.Out_RCC += "\nRCC->CFGR |= RCC_CFGR2_PLL2MUL8; // PLL2 input clock * 8";
+                            V.Out_RCC += "\nRCC->CFGR2 &= ~RCC_CFGR2_PLL2MUL;";
+                            V.Out_RCC += "\nRCC->CFGR2 |= RCC_CFGR2_PLL2MUL8; // PLL2 input clock * 8";
                             break;
                         case 1:
-                            V.Out_RCC += "\nRCC->CFGR &= ~RCC_CFGR2_PLL2MUL;";
-                            V.Out_RCC += "\nRCC->CFGR |= RCC_CFGR2_PLL2MUL9; // PLL2 input clock * 9";
+                            V.Out_RCC += "\nRCC->CFGR2 &= ~RCC_CFGR2_PLL2MUL;";
+                            V.Out_RCC += "\nRCC->CFGR2 |= RCC_CFGR2_PLL2MUL9; // PLL2 input clock * 9";
                             break;
                         case 2:
-                            V.Out_RCC += "\nRCC->CFGR &= ~RCC_CFGR2_PLL2MUL;";
-                            V.Out_RCC += "\nRCC->CFGR |= RCC_CFGR2_PLL2MUL10; // PLL2 input clock * 10";
+                            V.Out_RCC += "\nRCC->CFGR2 &= ~RCC_CFGR2_PLL2MUL;";
+                            V.Out_RCC += "\nRCC->CFGR2 |= RCC_CFGR2_PLL2MUL10; // PLL2 input clock * 10";
                             break;
                         case 3:
-                            V.Out_RCC += "\nRCC->CFGR &= ~RCC_CFGR2_PLL2MUL;";
-                            V.Out_RCC += "\nRCC->CFGR |= RCC_CFGR2_PLL2MUL11; // PLL2 input clock * 11";
+                            V.Out_RCC += "\nRCC->CFGR2 &= ~RCC_CFGR2_PLL2MUL;";
+                            V.Out_RCC += "\nRCC->CFGR2 |= RCC_CFGR2_PLL2MUL11; // PLL2 input clock * 11";
                             break;
                         case 4:
-                            V.Out_RCC += "\nRCC->CFGR &= ~RCC_CFGR2_PLL2MUL;";
-                            V.Out_RCC += "\nRCC->CFGR |= RCC_CFGR2_PLL2MUL12; // PLL2 input clock * 12";
+                            V.Out_RCC += "\nRCC->CFGR2 &= ~RCC_CFGR2_PLL2MUL;";
+                            V.Out_RCC += "\nRCC->CFGR2 |= RCC_CFGR2_PLL2MUL12; // PLL2 input clock * 12";
                             break;
                         case 5:
-                            V.Out_RCC += "\nRCC->CFGR &= ~RCC_CFGR2_PLL2MUL;";
-                            V.Out_RCC += "\nRCC->CFGR |= RCC_CFGR2_PLL2MUL13; // PLL2 input clock * 13";
+                            V.Out_RCC += "\nRCC->CFGR2 &= ~RCC_CFGR2_PLL2MUL;";
+                            V.Out_RCC += "\nRCC->CFGR2 |= RCC_CFGR2_PLL2MUL13; // PLL2 input clock * 13";
                             break;
                         case 6:
-                            V.Out_RCC += "\nRCC->CFGR &= ~RCC_CFGR2_PLL2MUL;";
-                            V.Out_RCC += "\nRCC->CFGR |= RCC_CFGR2_PLL2MUL14; // PLL2 input clock * 14";
+                            V.Out_RCC += "\nRCC->CFGR2 &= ~RCC_CFGR2_PLL2MUL;";
+                            V.Out_RCC += "\nRCC->CFGR2 |= RCC_CFGR2_PLL2MUL14; // PLL2 input clock * 14";
                             break;
                         case 7:
-                            V.Out_RCC += "\nRCC->CFGR &= ~RCC_CFGR2_PLL2MUL;";
-                            V.Out_RCC += "\nRCC->CFGR |= RCC_CFGR2_PLL2MUL16; // PLL2 input clock * 16";
+                            V.Out_RCC += "\nRCC->CFGR2 &= ~RCC_CFGR2_PLL2MUL;";
+                            V.Out_RCC += "\nRCC->CFGR2 |= RCC_CFGR2_PLL2MUL16; // PLL2 input clock * 16";
                             break;
                         case 8:
-                            V.Out_RCC += "\nRCC->CFGR &= ~RCC_CFGR2_PLL2MUL;";
-                            V.Out_RCC += "\nRCC->CFGR |= RCC_CFGR2_PLL2MUL20; // PLL2 input clock * 20";
+                            V.Out_RCC += "\nRCC->CFGR2 &= ~RCC_CFGR2_PLL2MUL;";
+                            V.Out_RCC += "\nRCC->CFGR2 |= RCC_CFGR2_PLL2MUL20; // PLL2 input clock * 20";
                             break;
                     }
                     // PLL2 is enabled and waited on before PREDIV1SRC is pointed at it, so PREDIV1

@@ -110,6 +110,40 @@ namespace Wiz_ARM.Tests
         }
 
         [Fact]
+        public void F107_Pll72MHzIsValid_AndAnUnusedPllRaisesNoError()
+        {
+            using (App app = PllFromHse(2, "8000000", 5))
+            {
+                app.Cb("cb_rcc_apb1").SelectedIndex = 1;
+                app.Cb("cb_rcc_adcpre").SelectedIndex = 2;
+                Assert.Equal("72000000 Гц", app.Lbl("lbl_rcc_sysclkf").Text);
+                Assert.False(app.Lbl("lbl_rcc_error").Visible);
+                app.Cb("cb_rcc_fe").Text = "25000000";
+                Assert.Equal("PLLCLK Error", app.Lbl("lbl_rcc_error").Text);
+                app.Cb("cb_rcc_ssysclk").SelectedIndex = 1;
+                Assert.False(app.Lbl("lbl_rcc_error").Visible);
+            }
+        }
+
+        [Fact]
+        public void F107_PllFedByPll2_Gives72MHzAndWritesMultipliersToCfgr2()
+        {
+            using (App app = PllFromHse(2, "25000000", 5))
+            {
+                app.Cb("cb_rcc_prediv2").SelectedIndex = 4;
+                app.Cb("cb_rcc_pll2").SelectedIndex = 7;
+                app.Cb("cb_rcc_prediv1").SelectedIndex = 9;
+                app.Cb("cb_rcc_pllxtpre").SelectedIndex = 1;
+                Assert.Equal("72000000 Гц", app.Lbl("lbl_rcc_sysclkf").Text);
+                app.Ch("ch_rcc_pll3").Checked = true;
+                string text = app.Click("but_rcc_code");
+                Assert.Contains("\nRCC->CFGR2 |= RCC_CFGR2_PLL2MUL16;", text);
+                Assert.Contains("\nRCC->CFGR2 |= RCC_CFGR2_PLL3MUL8;", text);
+                Assert.DoesNotContain("RCC->CFGR &= ~RCC_CFGR2", text);
+            }
+        }
+
+        [Fact]
         public void RccReset_PutsTheClockControlsBack()
         {
             using (App app = PllFromHse(1, "8000000", 7))
@@ -142,6 +176,26 @@ namespace Wiz_ARM.Tests
                 Assert.Contains("RCC_CR_CSSON", text);
                 Assert.Contains("void NMI_Handler(void)", text);
             }
+        }
+
+        [Fact]
+        public void RccCode_EveryChip_KeepsCssNoteInCommentsSetsBypassAndPllOnMco()
+        {
+            for (int chip = 0; chip < 3; chip++)
+                using (App app = new App())
+                {
+                    app.Chip(chip);
+                    app.Ch("ch_rccen").Checked = true;
+                    app.Ch("ch_rcc_csson").Checked = true;
+                    app.Cb("cb_rcc_mco").SelectedIndex = 4;
+                    app.Ch("ch_HSEen").Checked = true;
+                    app.Cb("cb_rcc_ssysclk").SelectedIndex = 2;
+                    string text = app.Click("but_rcc_code");
+                    Assert.DoesNotContain("\n---", text);
+                    Assert.Contains("\nRCC->CFGR |= RCC_CFGR_MCO_PLLCLK_Div2;", text);
+                    int bypass = text.IndexOf("\nRCC->CR |= RCC_CR_HSEBYP;");
+                    Assert.InRange(bypass, 0, text.IndexOf("\nRCC->CR |= RCC_CR_HSEON;"));
+                }
         }
     }
 }
