@@ -1,1226 +1,1939 @@
-using System;
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace Wiz_ARM
 {
-	public partial class Form1 : System.Windows.Forms.Form
-	{
-		
-		
-		private void InitializeComponentPart3()
-		{
-			this.cb_gpc31.Name = "cb_gpc31";
-			this.cb_gpc31.Size = new System.Drawing.Size(80, 24);
-			this.cb_gpc31.TabIndex = 82;
-			this.cb_gpc31.Visible = false; 
-			
-			this.cb_gpc30.AutoCompleteCustomSource.AddRange(new string[] {
-			                                                	"10 MHz",
-			                                                	"2   MHz",
-			                                                	"50 MHz"});
-			this.cb_gpc30.FormattingEnabled = true;
-			this.cb_gpc30.Location = new System.Drawing.Point(255, 33);
-			this.cb_gpc30.Name = "cb_gpc30";
-			this.cb_gpc30.Size = new System.Drawing.Size(80, 24);
-			this.cb_gpc30.TabIndex = 81;
-			this.cb_gpc30.Visible = false; 
-			
-			this.cb_gpc215.FormattingEnabled = true;
-			this.cb_gpc215.Location = new System.Drawing.Point(686, 243);
-			this.cb_gpc215.Name = "cb_gpc215";
-			this.cb_gpc215.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpc215.TabIndex = 80;
-			this.cb_gpc215.Visible = false; 
-			
-			this.cb_gpc214.FormattingEnabled = true;
-			this.cb_gpc214.Location = new System.Drawing.Point(686, 213);
-			this.cb_gpc214.Name = "cb_gpc214";
-			this.cb_gpc214.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpc214.TabIndex = 79;
-			this.cb_gpc214.Visible = false; 
-			
-			this.cb_gpc213.FormattingEnabled = true;
-			this.cb_gpc213.Location = new System.Drawing.Point(686, 183);
-			this.cb_gpc213.Name = "cb_gpc213";
-			this.cb_gpc213.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpc213.TabIndex = 78;
-			this.cb_gpc213.Visible = false; 
-			
-			this.cb_gpc212.FormattingEnabled = true;
-			this.cb_gpc212.Location = new System.Drawing.Point(686, 153);
-			this.cb_gpc212.Name = "cb_gpc212";
-			this.cb_gpc212.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpc212.TabIndex = 77;
-			this.cb_gpc212.Visible = false; 
-			
-			this.cb_gpc211.FormattingEnabled = true;
-			this.cb_gpc211.Location = new System.Drawing.Point(686, 123);
-			this.cb_gpc211.Name = "cb_gpc211";
-			this.cb_gpc211.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpc211.TabIndex = 76;
-			this.cb_gpc211.Visible = false; 
-			
-			this.cb_gpc210.FormattingEnabled = true;
-			this.cb_gpc210.Location = new System.Drawing.Point(686, 93);
-			this.cb_gpc210.Name = "cb_gpc210";
-			this.cb_gpc210.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpc210.TabIndex = 75;
-			this.cb_gpc210.Visible = false; 
-			
-			this.cb_gpc29.FormattingEnabled = true;
-			this.cb_gpc29.Location = new System.Drawing.Point(686, 63);
-			this.cb_gpc29.Name = "cb_gpc29";
-			this.cb_gpc29.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpc29.TabIndex = 74;
-			this.cb_gpc29.Visible = false; 
-			
-			this.cb_gpc28.FormattingEnabled = true;
-			this.cb_gpc28.Location = new System.Drawing.Point(686, 33);
-			this.cb_gpc28.Name = "cb_gpc28";
-			this.cb_gpc28.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpc28.TabIndex = 73;
-			this.cb_gpc28.Visible = false; 
-			
-			this.cb_gpc27.FormattingEnabled = true;
-			this.cb_gpc27.Location = new System.Drawing.Point(153, 243);
-			this.cb_gpc27.Name = "cb_gpc27";
-			this.cb_gpc27.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpc27.TabIndex = 72;
-			this.cb_gpc27.Visible = false; 
-			
-			this.cb_gpc26.FormattingEnabled = true;
-			this.cb_gpc26.Location = new System.Drawing.Point(153, 213);
-			this.cb_gpc26.Name = "cb_gpc26";
-			this.cb_gpc26.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpc26.TabIndex = 71;
-			this.cb_gpc26.Visible = false; 
-			
-			this.cb_gpc25.FormattingEnabled = true;
-			this.cb_gpc25.Location = new System.Drawing.Point(153, 183);
-			this.cb_gpc25.Name = "cb_gpc25";
-			this.cb_gpc25.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpc25.TabIndex = 70;
-			this.cb_gpc25.Visible = false; 
-			
-			this.cb_gpc24.FormattingEnabled = true;
-			this.cb_gpc24.Location = new System.Drawing.Point(153, 153);
-			this.cb_gpc24.Name = "cb_gpc24";
-			this.cb_gpc24.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpc24.TabIndex = 69;
-			this.cb_gpc24.Visible = false; 
-			
-			this.cb_gpc23.FormattingEnabled = true;
-			this.cb_gpc23.Location = new System.Drawing.Point(153, 123);
-			this.cb_gpc23.Name = "cb_gpc23";
-			this.cb_gpc23.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpc23.TabIndex = 68;
-			this.cb_gpc23.Visible = false; 
-			
-			this.cb_gpc22.FormattingEnabled = true;
-			this.cb_gpc22.Location = new System.Drawing.Point(153, 93);
-			this.cb_gpc22.Name = "cb_gpc22";
-			this.cb_gpc22.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpc22.TabIndex = 67;
-			this.cb_gpc22.Visible = false; 
-			
-			this.cb_gpc21.FormattingEnabled = true;
-			this.cb_gpc21.Location = new System.Drawing.Point(153, 63);
-			this.cb_gpc21.Name = "cb_gpc21";
-			this.cb_gpc21.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpc21.TabIndex = 66;
-			this.cb_gpc21.Visible = false; 
-			
-			this.cb_gpc20.FormattingEnabled = true;
-			this.cb_gpc20.Location = new System.Drawing.Point(153, 33);
-			this.cb_gpc20.Name = "cb_gpc20";
-			this.cb_gpc20.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpc20.TabIndex = 65;
-			this.cb_gpc20.Visible = false; 
-			
-			this.l_gpc15.AutoSize = true;
-			this.l_gpc15.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpc15.Location = new System.Drawing.Point(551, 247);
-			this.l_gpc15.Name = "l_gpc15";
-			this.l_gpc15.Size = new System.Drawing.Size(50, 20);
-			this.l_gpc15.TabIndex = 64;
-			this.l_gpc15.Text = "PC15";
-			this.l_gpc15.Visible = false; 
-			
-			this.cb_gpc15.FormattingEnabled = true;
-			this.cb_gpc15.Items.AddRange(new object[] {
-			                                           	"Input",
-			                                           	"Output",
-			                                           	"Alternate",
-			                                           	"Analog"});
-			this.cb_gpc15.Location = new System.Drawing.Point(597, 243);
-			this.cb_gpc15.Name = "cb_gpc15";
-			this.cb_gpc15.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpc15.TabIndex = 63;
-			this.cb_gpc15.Visible = false; 
-			this.cb_gpc15.SelectedIndexChanged += new System.EventHandler(this.cb_gpc15_SelectedIndexChanged);
-			
-			this.l_gpc14.AutoSize = true;
-			this.l_gpc14.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpc14.Location = new System.Drawing.Point(551, 217);
-			this.l_gpc14.Name = "l_gpc14";
-			this.l_gpc14.Size = new System.Drawing.Size(50, 20);
-			this.l_gpc14.TabIndex = 62;
-			this.l_gpc14.Text = "PC14";
-			this.l_gpc14.Visible = false; 
-			
-			this.cb_gpc14.FormattingEnabled = true;
-			this.cb_gpc14.Items.AddRange(new object[] {
-			                                           	"Input",
-			                                           	"Output",
-			                                           	"Alternate",
-			                                           	"Analog"});
-			this.cb_gpc14.Location = new System.Drawing.Point(597, 213);
-			this.cb_gpc14.Name = "cb_gpc14";
-			this.cb_gpc14.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpc14.TabIndex = 61;
-			this.cb_gpc14.Visible = false; 
-			this.cb_gpc14.SelectedIndexChanged += new System.EventHandler(this.cb_gpc14_SelectedIndexChanged);
-			
-			this.l_gpc13.AutoSize = true;
-			this.l_gpc13.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpc13.Location = new System.Drawing.Point(551, 187);
-			this.l_gpc13.Name = "l_gpc13";
-			this.l_gpc13.Size = new System.Drawing.Size(50, 20);
-			this.l_gpc13.TabIndex = 60;
-			this.l_gpc13.Text = "PC13";
-			this.l_gpc13.Visible = false; 
-			
-			this.cb_gpc13.FormattingEnabled = true;
-			this.cb_gpc13.Items.AddRange(new object[] {
-			                                           	"Input",
-			                                           	"Output",
-			                                           	"Alternate",
-			                                           	"Analog"});
-			this.cb_gpc13.Location = new System.Drawing.Point(597, 183);
-			this.cb_gpc13.Name = "cb_gpc13";
-			this.cb_gpc13.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpc13.TabIndex = 59;
-			this.cb_gpc13.Visible = false; 
-			this.cb_gpc13.SelectedIndexChanged += new System.EventHandler(this.cb_gpc13_SelectedIndexChanged);
-			
-			this.l_gpc12.AutoSize = true;
-			this.l_gpc12.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpc12.Location = new System.Drawing.Point(551, 157);
-			this.l_gpc12.Name = "l_gpc12";
-			this.l_gpc12.Size = new System.Drawing.Size(50, 20);
-			this.l_gpc12.TabIndex = 58;
-			this.l_gpc12.Text = "PC12";
-			this.l_gpc12.Visible = false; 
-			
-			this.cb_gpc12.FormattingEnabled = true;
-			this.cb_gpc12.Items.AddRange(new object[] {
-			                                           	"Input",
-			                                           	"Output",
-			                                           	"Alternate",
-			                                           	"Analog"});
-			this.cb_gpc12.Location = new System.Drawing.Point(597, 153);
-			this.cb_gpc12.Name = "cb_gpc12";
-			this.cb_gpc12.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpc12.TabIndex = 57;
-			this.cb_gpc12.Visible = false; 
-			this.cb_gpc12.SelectedIndexChanged += new System.EventHandler(this.cb_gpc12_SelectedIndexChanged);
-			
-			this.l_gpc11.AutoSize = true;
-			this.l_gpc11.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpc11.Location = new System.Drawing.Point(551, 127);
-			this.l_gpc11.Name = "l_gpc11";
-			this.l_gpc11.Size = new System.Drawing.Size(50, 20);
-			this.l_gpc11.TabIndex = 56;
-			this.l_gpc11.Text = "PC11";
-			this.l_gpc11.Visible = false; 
-			
-			this.cb_gpc11.FormattingEnabled = true;
-			this.cb_gpc11.Items.AddRange(new object[] {
-			                                           	"Input",
-			                                           	"Output",
-			                                           	"Alternate",
-			                                           	"Analog"});
-			this.cb_gpc11.Location = new System.Drawing.Point(597, 123);
-			this.cb_gpc11.Name = "cb_gpc11";
-			this.cb_gpc11.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpc11.TabIndex = 55;
-			this.cb_gpc11.Visible = false; 
-			this.cb_gpc11.SelectedIndexChanged += new System.EventHandler(this.cb_gpc11_SelectedIndexChanged);
-			
-			this.l_gpc10.AutoSize = true;
-			this.l_gpc10.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpc10.Location = new System.Drawing.Point(551, 97);
-			this.l_gpc10.Name = "l_gpc10";
-			this.l_gpc10.Size = new System.Drawing.Size(50, 20);
-			this.l_gpc10.TabIndex = 54;
-			this.l_gpc10.Text = "PC10";
-			this.l_gpc10.Visible = false; 
-			
-			this.cb_gpc10.FormattingEnabled = true;
-			this.cb_gpc10.Items.AddRange(new object[] {
-			                                           	"Input",
-			                                           	"Output",
-			                                           	"Alternate",
-			                                           	"Analog"});
-			this.cb_gpc10.Location = new System.Drawing.Point(597, 93);
-			this.cb_gpc10.Name = "cb_gpc10";
-			this.cb_gpc10.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpc10.TabIndex = 53;
-			this.cb_gpc10.Visible = false; 
-			this.cb_gpc10.SelectedIndexChanged += new System.EventHandler(this.cb_gpc10_SelectedIndexChanged);
-			
-			this.l_gpc9.AutoSize = true;
-			this.l_gpc9.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpc9.Location = new System.Drawing.Point(551, 67);
-			this.l_gpc9.Name = "l_gpc9";
-			this.l_gpc9.Size = new System.Drawing.Size(41, 20);
-			this.l_gpc9.TabIndex = 52;
-			this.l_gpc9.Text = "PC9";
-			this.l_gpc9.Visible = false; 
-			
-			this.cb_gpc9.FormattingEnabled = true;
-			this.cb_gpc9.Items.AddRange(new object[] {
-			                                          	"Input",
-			                                          	"Output",
-			                                          	"Alternate",
-			                                          	"Analog"});
-			this.cb_gpc9.Location = new System.Drawing.Point(597, 63);
-			this.cb_gpc9.Name = "cb_gpc9";
-			this.cb_gpc9.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpc9.TabIndex = 51;
-			this.cb_gpc9.Visible = false; 
-			this.cb_gpc9.SelectedIndexChanged += new System.EventHandler(this.cb_gpc9_SelectedIndexChanged);
-			
-			this.l_gpc8.AutoSize = true;
-			this.l_gpc8.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpc8.Location = new System.Drawing.Point(551, 37);
-			this.l_gpc8.Name = "l_gpc8";
-			this.l_gpc8.Size = new System.Drawing.Size(41, 20);
-			this.l_gpc8.TabIndex = 50;
-			this.l_gpc8.Text = "PC8";
-			this.l_gpc8.Visible = false; 
-			
-			this.cb_gpc8.FormattingEnabled = true;
-			this.cb_gpc8.Items.AddRange(new object[] {
-			                                          	"Input",
-			                                          	"Output",
-			                                          	"Alternate",
-			                                          	"Analog"});
-			this.cb_gpc8.Location = new System.Drawing.Point(597, 33);
-			this.cb_gpc8.Name = "cb_gpc8";
-			this.cb_gpc8.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpc8.TabIndex = 49;
-			this.cb_gpc8.Visible = false; 
-			this.cb_gpc8.SelectedIndexChanged += new System.EventHandler(this.cb_gpc8_SelectedIndexChanged);
-			
-			this.l_gpc7.AutoSize = true;
-			this.l_gpc7.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpc7.Location = new System.Drawing.Point(18, 247);
-			this.l_gpc7.Name = "l_gpc7";
-			this.l_gpc7.Size = new System.Drawing.Size(41, 20);
-			this.l_gpc7.TabIndex = 48;
-			this.l_gpc7.Text = "PC7";
-			this.l_gpc7.Visible = false; 
-			
-			this.cb_gpc7.FormattingEnabled = true;
-			this.cb_gpc7.Items.AddRange(new object[] {
-			                                          	"Input",
-			                                          	"Output",
-			                                          	"Alternate",
-			                                          	"Analog"});
-			this.cb_gpc7.Location = new System.Drawing.Point(64, 243);
-			this.cb_gpc7.Name = "cb_gpc7";
-			this.cb_gpc7.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpc7.TabIndex = 47;
-			this.cb_gpc7.Visible = false; 
-			this.cb_gpc7.SelectedIndexChanged += new System.EventHandler(this.cb_gpc7_SelectedIndexChanged);
-			
-			this.l_gpc6.AutoSize = true;
-			this.l_gpc6.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpc6.Location = new System.Drawing.Point(18, 217);
-			this.l_gpc6.Name = "l_gpc6";
-			this.l_gpc6.Size = new System.Drawing.Size(41, 20);
-			this.l_gpc6.TabIndex = 46;
-			this.l_gpc6.Text = "PC6";
-			this.l_gpc6.Visible = false; 
-			
-			this.cb_gpc6.FormattingEnabled = true;
-			this.cb_gpc6.Items.AddRange(new object[] {
-			                                          	"Input",
-			                                          	"Output",
-			                                          	"Alternate",
-			                                          	"Analog"});
-			this.cb_gpc6.Location = new System.Drawing.Point(64, 213);
-			this.cb_gpc6.Name = "cb_gpc6";
-			this.cb_gpc6.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpc6.TabIndex = 45;
-			this.cb_gpc6.Visible = false; 
-			this.cb_gpc6.SelectedIndexChanged += new System.EventHandler(this.cb_gpc6_SelectedIndexChanged);
-			
-			this.l_gpc5.AutoSize = true;
-			this.l_gpc5.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpc5.Location = new System.Drawing.Point(18, 187);
-			this.l_gpc5.Name = "l_gpc5";
-			this.l_gpc5.Size = new System.Drawing.Size(41, 20);
-			this.l_gpc5.TabIndex = 44;
-			this.l_gpc5.Text = "PC5";
-			this.l_gpc5.Visible = false; 
-			
-			this.cb_gpc5.FormattingEnabled = true;
-			this.cb_gpc5.Items.AddRange(new object[] {
-			                                          	"Input",
-			                                          	"Output",
-			                                          	"Alternate",
-			                                          	"Analog"});
-			this.cb_gpc5.Location = new System.Drawing.Point(64, 183);
-			this.cb_gpc5.Name = "cb_gpc5";
-			this.cb_gpc5.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpc5.TabIndex = 43;
-			this.cb_gpc5.Visible = false; 
-			this.cb_gpc5.SelectedIndexChanged += new System.EventHandler(this.cb_gpc5_SelectedIndexChanged);
-			
-			this.l_gpc4.AutoSize = true;
-			this.l_gpc4.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpc4.Location = new System.Drawing.Point(18, 157);
-			this.l_gpc4.Name = "l_gpc4";
-			this.l_gpc4.Size = new System.Drawing.Size(41, 20);
-			this.l_gpc4.TabIndex = 42;
-			this.l_gpc4.Text = "PC4";
-			this.l_gpc4.Visible = false; 
-			
-			this.cb_gpc4.FormattingEnabled = true;
-			this.cb_gpc4.Items.AddRange(new object[] {
-			                                          	"Input",
-			                                          	"Output",
-			                                          	"Alternate",
-			                                          	"Analog"});
-			this.cb_gpc4.Location = new System.Drawing.Point(64, 153);
-			this.cb_gpc4.Name = "cb_gpc4";
-			this.cb_gpc4.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpc4.TabIndex = 41;
-			this.cb_gpc4.Visible = false; 
-			this.cb_gpc4.SelectedIndexChanged += new System.EventHandler(this.cb_gpc4_SelectedIndexChanged);
-			
-			this.l_gpc3.AutoSize = true;
-			this.l_gpc3.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpc3.Location = new System.Drawing.Point(18, 127);
-			this.l_gpc3.Name = "l_gpc3";
-			this.l_gpc3.Size = new System.Drawing.Size(41, 20);
-			this.l_gpc3.TabIndex = 40;
-			this.l_gpc3.Text = "PC3";
-			this.l_gpc3.Visible = false; 
-			
-			this.cb_gpc3.FormattingEnabled = true;
-			this.cb_gpc3.Items.AddRange(new object[] {
-			                                          	"Input",
-			                                          	"Output",
-			                                          	"Alternate",
-			                                          	"Analog"});
-			this.cb_gpc3.Location = new System.Drawing.Point(64, 123);
-			this.cb_gpc3.Name = "cb_gpc3";
-			this.cb_gpc3.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpc3.TabIndex = 39;
-			this.cb_gpc3.Visible = false; 
-			this.cb_gpc3.SelectedIndexChanged += new System.EventHandler(this.cb_gpc3_SelectedIndexChanged);
-			
-			this.l_gpc2.AutoSize = true;
-			this.l_gpc2.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpc2.Location = new System.Drawing.Point(18, 97);
-			this.l_gpc2.Name = "l_gpc2";
-			this.l_gpc2.Size = new System.Drawing.Size(41, 20);
-			this.l_gpc2.TabIndex = 38;
-			this.l_gpc2.Text = "PC2";
-			this.l_gpc2.Visible = false; 
-			
-			this.cb_gpc2.FormattingEnabled = true;
-			this.cb_gpc2.Items.AddRange(new object[] {
-			                                          	"Input",
-			                                          	"Output",
-			                                          	"Alternate",
-			                                          	"Analog"});
-			this.cb_gpc2.Location = new System.Drawing.Point(64, 93);
-			this.cb_gpc2.Name = "cb_gpc2";
-			this.cb_gpc2.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpc2.TabIndex = 37;
-			this.cb_gpc2.Visible = false; 
-			this.cb_gpc2.SelectedIndexChanged += new System.EventHandler(this.cb_gpc2_SelectedIndexChanged);
-			
-			this.l_gpc1.AutoSize = true;
-			this.l_gpc1.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpc1.Location = new System.Drawing.Point(18, 67);
-			this.l_gpc1.Name = "l_gpc1";
-			this.l_gpc1.Size = new System.Drawing.Size(41, 20);
-			this.l_gpc1.TabIndex = 36;
-			this.l_gpc1.Text = "PC1";
-			this.l_gpc1.Visible = false; 
-			
-			this.cb_gpc1.FormattingEnabled = true;
-			this.cb_gpc1.Items.AddRange(new object[] {
-			                                          	"Input",
-			                                          	"Output",
-			                                          	"Alternate",
-			                                          	"Analog"});
-			this.cb_gpc1.Location = new System.Drawing.Point(64, 63);
-			this.cb_gpc1.Name = "cb_gpc1";
-			this.cb_gpc1.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpc1.TabIndex = 35;
-			this.cb_gpc1.Visible = false; 
-			this.cb_gpc1.SelectedIndexChanged += new System.EventHandler(this.cb_gpc1_SelectedIndexChanged);
-			
-			this.l_gpc0.AutoSize = true;
-			this.l_gpc0.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpc0.Location = new System.Drawing.Point(18, 37);
-			this.l_gpc0.Name = "l_gpc0";
-			this.l_gpc0.Size = new System.Drawing.Size(41, 20);
-			this.l_gpc0.TabIndex = 34;
-			this.l_gpc0.Text = "PC0";
-			this.l_gpc0.Visible = false; 
-			
-			this.cb_gpc0.FormattingEnabled = true;
-			this.cb_gpc0.Items.AddRange(new object[] {
-			                                          	"Input",
-			                                          	"Output",
-			                                          	"Alternate",
-			                                          	"Analog"});
-			this.cb_gpc0.Location = new System.Drawing.Point(64, 33);
-			this.cb_gpc0.Name = "cb_gpc0";
-			this.cb_gpc0.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpc0.TabIndex = 33;
-			this.cb_gpc0.Visible = false; 
-			this.cb_gpc0.SelectedIndexChanged += new System.EventHandler(this.cb_gpc0_SelectedIndexChanged);
-			
-			
-			this.chBox_C.AutoSize = true;
-			this.chBox_C.Location = new System.Drawing.Point(6, 6);
-			this.chBox_C.Name = "chBox_C";
-			this.chBox_C.Size = new System.Drawing.Size(141, 21);
-			this.chBox_C.TabIndex = 1;
-			this.chBox_C.Text = "Включить GPIOC";
-			this.chBox_C.UseVisualStyleBackColor = true;
-			this.chBox_C.CheckedChanged += new System.EventHandler(this.chBox_C_CheckedChanged);
-			
+  using System;
+  using System.Drawing;
+  using System.Windows.Forms;
+
+  public partial class Form1 : Form
+  {
+    private void InitializeComponent()
+    {
+      this.cb_CPU_sel = new ComboBox();
+      this.but_exit = new Button();
+      this.tab_gpio = new TabControl();
+      this.tab_gpioA = new TabPage();
+      this.tab_gpioB = new TabPage();
+      this.tab_gpioC = new TabPage();
+      this.tab_gpioD = new TabPage();
+      this.tab_gpioE = new TabPage();
+      this.chBox_A = new CheckBox();
+      this.chBox_B = new CheckBox();
+      this.chBox_C = new CheckBox();
+      this.chBox_D = new CheckBox();
+      this.chBox_E = new CheckBox();
+      this.menuStrip1 = new MenuStrip();
+      this.файлToolStripMenuItem = new ToolStripMenuItem();
+      this.cb_gpa0 = new ComboBox();
+      this.l_gpa0 = new Label();
+      this.l_gpa1 = new Label();
+      this.cb_gpa1 = new ComboBox();
+      this.l_gpa7 = new Label();
+      this.cb_gpa7 = new ComboBox();
+      this.l_gpa6 = new Label();
+      this.cb_gpa6 = new ComboBox();
+      this.l_gpa5 = new Label();
+      this.cb_gpa5 = new ComboBox();
+      this.l_gpa4 = new Label();
+      this.cb_gpa4 = new ComboBox();
+      this.l_gpa3 = new Label();
+      this.cb_gpa3 = new ComboBox();
+      this.l_gpa2 = new Label();
+      this.cb_gpa2 = new ComboBox();
+      this.l_gpa15 = new Label();
+      this.cb_gpa15 = new ComboBox();
+      this.l_gpa14 = new Label();
+      this.cb_gpa14 = new ComboBox();
+      this.l_gpa13 = new Label();
+      this.cb_gpa13 = new ComboBox();
+      this.l_gpa12 = new Label();
+      this.cb_gpa12 = new ComboBox();
+      this.l_gpa11 = new Label();
+      this.cb_gpa11 = new ComboBox();
+      this.l_gpa10 = new Label();
+      this.cb_gpa10 = new ComboBox();
+      this.l_gpa9 = new Label();
+      this.cb_gpa9 = new ComboBox();
+      this.l_gpa8 = new Label();
+      this.cb_gpa8 = new ComboBox();
+      this.l_gpb15 = new Label();
+      this.cb_gpb15 = new ComboBox();
+      this.l_gpb14 = new Label();
+      this.cb_gpb14 = new ComboBox();
+      this.l_gpb13 = new Label();
+      this.cb_gpb13 = new ComboBox();
+      this.l_gpb12 = new Label();
+      this.cb_gpb12 = new ComboBox();
+      this.l_gpb11 = new Label();
+      this.cb_gpb11 = new ComboBox();
+      this.l_gpb10 = new Label();
+      this.cb_gpb10 = new ComboBox();
+      this.l_gpb9 = new Label();
+      this.cb_gpb9 = new ComboBox();
+      this.l_gpb8 = new Label();
+      this.cb_gpb8 = new ComboBox();
+      this.l_gpb7 = new Label();
+      this.cb_gpb7 = new ComboBox();
+      this.l_gpb6 = new Label();
+      this.cb_gpb6 = new ComboBox();
+      this.l_gpb5 = new Label();
+      this.cb_gpb5 = new ComboBox();
+      this.l_gpb4 = new Label();
+      this.cb_gpb4 = new ComboBox();
+      this.l_gpb3 = new Label();
+      this.cb_gpb3 = new ComboBox();
+      this.l_gpb2 = new Label();
+      this.cb_gpb2 = new ComboBox();
+      this.l_gpb1 = new Label();
+      this.cb_gpb1 = new ComboBox();
+      this.l_gpb0 = new Label();
+      this.cb_gpb0 = new ComboBox();
+      this.l_gpc15 = new Label();
+      this.cb_gpc15 = new ComboBox();
+      this.l_gpc14 = new Label();
+      this.cb_gpc14 = new ComboBox();
+      this.l_gpc13 = new Label();
+      this.cb_gpc13 = new ComboBox();
+      this.l_gpc12 = new Label();
+      this.cb_gpc12 = new ComboBox();
+      this.l_gpc11 = new Label();
+      this.cb_gpc11 = new ComboBox();
+      this.l_gpc10 = new Label();
+      this.cb_gpc10 = new ComboBox();
+      this.l_gpc9 = new Label();
+      this.cb_gpc9 = new ComboBox();
+      this.l_gpc8 = new Label();
+      this.cb_gpc8 = new ComboBox();
+      this.l_gpc7 = new Label();
+      this.cb_gpc7 = new ComboBox();
+      this.l_gpc6 = new Label();
+      this.cb_gpc6 = new ComboBox();
+      this.l_gpc5 = new Label();
+      this.cb_gpc5 = new ComboBox();
+      this.l_gpc4 = new Label();
+      this.cb_gpc4 = new ComboBox();
+      this.l_gpc3 = new Label();
+      this.cb_gpc3 = new ComboBox();
+      this.l_gpc2 = new Label();
+      this.cb_gpc2 = new ComboBox();
+      this.l_gpc1 = new Label();
+      this.cb_gpc1 = new ComboBox();
+      this.l_gpc0 = new Label();
+      this.cb_gpc0 = new ComboBox();
+      this.l_gpd15 = new Label();
+      this.cb_gpd15 = new ComboBox();
+      this.l_gpd14 = new Label();
+      this.cb_gpd14 = new ComboBox();
+      this.l_gpd13 = new Label();
+      this.cb_gpd13 = new ComboBox();
+      this.l_gpd12 = new Label();
+      this.cb_gpd12 = new ComboBox();
+      this.l_gpd11 = new Label();
+      this.cb_gpd11 = new ComboBox();
+      this.l_gpd10 = new Label();
+      this.cb_gpd10 = new ComboBox();
+      this.l_gpd9 = new Label();
+      this.cb_gpd9 = new ComboBox();
+      this.l_gpd8 = new Label();
+      this.cb_gpd8 = new ComboBox();
+      this.l_gpd7 = new Label();
+      this.cb_gpd7 = new ComboBox();
+      this.l_gpd6 = new Label();
+      this.cb_gpd6 = new ComboBox();
+      this.l_gpd5 = new Label();
+      this.cb_gpd5 = new ComboBox();
+      this.l_gpd4 = new Label();
+      this.cb_gpd4 = new ComboBox();
+      this.l_gpd3 = new Label();
+      this.cb_gpd3 = new ComboBox();
+      this.l_gpd2 = new Label();
+      this.cb_gpd2 = new ComboBox();
+      this.l_gpd1 = new Label();
+      this.cb_gpd1 = new ComboBox();
+      this.l_gpd0 = new Label();
+      this.cb_gpd0 = new ComboBox();
+      this.l_gpe15 = new Label();
+      this.cb_gpe15 = new ComboBox();
+      this.l_gpe14 = new Label();
+      this.cb_gpe14 = new ComboBox();
+      this.l_gpe13 = new Label();
+      this.cb_gpe13 = new ComboBox();
+      this.l_gpe12 = new Label();
+      this.cb_gpe12 = new ComboBox();
+      this.l_gpe11 = new Label();
+      this.cb_gpe11 = new ComboBox();
+      this.l_gpe10 = new Label();
+      this.cb_gpe10 = new ComboBox();
+      this.l_gpe9 = new Label();
+      this.cb_gpe9 = new ComboBox();
+      this.l_gpe8 = new Label();
+      this.cb_gpe8 = new ComboBox();
+      this.l_gpe7 = new Label();
+      this.cb_gpe7 = new ComboBox();
+      this.l_gpe6 = new Label();
+      this.cb_gpe6 = new ComboBox();
+      this.l_gpe5 = new Label();
+      this.cb_gpe5 = new ComboBox();
+      this.l_gpe4 = new Label();
+      this.cb_gpe4 = new ComboBox();
+      this.l_gpe3 = new Label();
+      this.cb_gpe3 = new ComboBox();
+      this.l_gpe2 = new Label();
+      this.cb_gpe2 = new ComboBox();
+      this.l_gpe1 = new Label();
+      this.cb_gpe1 = new ComboBox();
+      this.l_gpe0 = new Label();
+      this.cb_gpe0 = new ComboBox();
+      this.cb_gpa20 = new ComboBox();
+      this.cb_gpa215 = new ComboBox();
+      this.cb_gpa214 = new ComboBox();
+      this.cb_gpa213 = new ComboBox();
+      this.cb_gpa212 = new ComboBox();
+      this.cb_gpa211 = new ComboBox();
+      this.cb_gpa210 = new ComboBox();
+      this.cb_gpa29 = new ComboBox();
+      this.cb_gpa28 = new ComboBox();
+      this.cb_gpa27 = new ComboBox();
+      this.cb_gpa26 = new ComboBox();
+      this.cb_gpa25 = new ComboBox();
+      this.cb_gpa24 = new ComboBox();
+      this.cb_gpa23 = new ComboBox();
+      this.cb_gpa22 = new ComboBox();
+      this.cb_gpa21 = new ComboBox();
+      this.cb_gpb215 = new ComboBox();
+      this.cb_gpb214 = new ComboBox();
+      this.cb_gpb213 = new ComboBox();
+      this.cb_gpb212 = new ComboBox();
+      this.cb_gpb211 = new ComboBox();
+      this.cb_gpb210 = new ComboBox();
+      this.cb_gpb29 = new ComboBox();
+      this.cb_gpb28 = new ComboBox();
+      this.cb_gpb27 = new ComboBox();
+      this.cb_gpb26 = new ComboBox();
+      this.cb_gpb25 = new ComboBox();
+      this.cb_gpb24 = new ComboBox();
+      this.cb_gpb23 = new ComboBox();
+      this.cb_gpb22 = new ComboBox();
+      this.cb_gpb21 = new ComboBox();
+      this.cb_gpb20 = new ComboBox();
+      this.cb_gpc215 = new ComboBox();
+      this.cb_gpc214 = new ComboBox();
+      this.cb_gpc213 = new ComboBox();
+      this.cb_gpc212 = new ComboBox();
+      this.cb_gpc211 = new ComboBox();
+      this.cb_gpc210 = new ComboBox();
+      this.cb_gpc29 = new ComboBox();
+      this.cb_gpc28 = new ComboBox();
+      this.cb_gpc27 = new ComboBox();
+      this.cb_gpc26 = new ComboBox();
+      this.cb_gpc25 = new ComboBox();
+      this.cb_gpc24 = new ComboBox();
+      this.cb_gpc23 = new ComboBox();
+      this.cb_gpc22 = new ComboBox();
+      this.cb_gpc21 = new ComboBox();
+      this.cb_gpc20 = new ComboBox();
+      this.cb_gpd215 = new ComboBox();
+      this.cb_gpd214 = new ComboBox();
+      this.cb_gpd213 = new ComboBox();
+      this.cb_gpd212 = new ComboBox();
+      this.cb_gpd211 = new ComboBox();
+      this.cb_gpd210 = new ComboBox();
+      this.cb_gpd29 = new ComboBox();
+      this.cb_gpd28 = new ComboBox();
+      this.cb_gpd27 = new ComboBox();
+      this.cb_gpd26 = new ComboBox();
+      this.cb_gpd25 = new ComboBox();
+      this.cb_gpd24 = new ComboBox();
+      this.cb_gpd23 = new ComboBox();
+      this.cb_gpd22 = new ComboBox();
+      this.cb_gpd21 = new ComboBox();
+      this.cb_gpd20 = new ComboBox();
+      this.cb_gpe215 = new ComboBox();
+      this.cb_gpe214 = new ComboBox();
+      this.cb_gpe213 = new ComboBox();
+      this.cb_gpe212 = new ComboBox();
+      this.cb_gpe211 = new ComboBox();
+      this.cb_gpe210 = new ComboBox();
+      this.cb_gpe29 = new ComboBox();
+      this.cb_gpe28 = new ComboBox();
+      this.cb_gpe27 = new ComboBox();
+      this.cb_gpe26 = new ComboBox();
+      this.cb_gpe25 = new ComboBox();
+      this.cb_gpe24 = new ComboBox();
+      this.cb_gpe23 = new ComboBox();
+      this.cb_gpe22 = new ComboBox();
+      this.cb_gpe21 = new ComboBox();
+      this.cb_gpe20 = new ComboBox();
+      this.but_res_pa = new Button();
+      this.cb_gpa36 = new ComboBox();
+      this.cb_gpa35 = new ComboBox();
+      this.cb_gpa34 = new ComboBox();
+      this.cb_gpa33 = new ComboBox();
+      this.cb_gpa32 = new ComboBox();
+      this.cb_gpa31 = new ComboBox();
+      this.cb_gpa30 = new ComboBox();
+      this.cb_gpa37 = new ComboBox();
+      this.cb_gpa315 = new ComboBox();
+      this.cb_gpa314 = new ComboBox();
+      this.cb_gpa313 = new ComboBox();
+      this.cb_gpa312 = new ComboBox();
+      this.cb_gpa311 = new ComboBox();
+      this.cb_gpa310 = new ComboBox();
+      this.cb_gpa39 = new ComboBox();
+      this.cb_gpa38 = new ComboBox();
+      this.cb_gpb315 = new ComboBox();
+      this.cb_gpb314 = new ComboBox();
+      this.cb_gpb313 = new ComboBox();
+      this.cb_gpb312 = new ComboBox();
+      this.cb_gpb311 = new ComboBox();
+      this.cb_gpb310 = new ComboBox();
+      this.cb_gpb39 = new ComboBox();
+      this.cb_gpb38 = new ComboBox();
+      this.cb_gpb37 = new ComboBox();
+      this.cb_gpb36 = new ComboBox();
+      this.cb_gpb35 = new ComboBox();
+      this.cb_gpb34 = new ComboBox();
+      this.cb_gpb33 = new ComboBox();
+      this.cb_gpb32 = new ComboBox();
+      this.cb_gpb31 = new ComboBox();
+      this.cb_gpb30 = new ComboBox();
+      this.cb_gpc315 = new ComboBox();
+      this.cb_gpc314 = new ComboBox();
+      this.cb_gpc313 = new ComboBox();
+      this.cb_gpc312 = new ComboBox();
+      this.cb_gpc311 = new ComboBox();
+      this.cb_gpc310 = new ComboBox();
+      this.cb_gpc39 = new ComboBox();
+      this.cb_gpc38 = new ComboBox();
+      this.cb_gpc37 = new ComboBox();
+      this.cb_gpc36 = new ComboBox();
+      this.cb_gpc35 = new ComboBox();
+      this.cb_gpc34 = new ComboBox();
+      this.cb_gpc33 = new ComboBox();
+      this.cb_gpc32 = new ComboBox();
+      this.cb_gpc31 = new ComboBox();
+      this.cb_gpc30 = new ComboBox();
+      this.cb_gpd315 = new ComboBox();
+      this.cb_gpd314 = new ComboBox();
+      this.cb_gpd313 = new ComboBox();
+      this.cb_gpd312 = new ComboBox();
+      this.cb_gpd311 = new ComboBox();
+      this.cb_gpd310 = new ComboBox();
+      this.cb_gpd39 = new ComboBox();
+      this.cb_gpd38 = new ComboBox();
+      this.cb_gpd37 = new ComboBox();
+      this.cb_gpd36 = new ComboBox();
+      this.cb_gpd35 = new ComboBox();
+      this.cb_gpd34 = new ComboBox();
+      this.cb_gpd33 = new ComboBox();
+      this.cb_gpd32 = new ComboBox();
+      this.cb_gpd31 = new ComboBox();
+      this.cb_gpd30 = new ComboBox();
+      this.cb_gpe315 = new ComboBox();
+      this.cb_gpe314 = new ComboBox();
+      this.cb_gpe313 = new ComboBox();
+      this.cb_gpe312 = new ComboBox();
+      this.cb_gpe311 = new ComboBox();
+      this.cb_gpe310 = new ComboBox();
+      this.cb_gpe39 = new ComboBox();
+      this.cb_gpe38 = new ComboBox();
+      this.cb_gpe37 = new ComboBox();
+      this.cb_gpe36 = new ComboBox();
+      this.cb_gpe35 = new ComboBox();
+      this.cb_gpe34 = new ComboBox();
+      this.cb_gpe33 = new ComboBox();
+      this.cb_gpe32 = new ComboBox();
+      this.cb_gpe31 = new ComboBox();
+      this.cb_gpe30 = new ComboBox();
+      this.but_res_pb = new Button();
+      this.but_res_pc = new Button();
+      this.but_res_pd = new Button();
+      this.but_res_pe = new Button();
+      this.but_pa_save = new Button();
+      this.but_pb_save = new Button();
+      this.but_pc_save = new Button();
+      this.but_pd_save = new Button();
+      this.but_pe_save = new Button();
+      this.previewToolStripMenuItem = new ToolStripMenuItem();
+      this.aboutToolStripMenuItem = new ToolStripMenuItem();
+      this.tab_rcc = new TabPage();
+      this.ch_rccen = new CheckBox();
+      this.ch_HSEen = new CheckBox();
+      this.cb_rcc_fe = new ComboBox();
+      this.cb_rcc_ssysclk = new ComboBox();
+      this.lbl_rcc_sysclk = new Label();
+      this.ch_pllen = new CheckBox();
+      this.cb_rcc_plmn = new ComboBox();
+      this.cb_rcc_pllsrc = new ComboBox();
+      this.cb_rcc_pllxtpre = new ComboBox();
+      this.lbl_rcc_pllsrc = new Label();
+      this.lbl_rcc_pllxtpre = new Label();
+      this.ch_rcc_csson = new CheckBox();
+      this.lbl_rcc_sws = new Label();
+      this.cb_rcc_ahb = new ComboBox();
+      this.lbl_rcc_ahbs = new Label();
+      this.cb_rcc_apb2 = new ComboBox();
+      this.lbl_rcc_apb2s = new Label();
+      this.cb_rcc_apb1 = new ComboBox();
+      this.lbl_rcc_apb1s = new Label();
+      this.cb_rcc_adcpre = new ComboBox();
+      this.lbl_rcc_adcpres = new Label();
+      this.cb_rcc_usbpre = new ComboBox();
+      this.lbl_rcc_usbpres = new Label();
+      this.cb_rcc_mco = new ComboBox();
+      this.lbl_rcc_mcocs = new Label();
+      this.lbl_rcc_sysclkf = new Label();
+      this.lbl_rcc_ahbf = new Label();
+      this.lbl_rcc_apb2f = new Label();
+      this.lbl_rcc_apb1f = new Label();
+      this.lbl_rcc_adcpref = new Label();
+      this.lbl_rcc_usbpref = new Label();
+      this.lbl_rcc_mcof = new Label();
+      this.but_rcc_reset = new Button();
+      this.but_rcc_code = new Button();
+      this.lbl_rcc_prediv2 = new Label();
+      this.cb_rcc_prediv2 = new ComboBox();
+      this.cb_rcc_pll3 = new ComboBox();
+      this.ch_rcc_pll3 = new CheckBox();
+      this.cb_rcc_pll2 = new ComboBox();
+      this.ch_rcc_pll2 = new CheckBox();
+      this.lbl_rcc_prediv1 = new Label();
+      this.cb_rcc_prediv1 = new ComboBox();
+      this.cb_rcc_i2s3s = new ComboBox();
+      this.lbl_rcc_i2s3 = new Label();
+      this.cb_rcc_i2s2s = new ComboBox();
+      this.lbl_rcc_i2s2 = new Label();
+      this.lbl_rcc_i2s3f = new Label();
+      this.lbl_rcc_i2s2f = new Label();
+      this.lbl_rcc_error = new Label();
+      this.menuStrip1.SuspendLayout();
+      this.tab_gpio.SuspendLayout();
+      this.tab_gpioA.SuspendLayout();
+      this.tab_gpioB.SuspendLayout();
+      this.tab_gpioC.SuspendLayout();
+      this.tab_gpioD.SuspendLayout();
+      this.tab_gpioE.SuspendLayout();
+      this.tab_rcc.SuspendLayout();
+      this.SuspendLayout();
+      this.menuStrip1.Items.AddRange(new ToolStripItem[] { this.файлToolStripMenuItem });
+      this.menuStrip1.Location = new Point(0, 0);
+      this.menuStrip1.Name = "menuStrip1";
+      this.menuStrip1.Size = new Size(0x41b, 0x18);
+      this.menuStrip1.TabIndex = 0;
+      this.файлToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.previewToolStripMenuItem, this.aboutToolStripMenuItem });
+      this.файлToolStripMenuItem.Name = "файлToolStripMenuItem";
+      this.файлToolStripMenuItem.Size = new Size(0x2d, 20);
+      this.файлToolStripMenuItem.Text = "Файл";
+      this.previewToolStripMenuItem.Enabled = false;
+      this.previewToolStripMenuItem.Name = "previewToolStripMenuItem";
+      this.previewToolStripMenuItem.Size = new Size(0x98, 0x16);
+      this.previewToolStripMenuItem.Text = "Preview";
+      this.previewToolStripMenuItem.Click += new EventHandler(this.previewToolStripMenuItem_Click);
+      this.aboutToolStripMenuItem.Name = "aboutToolStripMenuItem";
+      this.aboutToolStripMenuItem.Size = new Size(0x98, 0x16);
+      this.aboutToolStripMenuItem.Text = "About";
+      this.aboutToolStripMenuItem.Click += new EventHandler(this.aboutToolStripMenuItem_Click);
+      this.cb_CPU_sel.DropDownStyle = ComboBoxStyle.DropDownList;
+      this.cb_CPU_sel.FormattingEnabled = true;
+      this.cb_CPU_sel.Items.AddRange(new object[] { "STM32F100", "STM32F103", "STM32F107" });
+      this.cb_CPU_sel.Location = new Point(12, 0x1f);
+      this.cb_CPU_sel.Name = "cb_CPU_sel";
+      this.cb_CPU_sel.Size = new Size(0x79, 0x18);
+      this.cb_CPU_sel.TabIndex = 1;
+      this.cb_CPU_sel.SelectedIndexChanged += new EventHandler(this.cb_CPU_sel_SelectedIndexChanged);
+      this.but_exit.Location = new Point(0x3c4, 0x1e);
+      this.but_exit.Name = "but_exit";
+      this.but_exit.Size = new Size(0x4b, 0x17);
+      this.but_exit.TabIndex = 2;
+      this.but_exit.Text = "Exit";
+      this.but_exit.UseVisualStyleBackColor = true;
+      this.but_exit.Click += new EventHandler(this.button1_Click);
+      this.tab_gpio.Controls.Add(this.tab_gpioA);
+      this.tab_gpio.Controls.Add(this.tab_gpioB);
+      this.tab_gpio.Controls.Add(this.tab_gpioC);
+      this.tab_gpio.Controls.Add(this.tab_gpioD);
+      this.tab_gpio.Controls.Add(this.tab_gpioE);
+      this.tab_gpio.Controls.Add(this.tab_rcc);
+      this.tab_gpio.Enabled = false;
+      this.tab_gpio.Location = new Point(12, 0x3a);
+      this.tab_gpio.Name = "tab_gpio";
+      this.tab_gpio.SelectedIndex = 0;
+      this.tab_gpio.Size = new Size(0x403, 0x1b3);
+      this.tab_gpio.TabIndex = 3;
+      this.tab_gpio.Visible = false;
+      this.ch_rccen.AutoSize = true;
+      this.ch_rccen.Location = new Point(6, 6);
+      this.ch_rccen.Name = "ch_rccen";
+      this.ch_rccen.Size = new Size(0x8a, 0x15);
+      this.ch_rccen.TabIndex = 0;
+      this.ch_rccen.Text = "Включить RCC";
+      this.ch_rccen.UseVisualStyleBackColor = true;
+      this.ch_rccen.Visible = false;
+      this.ch_rccen.CheckedChanged += new EventHandler(this.chBox_rccen_CheckedChanged);
+      this.InitializeComponentPart1();
+      this.InitializeComponentPart2();
+      this.InitializeComponentPart3();
+      this.InitializeComponentPart4();
+      this.InitializeComponentPart5();
+      this.ClientSize = new Size(0x41b, 0x1f9);
+      this.Controls.Add(this.tab_gpio);
+      this.Controls.Add(this.but_exit);
+      this.Controls.Add(this.cb_CPU_sel);
+      this.Controls.Add(this.menuStrip1);
+      this.MainMenuStrip = this.menuStrip1;
+      this.Name = "Form1";
+      this.Text = "wiz ARM";
+      this.menuStrip1.ResumeLayout(false);
+      this.menuStrip1.PerformLayout();
+      this.tab_gpioA.ResumeLayout(false);
+      this.tab_gpioA.PerformLayout();
+      this.tab_gpioB.ResumeLayout(false);
+      this.tab_gpioB.PerformLayout();
+      this.tab_gpioC.ResumeLayout(false);
+      this.tab_gpioC.PerformLayout();
+      this.tab_gpioD.ResumeLayout(false);
+      this.tab_gpioD.PerformLayout();
+      this.tab_gpioE.ResumeLayout(false);
+      this.tab_gpioE.PerformLayout();
+      this.tab_rcc.ResumeLayout(false);
+      this.tab_rcc.PerformLayout();
+      this.tab_gpio.ResumeLayout(false);
+      this.ResumeLayout(false);
+      this.PerformLayout();
+    }
+
+    private void InitializeComponentPart5()
+    {
+      this.cb_rcc_usbpre.SelectedIndexChanged += new EventHandler(this.cb_rcc_usbpre_SelectedIndexChanged);
+      this.lbl_rcc_usbpres.AutoSize = true;
+      this.lbl_rcc_usbpres.Location = new Point(0x26b, 0x34);
+      this.lbl_rcc_usbpres.Name = "lbl_rcc_usbpres";
+      this.lbl_rcc_usbpres.Size = new Size(0x9e, 0x11);
+      this.lbl_rcc_usbpres.TabIndex = 0x10;
+      this.lbl_rcc_usbpres.Text = "USBPRE: USB prescaler";
+      this.lbl_rcc_usbpres.Visible = false;
+      this.cb_rcc_mco.FormattingEnabled = true;
+      this.cb_rcc_mco.Location = new Point(0x26e, 0x1d);
+      this.cb_rcc_mco.Name = "cb_rcc_mco";
+      this.cb_rcc_mco.Size = new Size(0x10d, 0x18);
+      this.cb_rcc_mco.TabIndex = 15;
+      this.cb_rcc_mco.Visible = false;
+      this.cb_rcc_mco.SelectedIndexChanged += new EventHandler(this.cb_rcc_mco_SelectedIndexChanged);
+      this.lbl_rcc_mcocs.AutoSize = true;
+      this.lbl_rcc_mcocs.Location = new Point(0x26b, 9);
+      this.lbl_rcc_mcocs.Name = "lbl_rcc_mcocs";
+      this.lbl_rcc_mcocs.Size = new Size(0xf3, 0x11);
+      this.lbl_rcc_mcocs.TabIndex = 14;
+      this.lbl_rcc_mcocs.Text = "MCO: Microcontroller clock output";
+      this.lbl_rcc_mcocs.Visible = false;
+      this.ch_rcc_csson.AutoSize = true;
+      this.ch_rcc_csson.Location = new Point(6, 0x14b);
+      this.ch_rcc_csson.Name = "ch_rcc_csson";
+      this.ch_rcc_csson.Size = new Size(0x7a, 0x15);
+      this.ch_rcc_csson.TabIndex = 13;
+      this.ch_rcc_csson.Text = "CSS enabled";
+      this.ch_rcc_csson.UseVisualStyleBackColor = true;
+      this.ch_rcc_csson.Visible = false;
+      this.ch_rcc_csson.CheckedChanged += new EventHandler(this.ch_rcc_csson_CheckedChanged);
+      this.cb_rcc_pllsrc.FormattingEnabled = true;
+      this.cb_rcc_pllsrc.Location = new Point(0xac, 30);
+      this.cb_rcc_pllsrc.Name = "cb_rcc_pllsrc";
+      this.cb_rcc_pllsrc.Size = new Size(0x79, 0x18);
+      this.cb_rcc_pllsrc.TabIndex = 12;
+      this.cb_rcc_pllsrc.Visible = false;
+      this.cb_rcc_pllsrc.SelectedIndexChanged += new EventHandler(this.cb_rcc_pllsrc_SelectedIndexChanged);
+      this.cb_rcc_pllxtpre.FormattingEnabled = true;
+      this.cb_rcc_pllxtpre.Location = new Point(0xac, 0x4f);
+      this.cb_rcc_pllxtpre.Name = "cb_rcc_pllxtpre";
+      this.cb_rcc_pllxtpre.Size = new Size(0x79, 0x18);
+      this.cb_rcc_pllxtpre.TabIndex = 11;
+      this.cb_rcc_pllxtpre.Visible = false;
+      this.cb_rcc_pllxtpre.SelectedIndexChanged += new EventHandler(this.cb_rcc_pllxtpre_SelectedIndexChanged);
+      this.lbl_rcc_pllsrc.AutoSize = true;
+      this.lbl_rcc_pllsrc.Location = new Point(0xa9, 10);
+      this.lbl_rcc_pllsrc.Name = "lbl_rcc_pllsrc";
+      this.lbl_rcc_pllsrc.Size = new Size(0x3a, 0x11);
+      this.lbl_rcc_pllsrc.TabIndex = 10;
+      this.lbl_rcc_pllsrc.Text = "PLLSRC";
+      this.lbl_rcc_pllsrc.Visible = false;
+      this.lbl_rcc_pllxtpre.AutoSize = true;
+      this.lbl_rcc_pllxtpre.Location = new Point(0xa9, 0x3b);
+      this.lbl_rcc_pllxtpre.Name = "lbl_rcc_pllxtpre";
+      this.lbl_rcc_pllxtpre.Size = new Size(0x49, 0x11);
+      this.lbl_rcc_pllxtpre.TabIndex = 9;
+      this.lbl_rcc_pllxtpre.Text = "PLLXTPRE";
+      this.lbl_rcc_pllxtpre.Visible = false;
+      this.cb_rcc_plmn.FormattingEnabled = true;
+      this.cb_rcc_plmn.Location = new Point(6, 0xcd);
+      this.cb_rcc_plmn.Name = "cb_rcc_plmn";
+      this.cb_rcc_plmn.Size = new Size(0x79, 0x18);
+      this.cb_rcc_plmn.TabIndex = 8;
+      this.cb_rcc_plmn.Visible = false;
+      this.cb_rcc_plmn.SelectedIndexChanged += new EventHandler(this.cb_rcc_plmn_SelectedIndexChanged);
+      this.ch_pllen.AutoSize = true;
+      this.ch_pllen.Location = new Point(6, 0xb2);
+      this.ch_pllen.Name = "ch_pllen";
+      this.ch_pllen.Size = new Size(0x70, 0x15);
+      this.ch_pllen.TabIndex = 7;
+      this.ch_pllen.Text = "PLL enabled";
+      this.ch_pllen.UseVisualStyleBackColor = true;
+      this.ch_pllen.Visible = false;
+      this.ch_pllen.CheckedChanged += new EventHandler(this.chBox_pllen_CheckedChanged);
+      this.cb_rcc_ssysclk.FormattingEnabled = true;
+      this.cb_rcc_ssysclk.Location = new Point(6, 0x48);
+      this.cb_rcc_ssysclk.Name = "cb_rcc_ssysclk";
+      this.cb_rcc_ssysclk.Size = new Size(0x79, 0x18);
+      this.cb_rcc_ssysclk.TabIndex = 6;
+      this.cb_rcc_ssysclk.Visible = false;
+      this.cb_rcc_ssysclk.SelectedIndexChanged += new EventHandler(this.cb_rcc_ssysclk_SelectedIndexChanged);
+      this.lbl_rcc_sysclk.AutoSize = true;
+      this.lbl_rcc_sysclk.Location = new Point(3, 0x34);
+      this.lbl_rcc_sysclk.Name = "lbl_rcc_sysclk";
+      this.lbl_rcc_sysclk.Size = new Size(0x9e, 0x11);
+      this.lbl_rcc_sysclk.TabIndex = 5;
+      this.lbl_rcc_sysclk.Text = "SW: System clock switch";
+      this.lbl_rcc_sysclk.Visible = false;
+      this.cb_rcc_fe.FormattingEnabled = true;
+      this.cb_rcc_fe.Location = new Point(6, 0x8a);
+      this.cb_rcc_fe.Name = "cb_rcc_fe";
+      this.cb_rcc_fe.Size = new Size(0x79, 0x18);
+      this.cb_rcc_fe.TabIndex = 4;
+      this.cb_rcc_fe.Visible = false;
+      this.cb_rcc_fe.TextChanged += new EventHandler(this.cb_rcc_fe_TextChanged);
+      this.ch_HSEen.AutoSize = true;
+      this.ch_HSEen.Location = new Point(6, 0x6f);
+      this.ch_HSEen.Name = "ch_HSEen";
+      this.ch_HSEen.Size = new Size(0x73, 0x15);
+      this.ch_HSEen.TabIndex = 3;
+      this.ch_HSEen.Text = "HSE enabled";
+      this.ch_HSEen.UseVisualStyleBackColor = true;
+      this.ch_HSEen.Visible = false;
+      this.ch_HSEen.CheckedChanged += new EventHandler(this.chBox_HSEen_CheckedChanged);
+      this.lbl_rcc_error.AutoSize = true;
+      this.lbl_rcc_error.ForeColor = Color.Red;
+      this.lbl_rcc_error.Location = new Point(0x31f, 0x147);
+      this.lbl_rcc_error.Name = "lbl_rcc_error";
+      this.lbl_rcc_error.Size = new Size(40, 0x11);
+      this.lbl_rcc_error.TabIndex = 2;
+      this.lbl_rcc_error.Text = "Error";
+      this.lbl_rcc_error.Visible = false;
+    }
 
 
+    private void InitializeComponentPart1()
+    {
+      this.tab_gpioA.Controls.Add(this.but_pa_save);
+      this.tab_gpioA.Controls.Add(this.but_res_pa);
+      this.tab_gpioA.Controls.Add(this.cb_gpa315);
+      this.tab_gpioA.Controls.Add(this.cb_gpa314);
+      this.tab_gpioA.Controls.Add(this.cb_gpa313);
+      this.tab_gpioA.Controls.Add(this.cb_gpa312);
+      this.tab_gpioA.Controls.Add(this.cb_gpa311);
+      this.tab_gpioA.Controls.Add(this.cb_gpa310);
+      this.tab_gpioA.Controls.Add(this.cb_gpa39);
+      this.tab_gpioA.Controls.Add(this.cb_gpa38);
+      this.tab_gpioA.Controls.Add(this.cb_gpa37);
+      this.tab_gpioA.Controls.Add(this.cb_gpa36);
+      this.tab_gpioA.Controls.Add(this.cb_gpa35);
+      this.tab_gpioA.Controls.Add(this.cb_gpa34);
+      this.tab_gpioA.Controls.Add(this.cb_gpa33);
+      this.tab_gpioA.Controls.Add(this.cb_gpa32);
+      this.tab_gpioA.Controls.Add(this.cb_gpa31);
+      this.tab_gpioA.Controls.Add(this.cb_gpa30);
+      this.tab_gpioA.Controls.Add(this.cb_gpa215);
+      this.tab_gpioA.Controls.Add(this.cb_gpa214);
+      this.tab_gpioA.Controls.Add(this.cb_gpa213);
+      this.tab_gpioA.Controls.Add(this.cb_gpa212);
+      this.tab_gpioA.Controls.Add(this.cb_gpa211);
+      this.tab_gpioA.Controls.Add(this.cb_gpa210);
+      this.tab_gpioA.Controls.Add(this.cb_gpa29);
+      this.tab_gpioA.Controls.Add(this.cb_gpa28);
+      this.tab_gpioA.Controls.Add(this.cb_gpa27);
+      this.tab_gpioA.Controls.Add(this.cb_gpa26);
+      this.tab_gpioA.Controls.Add(this.cb_gpa25);
+      this.tab_gpioA.Controls.Add(this.cb_gpa24);
+      this.tab_gpioA.Controls.Add(this.cb_gpa23);
+      this.tab_gpioA.Controls.Add(this.cb_gpa22);
+      this.tab_gpioA.Controls.Add(this.cb_gpa21);
+      this.tab_gpioA.Controls.Add(this.cb_gpa20);
+      this.tab_gpioA.Controls.Add(this.l_gpa15);
+      this.tab_gpioA.Controls.Add(this.cb_gpa15);
+      this.tab_gpioA.Controls.Add(this.l_gpa14);
+      this.tab_gpioA.Controls.Add(this.cb_gpa14);
+      this.tab_gpioA.Controls.Add(this.l_gpa13);
+      this.tab_gpioA.Controls.Add(this.cb_gpa13);
+      this.tab_gpioA.Controls.Add(this.l_gpa12);
+      this.tab_gpioA.Controls.Add(this.cb_gpa12);
+      this.tab_gpioA.Controls.Add(this.l_gpa11);
+      this.tab_gpioA.Controls.Add(this.cb_gpa11);
+      this.tab_gpioA.Controls.Add(this.l_gpa10);
+      this.tab_gpioA.Controls.Add(this.cb_gpa10);
+      this.tab_gpioA.Controls.Add(this.l_gpa9);
+      this.tab_gpioA.Controls.Add(this.cb_gpa9);
+      this.tab_gpioA.Controls.Add(this.l_gpa8);
+      this.tab_gpioA.Controls.Add(this.cb_gpa8);
+      this.tab_gpioA.Controls.Add(this.l_gpa7);
+      this.tab_gpioA.Controls.Add(this.cb_gpa7);
+      this.tab_gpioA.Controls.Add(this.l_gpa6);
+      this.tab_gpioA.Controls.Add(this.cb_gpa6);
+      this.tab_gpioA.Controls.Add(this.l_gpa5);
+      this.tab_gpioA.Controls.Add(this.cb_gpa5);
+      this.tab_gpioA.Controls.Add(this.l_gpa4);
+      this.tab_gpioA.Controls.Add(this.cb_gpa4);
+      this.tab_gpioA.Controls.Add(this.l_gpa3);
+      this.tab_gpioA.Controls.Add(this.cb_gpa3);
+      this.tab_gpioA.Controls.Add(this.l_gpa2);
+      this.tab_gpioA.Controls.Add(this.cb_gpa2);
+      this.tab_gpioA.Controls.Add(this.l_gpa1);
+      this.tab_gpioA.Controls.Add(this.cb_gpa1);
+      this.tab_gpioA.Controls.Add(this.l_gpa0);
+      this.tab_gpioA.Controls.Add(this.cb_gpa0);
+      this.tab_gpioA.Controls.Add(this.chBox_A);
+      this.tab_gpioA.Location = new Point(4, 0x19);
+      this.tab_gpioA.Name = "tab_gpioA";
+      this.tab_gpioA.Padding = new Padding(3);
+      this.tab_gpioA.Size = new Size(0x3eb, 360);
+      this.tab_gpioA.TabIndex = 0;
+      this.tab_gpioA.Text = "PORT A";
+      this.tab_gpioA.UseVisualStyleBackColor = true;
+      this.but_pa_save.Location = new Point(0x349, 0x14b);
+      this.but_pa_save.Name = "but_pa_save";
+      this.but_pa_save.Size = new Size(0x4b, 0x17);
+      this.but_pa_save.TabIndex = 0x62;
+      this.but_pa_save.Text = "code";
+      this.but_pa_save.UseVisualStyleBackColor = true;
+      this.but_pa_save.Click += new EventHandler(this.but_pa_save_Click);
+      this.but_res_pa.Location = new Point(0x39a, 0x14b);
+      this.but_res_pa.Name = "but_res_pa";
+      this.but_res_pa.Size = new Size(0x4b, 0x17);
+      this.but_res_pa.TabIndex = 0x61;
+      this.but_res_pa.Text = "Reset";
+      this.but_res_pa.UseVisualStyleBackColor = true;
+      this.but_res_pa.Click += new EventHandler(this.but_res_pa_Click);
+      this.cb_gpa315.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpa315.FormattingEnabled = true;
+      this.cb_gpa315.Location = new Point(0x314, 0xf3);
+      this.cb_gpa315.Name = "cb_gpa315";
+      this.cb_gpa315.Size = new Size(80, 0x18);
+      this.cb_gpa315.TabIndex = 0x60;
+      this.cb_gpa315.Visible = false;
+      this.cb_gpa314.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpa314.FormattingEnabled = true;
+      this.cb_gpa314.Location = new Point(0x314, 0xd5);
+      this.cb_gpa314.Name = "cb_gpa314";
+      this.cb_gpa314.Size = new Size(80, 0x18);
+      this.cb_gpa314.TabIndex = 0x5f;
+      this.cb_gpa314.Visible = false;
+      this.cb_gpa313.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpa313.FormattingEnabled = true;
+      this.cb_gpa313.Location = new Point(0x314, 0xb7);
+      this.cb_gpa313.Name = "cb_gpa313";
+      this.cb_gpa313.Size = new Size(80, 0x18);
+      this.cb_gpa313.TabIndex = 0x5e;
+      this.cb_gpa313.Visible = false;
+      this.cb_gpa312.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpa312.FormattingEnabled = true;
+      this.cb_gpa312.Location = new Point(0x314, 0x99);
+      this.cb_gpa312.Name = "cb_gpa312";
+      this.cb_gpa312.Size = new Size(80, 0x18);
+      this.cb_gpa312.TabIndex = 0x5d;
+      this.cb_gpa312.Visible = false;
+      this.cb_gpa311.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpa311.FormattingEnabled = true;
+      this.cb_gpa311.Location = new Point(0x314, 0x7b);
+      this.cb_gpa311.Name = "cb_gpa311";
+      this.cb_gpa311.Size = new Size(80, 0x18);
+      this.cb_gpa311.TabIndex = 0x5c;
+      this.cb_gpa311.Visible = false;
+      this.cb_gpa310.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpa310.FormattingEnabled = true;
+      this.cb_gpa310.Location = new Point(0x314, 0x5d);
+      this.cb_gpa310.Name = "cb_gpa310";
+      this.cb_gpa310.Size = new Size(80, 0x18);
+      this.cb_gpa310.TabIndex = 0x5b;
+      this.cb_gpa310.Visible = false;
+      this.cb_gpa39.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpa39.FormattingEnabled = true;
+      this.cb_gpa39.Location = new Point(0x314, 0x3f);
+      this.cb_gpa39.Name = "cb_gpa39";
+      this.cb_gpa39.Size = new Size(80, 0x18);
+      this.cb_gpa39.TabIndex = 90;
+      this.cb_gpa39.Visible = false;
+      this.cb_gpa38.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpa38.FormattingEnabled = true;
+      this.cb_gpa38.Location = new Point(0x314, 0x21);
+      this.cb_gpa38.Name = "cb_gpa38";
+      this.cb_gpa38.Size = new Size(80, 0x18);
+      this.cb_gpa38.TabIndex = 0x59;
+      this.cb_gpa38.Visible = false;
+      this.cb_gpa37.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpa37.FormattingEnabled = true;
+      this.cb_gpa37.Location = new Point(0xff, 0xf3);
+      this.cb_gpa37.Name = "cb_gpa37";
+      this.cb_gpa37.Size = new Size(80, 0x18);
+      this.cb_gpa37.TabIndex = 0x58;
+      this.cb_gpa37.Visible = false;
+      this.cb_gpa36.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpa36.FormattingEnabled = true;
+      this.cb_gpa36.Location = new Point(0xff, 0xd5);
+      this.cb_gpa36.Name = "cb_gpa36";
+      this.cb_gpa36.Size = new Size(80, 0x18);
+      this.cb_gpa36.TabIndex = 0x57;
+      this.cb_gpa36.Visible = false;
+      this.cb_gpa35.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpa35.FormattingEnabled = true;
+      this.cb_gpa35.Location = new Point(0xff, 0xb7);
+      this.cb_gpa35.Name = "cb_gpa35";
+      this.cb_gpa35.Size = new Size(80, 0x18);
+      this.cb_gpa35.TabIndex = 0x56;
+      this.cb_gpa35.Visible = false;
+      this.cb_gpa34.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpa34.FormattingEnabled = true;
+      this.cb_gpa34.Location = new Point(0xff, 0x99);
+      this.cb_gpa34.Name = "cb_gpa34";
+      this.cb_gpa34.Size = new Size(80, 0x18);
+      this.cb_gpa34.TabIndex = 0x55;
+      this.cb_gpa34.Visible = false;
+      this.cb_gpa33.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpa33.FormattingEnabled = true;
+      this.cb_gpa33.Location = new Point(0xff, 0x7b);
+      this.cb_gpa33.Name = "cb_gpa33";
+      this.cb_gpa33.Size = new Size(80, 0x18);
+      this.cb_gpa33.TabIndex = 0x54;
+      this.cb_gpa33.Visible = false;
+      this.cb_gpa32.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpa32.FormattingEnabled = true;
+      this.cb_gpa32.Location = new Point(0xff, 0x5d);
+      this.cb_gpa32.Name = "cb_gpa32";
+      this.cb_gpa32.Size = new Size(80, 0x18);
+      this.cb_gpa32.TabIndex = 0x53;
+      this.cb_gpa32.Visible = false;
+      this.cb_gpa31.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpa31.FormattingEnabled = true;
+      this.cb_gpa31.Location = new Point(0xff, 0x3f);
+      this.cb_gpa31.Name = "cb_gpa31";
+      this.cb_gpa31.Size = new Size(80, 0x18);
+      this.cb_gpa31.TabIndex = 0x52;
+      this.cb_gpa31.Visible = false;
+      this.cb_gpa30.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpa30.FormattingEnabled = true;
+      this.cb_gpa30.Location = new Point(0xff, 0x21);
+      this.cb_gpa30.Name = "cb_gpa30";
+      this.cb_gpa30.Size = new Size(80, 0x18);
+      this.cb_gpa30.TabIndex = 0x51;
+      this.cb_gpa30.Visible = false;
+      this.cb_gpa215.FormattingEnabled = true;
+      this.cb_gpa215.Location = new Point(0x2ae, 0xf3);
+      this.cb_gpa215.Name = "cb_gpa215";
+      this.cb_gpa215.Size = new Size(0x60, 0x18);
+      this.cb_gpa215.TabIndex = 80;
+      this.cb_gpa215.Visible = false;
+      this.cb_gpa214.FormattingEnabled = true;
+      this.cb_gpa214.Location = new Point(0x2ae, 0xd5);
+      this.cb_gpa214.Name = "cb_gpa214";
+      this.cb_gpa214.Size = new Size(0x60, 0x18);
+      this.cb_gpa214.TabIndex = 0x4f;
+      this.cb_gpa214.Visible = false;
+      this.cb_gpa213.FormattingEnabled = true;
+      this.cb_gpa213.Location = new Point(0x2ae, 0xb7);
+      this.cb_gpa213.Name = "cb_gpa213";
+      this.cb_gpa213.Size = new Size(0x60, 0x18);
+      this.cb_gpa213.TabIndex = 0x4e;
+      this.cb_gpa213.Visible = false;
+      this.cb_gpa212.FormattingEnabled = true;
+      this.cb_gpa212.Location = new Point(0x2ae, 0x99);
+      this.cb_gpa212.Name = "cb_gpa212";
+      this.cb_gpa212.Size = new Size(0x60, 0x18);
+      this.cb_gpa212.TabIndex = 0x4d;
+      this.cb_gpa212.Visible = false;
+      this.cb_gpa211.FormattingEnabled = true;
+      this.cb_gpa211.Location = new Point(0x2ae, 0x7b);
+      this.cb_gpa211.Name = "cb_gpa211";
+      this.cb_gpa211.Size = new Size(0x60, 0x18);
+      this.cb_gpa211.TabIndex = 0x4c;
+      this.cb_gpa211.Visible = false;
+      this.cb_gpa210.FormattingEnabled = true;
+      this.cb_gpa210.Location = new Point(0x2ae, 0x5d);
+      this.cb_gpa210.Name = "cb_gpa210";
+      this.cb_gpa210.Size = new Size(0x60, 0x18);
+      this.cb_gpa210.TabIndex = 0x4b;
+      this.cb_gpa210.Visible = false;
+      this.cb_gpa29.FormattingEnabled = true;
+      this.cb_gpa29.Location = new Point(0x2ae, 0x3f);
+      this.cb_gpa29.Name = "cb_gpa29";
+      this.cb_gpa29.Size = new Size(0x60, 0x18);
+      this.cb_gpa29.TabIndex = 0x4a;
+      this.cb_gpa29.Visible = false;
+      this.cb_gpa28.FormattingEnabled = true;
+      this.cb_gpa28.Location = new Point(0x2ae, 0x21);
+      this.cb_gpa28.Name = "cb_gpa28";
+      this.cb_gpa28.Size = new Size(0x60, 0x18);
+      this.cb_gpa28.TabIndex = 0x49;
+      this.cb_gpa28.Visible = false;
+      this.cb_gpa27.FormattingEnabled = true;
+      this.cb_gpa27.Location = new Point(0x99, 0xf3);
+      this.cb_gpa27.Name = "cb_gpa27";
+      this.cb_gpa27.Size = new Size(0x60, 0x18);
+      this.cb_gpa27.TabIndex = 0x48;
+      this.cb_gpa27.Visible = false;
+      this.cb_gpa26.FormattingEnabled = true;
+      this.cb_gpa26.Location = new Point(0x99, 0xd5);
+      this.cb_gpa26.Name = "cb_gpa26";
+      this.cb_gpa26.Size = new Size(0x60, 0x18);
+      this.cb_gpa26.TabIndex = 0x47;
+      this.cb_gpa26.Visible = false;
+      this.cb_gpa25.FormattingEnabled = true;
+      this.cb_gpa25.Location = new Point(0x99, 0xb7);
+      this.cb_gpa25.Name = "cb_gpa25";
+      this.cb_gpa25.Size = new Size(0x60, 0x18);
+      this.cb_gpa25.TabIndex = 70;
+      this.cb_gpa25.Visible = false;
+      this.cb_gpa24.FormattingEnabled = true;
+      this.cb_gpa24.Location = new Point(0x99, 0x99);
+      this.cb_gpa24.Name = "cb_gpa24";
+      this.cb_gpa24.Size = new Size(0x60, 0x18);
+      this.cb_gpa24.TabIndex = 0x45;
+      this.cb_gpa24.Visible = false;
+      this.cb_gpa23.FormattingEnabled = true;
+      this.cb_gpa23.Location = new Point(0x99, 0x7b);
+      this.cb_gpa23.Name = "cb_gpa23";
+      this.cb_gpa23.Size = new Size(0x60, 0x18);
+      this.cb_gpa23.TabIndex = 0x44;
+      this.cb_gpa23.Visible = false;
+      this.cb_gpa22.FormattingEnabled = true;
+      this.cb_gpa22.Location = new Point(0x99, 0x5d);
+      this.cb_gpa22.Name = "cb_gpa22";
+      this.cb_gpa22.Size = new Size(0x60, 0x18);
+      this.cb_gpa22.TabIndex = 0x43;
+      this.cb_gpa22.Visible = false;
+      this.cb_gpa21.FormattingEnabled = true;
+      this.cb_gpa21.Location = new Point(0x99, 0x3f);
+      this.cb_gpa21.Name = "cb_gpa21";
+      this.cb_gpa21.Size = new Size(0x60, 0x18);
+      this.cb_gpa21.TabIndex = 0x42;
+      this.cb_gpa21.Visible = false;
+      this.cb_gpa20.FormattingEnabled = true;
+      this.cb_gpa20.Location = new Point(0x99, 0x21);
+      this.cb_gpa20.Name = "cb_gpa20";
+      this.cb_gpa20.Size = new Size(0x60, 0x18);
+      this.cb_gpa20.TabIndex = 0x41;
+      this.cb_gpa20.Visible = false;
+      this.l_gpa15.AutoSize = true;
+      this.l_gpa15.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpa15.Location = new Point(0x227, 0xf7);
+      this.l_gpa15.Name = "l_gpa15";
+      this.l_gpa15.Size = new Size(0x31, 0x14);
+      this.l_gpa15.TabIndex = 0x40;
+      this.l_gpa15.Text = "PA15";
+      this.l_gpa15.Visible = false;
+      this.cb_gpa15.FormattingEnabled = true;
+      this.cb_gpa15.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpa15.Location = new Point(0x24d, 0xf3);
+      this.cb_gpa15.Name = "cb_gpa15";
+      this.cb_gpa15.Size = new Size(0x53, 0x18);
+      this.cb_gpa15.TabIndex = 0x3f;
+      this.cb_gpa15.Visible = false;
+      this.cb_gpa15.SelectedIndexChanged += new EventHandler(this.cb_gpa15_SelectedIndexChanged);
+      this.l_gpa14.AutoSize = true;
+      this.l_gpa14.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpa14.Location = new Point(0x227, 0xd9);
+      this.l_gpa14.Name = "l_gpa14";
+      this.l_gpa14.Size = new Size(0x31, 0x14);
+      this.l_gpa14.TabIndex = 0x3e;
+      this.l_gpa14.Text = "PA14";
+      this.l_gpa14.Visible = false;
+      this.cb_gpa14.FormattingEnabled = true;
+      this.cb_gpa14.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpa14.Location = new Point(0x24d, 0xd5);
+      this.cb_gpa14.Name = "cb_gpa14";
+      this.cb_gpa14.Size = new Size(0x53, 0x18);
+      this.cb_gpa14.TabIndex = 0x3d;
+      this.cb_gpa14.Visible = false;
+      this.cb_gpa14.SelectedIndexChanged += new EventHandler(this.cb_gpa14_SelectedIndexChanged);
+      this.l_gpa13.AutoSize = true;
+      this.l_gpa13.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpa13.Location = new Point(0x227, 0xbb);
+      this.l_gpa13.Name = "l_gpa13";
+      this.l_gpa13.Size = new Size(0x31, 0x14);
+      this.l_gpa13.TabIndex = 60;
+      this.l_gpa13.Text = "PA13";
+      this.l_gpa13.Visible = false;
+      this.cb_gpa13.FormattingEnabled = true;
+      this.cb_gpa13.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpa13.Location = new Point(0x24d, 0xb7);
+      this.cb_gpa13.Name = "cb_gpa13";
+      this.cb_gpa13.Size = new Size(0x53, 0x18);
+      this.cb_gpa13.TabIndex = 0x3b;
+      this.cb_gpa13.Visible = false;
+      this.cb_gpa13.SelectedIndexChanged += new EventHandler(this.cb_gpa13_SelectedIndexChanged);
+      this.l_gpa12.AutoSize = true;
+      this.l_gpa12.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpa12.Location = new Point(0x227, 0x9d);
+      this.l_gpa12.Name = "l_gpa12";
+      this.l_gpa12.Size = new Size(0x31, 0x14);
+      this.l_gpa12.TabIndex = 0x3a;
+      this.l_gpa12.Text = "PA12";
+      this.l_gpa12.Visible = false;
+      this.cb_gpa12.FormattingEnabled = true;
+      this.cb_gpa12.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpa12.Location = new Point(0x24d, 0x99);
+      this.cb_gpa12.Name = "cb_gpa12";
+      this.cb_gpa12.Size = new Size(0x53, 0x18);
+      this.cb_gpa12.TabIndex = 0x39;
+      this.cb_gpa12.Visible = false;
+      this.cb_gpa12.SelectedIndexChanged += new EventHandler(this.cb_gpa12_SelectedIndexChanged);
+      this.l_gpa11.AutoSize = true;
+      this.l_gpa11.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpa11.Location = new Point(0x227, 0x7f);
+      this.l_gpa11.Name = "l_gpa11";
+      this.l_gpa11.Size = new Size(0x31, 0x14);
+      this.l_gpa11.TabIndex = 0x38;
+      this.l_gpa11.Text = "PA11";
+      this.l_gpa11.Visible = false;
+      this.cb_gpa11.FormattingEnabled = true;
+      this.cb_gpa11.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpa11.Location = new Point(0x24d, 0x7b);
+      this.cb_gpa11.Name = "cb_gpa11";
+      this.cb_gpa11.Size = new Size(0x53, 0x18);
+      this.cb_gpa11.TabIndex = 0x37;
+      this.cb_gpa11.Visible = false;
+      this.cb_gpa11.SelectedIndexChanged += new EventHandler(this.cb_gpa11_SelectedIndexChanged);
+      this.l_gpa10.AutoSize = true;
+      this.l_gpa10.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpa10.Location = new Point(0x227, 0x61);
+      this.l_gpa10.Name = "l_gpa10";
+      this.l_gpa10.Size = new Size(0x31, 0x14);
+      this.l_gpa10.TabIndex = 0x36;
+      this.l_gpa10.Text = "PA10";
+      this.l_gpa10.Visible = false;
+      this.cb_gpa10.FormattingEnabled = true;
+      this.cb_gpa10.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpa10.Location = new Point(0x24d, 0x5d);
+      this.cb_gpa10.Name = "cb_gpa10";
+      this.cb_gpa10.Size = new Size(0x53, 0x18);
+      this.cb_gpa10.TabIndex = 0x35;
+      this.cb_gpa10.Visible = false;
+      this.cb_gpa10.SelectedIndexChanged += new EventHandler(this.cb_gpa10_SelectedIndexChanged);
+      this.l_gpa9.AutoSize = true;
+      this.l_gpa9.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpa9.Location = new Point(0x227, 0x43);
+      this.l_gpa9.Name = "l_gpa9";
+      this.l_gpa9.Size = new Size(40, 20);
+      this.l_gpa9.TabIndex = 0x34;
+      this.l_gpa9.Text = "PA9";
+      this.l_gpa9.Visible = false;
+      this.cb_gpa9.FormattingEnabled = true;
+      this.cb_gpa9.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpa9.Location = new Point(0x24d, 0x3f);
+      this.cb_gpa9.Name = "cb_gpa9";
+      this.cb_gpa9.Size = new Size(0x53, 0x18);
+      this.cb_gpa9.TabIndex = 0x33;
+      this.cb_gpa9.Visible = false;
+      this.cb_gpa9.SelectedIndexChanged += new EventHandler(this.cb_gpa9_SelectedIndexChanged);
+      this.l_gpa8.AutoSize = true;
+      this.l_gpa8.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpa8.Location = new Point(0x227, 0x25);
+      this.l_gpa8.Name = "l_gpa8";
+      this.l_gpa8.Size = new Size(40, 20);
+      this.l_gpa8.TabIndex = 50;
+      this.l_gpa8.Text = "PA8";
+      this.l_gpa8.Visible = false;
+      this.cb_gpa8.FormattingEnabled = true;
+      this.cb_gpa8.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpa8.Location = new Point(0x24d, 0x21);
+      this.cb_gpa8.Name = "cb_gpa8";
+      this.cb_gpa8.Size = new Size(0x53, 0x18);
+      this.cb_gpa8.TabIndex = 0x31;
+      this.cb_gpa8.Visible = false;
+      this.cb_gpa8.SelectedIndexChanged += new EventHandler(this.cb_gpa8_SelectedIndexChanged);
+      this.l_gpa7.AutoSize = true;
+      this.l_gpa7.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpa7.Location = new Point(0x12, 0xf7);
+      this.l_gpa7.Name = "l_gpa7";
+      this.l_gpa7.Size = new Size(40, 20);
+      this.l_gpa7.TabIndex = 0x30;
+      this.l_gpa7.Text = "PA7";
+      this.l_gpa7.Visible = false;
+      this.cb_gpa7.FormattingEnabled = true;
+      this.cb_gpa7.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpa7.Location = new Point(0x40, 0xf3);
+      this.cb_gpa7.Name = "cb_gpa7";
+      this.cb_gpa7.Size = new Size(0x53, 0x18);
+      this.cb_gpa7.TabIndex = 0x2f;
+      this.cb_gpa7.Visible = false;
+      this.cb_gpa7.SelectedIndexChanged += new EventHandler(this.cb_gpa7_SelectedIndexChanged);
+      this.l_gpa6.AutoSize = true;
+      this.l_gpa6.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpa6.Location = new Point(0x12, 0xd9);
+      this.l_gpa6.Name = "l_gpa6";
+      this.l_gpa6.Size = new Size(40, 20);
+      this.l_gpa6.TabIndex = 0x2e;
+      this.l_gpa6.Text = "PA6";
+      this.l_gpa6.Visible = false;
+      this.cb_gpa6.FormattingEnabled = true;
+      this.cb_gpa6.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpa6.Location = new Point(0x40, 0xd5);
+      this.cb_gpa6.Name = "cb_gpa6";
+      this.cb_gpa6.Size = new Size(0x53, 0x18);
+      this.cb_gpa6.TabIndex = 0x2d;
+      this.cb_gpa6.Visible = false;
+      this.cb_gpa6.SelectedIndexChanged += new EventHandler(this.cb_gpa6_SelectedIndexChanged);
+      this.l_gpa5.AutoSize = true;
+      this.l_gpa5.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpa5.Location = new Point(0x12, 0xbb);
+      this.l_gpa5.Name = "l_gpa5";
+      this.l_gpa5.Size = new Size(40, 20);
+      this.l_gpa5.TabIndex = 0x2c;
+      this.l_gpa5.Text = "PA5";
+      this.l_gpa5.Visible = false;
+      this.cb_gpa5.FormattingEnabled = true;
+      this.cb_gpa5.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpa5.Location = new Point(0x40, 0xb7);
+      this.cb_gpa5.Name = "cb_gpa5";
+      this.cb_gpa5.Size = new Size(0x53, 0x18);
+      this.cb_gpa5.TabIndex = 0x2b;
+      this.cb_gpa5.Visible = false;
+      this.cb_gpa5.SelectedIndexChanged += new EventHandler(this.cb_gpa5_SelectedIndexChanged);
+      this.l_gpa4.AutoSize = true;
+      this.l_gpa4.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpa4.Location = new Point(0x12, 0x9d);
+      this.l_gpa4.Name = "l_gpa4";
+      this.l_gpa4.Size = new Size(40, 20);
+      this.l_gpa4.TabIndex = 0x2a;
+      this.l_gpa4.Text = "PA4";
+      this.l_gpa4.Visible = false;
+      this.cb_gpa4.FormattingEnabled = true;
+      this.cb_gpa4.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpa4.Location = new Point(0x40, 0x99);
+      this.cb_gpa4.Name = "cb_gpa4";
+      this.cb_gpa4.Size = new Size(0x53, 0x18);
+      this.cb_gpa4.TabIndex = 0x29;
+      this.cb_gpa4.Visible = false;
+      this.cb_gpa4.SelectedIndexChanged += new EventHandler(this.cb_gpa4_SelectedIndexChanged);
+      this.l_gpa3.AutoSize = true;
+      this.l_gpa3.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpa3.Location = new Point(0x12, 0x7f);
+      this.l_gpa3.Name = "l_gpa3";
+      this.l_gpa3.Size = new Size(40, 20);
+      this.l_gpa3.TabIndex = 40;
+      this.l_gpa3.Text = "PA3";
+      this.l_gpa3.Visible = false;
+      this.cb_gpa3.FormattingEnabled = true;
+      this.cb_gpa3.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpa3.Location = new Point(0x40, 0x7b);
+      this.cb_gpa3.Name = "cb_gpa3";
+      this.cb_gpa3.Size = new Size(0x53, 0x18);
+      this.cb_gpa3.TabIndex = 0x27;
+      this.cb_gpa3.Visible = false;
+      this.cb_gpa3.SelectedIndexChanged += new EventHandler(this.cb_gpa3_SelectedIndexChanged);
+      this.l_gpa2.AutoSize = true;
+      this.l_gpa2.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpa2.Location = new Point(0x12, 0x61);
+      this.l_gpa2.Name = "l_gpa2";
+      this.l_gpa2.Size = new Size(40, 20);
+      this.l_gpa2.TabIndex = 0x26;
+      this.l_gpa2.Text = "PA2";
+      this.l_gpa2.Visible = false;
+      this.cb_gpa2.FormattingEnabled = true;
+      this.cb_gpa2.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpa2.Location = new Point(0x40, 0x5d);
+      this.cb_gpa2.Name = "cb_gpa2";
+      this.cb_gpa2.Size = new Size(0x53, 0x18);
+      this.cb_gpa2.TabIndex = 0x25;
+      this.cb_gpa2.Visible = false;
+      this.cb_gpa2.SelectedIndexChanged += new EventHandler(this.cb_gpa2_SelectedIndexChanged);
+      this.l_gpa1.AutoSize = true;
+      this.l_gpa1.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpa1.Location = new Point(0x12, 0x43);
+      this.l_gpa1.Name = "l_gpa1";
+      this.l_gpa1.Size = new Size(40, 20);
+      this.l_gpa1.TabIndex = 0x24;
+      this.l_gpa1.Text = "PA1";
+      this.l_gpa1.Visible = false;
+      this.cb_gpa1.FormattingEnabled = true;
+      this.cb_gpa1.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpa1.Location = new Point(0x40, 0x3f);
+      this.cb_gpa1.Name = "cb_gpa1";
+      this.cb_gpa1.Size = new Size(0x53, 0x18);
+      this.cb_gpa1.TabIndex = 0x23;
+      this.cb_gpa1.Visible = false;
+      this.cb_gpa1.SelectedIndexChanged += new EventHandler(this.cb_gpa1_SelectedIndexChanged);
+      this.l_gpa0.AutoSize = true;
+      this.l_gpa0.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpa0.Location = new Point(0x12, 0x25);
+      this.l_gpa0.Name = "l_gpa0";
+      this.l_gpa0.Size = new Size(40, 20);
+      this.l_gpa0.TabIndex = 0x22;
+      this.l_gpa0.Text = "PA0";
+      this.l_gpa0.Visible = false;
+      this.cb_gpa0.FormattingEnabled = true;
+      this.cb_gpa0.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpa0.Location = new Point(0x40, 0x21);
+      this.cb_gpa0.Name = "cb_gpa0";
+      this.cb_gpa0.Size = new Size(0x53, 0x18);
+      this.cb_gpa0.TabIndex = 0x21;
+      this.cb_gpa0.Visible = false;
+      this.cb_gpa0.SelectedIndexChanged += new EventHandler(this.cb_gpa0_SelectedIndexChanged);
+      this.chBox_A.AutoSize = true;
+      this.chBox_A.Location = new Point(6, 6);
+      this.chBox_A.Name = "chBox_A";
+      this.chBox_A.Size = new Size(0x8d, 0x15);
+      this.chBox_A.TabIndex = 1;
+      this.chBox_A.Text = "Включить GPIOA";
+      this.chBox_A.UseVisualStyleBackColor = true;
+      this.chBox_A.CheckedChanged += new EventHandler(this.chBox_A_CheckedChanged);
+    }
 
-
-
-
-//////////////////////////////////////////// PORT D /////////////////////////////////////////////////////
-
-			
-			this.tab_gpioD.Controls.Add(this.but_pd_save);
-			this.tab_gpioD.Controls.Add(this.but_res_pd);
-            this.tab_gpioD.Controls.Add(this.cb_gpd315);
-            this.tab_gpioD.Controls.Add(this.cb_gpd314);
-            this.tab_gpioD.Controls.Add(this.cb_gpd313);
-            this.tab_gpioD.Controls.Add(this.cb_gpd312);
-            this.tab_gpioD.Controls.Add(this.cb_gpd311);
-            this.tab_gpioD.Controls.Add(this.cb_gpd310);
-            this.tab_gpioD.Controls.Add(this.cb_gpd39);
-            this.tab_gpioD.Controls.Add(this.cb_gpd38);
-            this.tab_gpioD.Controls.Add(this.cb_gpd37);
-            this.tab_gpioD.Controls.Add(this.cb_gpd36);
-            this.tab_gpioD.Controls.Add(this.cb_gpd35);
-            this.tab_gpioD.Controls.Add(this.cb_gpd34);
-            this.tab_gpioD.Controls.Add(this.cb_gpd33);
-            this.tab_gpioD.Controls.Add(this.cb_gpd32);
-            this.tab_gpioD.Controls.Add(this.cb_gpd31);
-            this.tab_gpioD.Controls.Add(this.cb_gpd30);
-            this.tab_gpioD.Controls.Add(this.cb_gpd215);
-            this.tab_gpioD.Controls.Add(this.cb_gpd214);
-            this.tab_gpioD.Controls.Add(this.cb_gpd213);
-            this.tab_gpioD.Controls.Add(this.cb_gpd212);
-            this.tab_gpioD.Controls.Add(this.cb_gpd211);
-            this.tab_gpioD.Controls.Add(this.cb_gpd210);
-            this.tab_gpioD.Controls.Add(this.cb_gpd29);
-            this.tab_gpioD.Controls.Add(this.cb_gpd28);
-            this.tab_gpioD.Controls.Add(this.cb_gpd27);
-            this.tab_gpioD.Controls.Add(this.cb_gpd26);
-            this.tab_gpioD.Controls.Add(this.cb_gpd25);
-            this.tab_gpioD.Controls.Add(this.cb_gpd24);
-            this.tab_gpioD.Controls.Add(this.cb_gpd23);
-            this.tab_gpioD.Controls.Add(this.cb_gpd22);
-            this.tab_gpioD.Controls.Add(this.cb_gpd21);
-            this.tab_gpioD.Controls.Add(this.cb_gpd20);
-            this.tab_gpioD.Controls.Add(this.l_gpd15);
-            this.tab_gpioD.Controls.Add(this.cb_gpd15);
-            this.tab_gpioD.Controls.Add(this.l_gpd14);
-            this.tab_gpioD.Controls.Add(this.cb_gpd14);
-            this.tab_gpioD.Controls.Add(this.l_gpd13);
-            this.tab_gpioD.Controls.Add(this.cb_gpd13);
-            this.tab_gpioD.Controls.Add(this.l_gpd12);
-            this.tab_gpioD.Controls.Add(this.cb_gpd12);
-            this.tab_gpioD.Controls.Add(this.l_gpd11);
-            this.tab_gpioD.Controls.Add(this.cb_gpd11);
-            this.tab_gpioD.Controls.Add(this.l_gpd10);
-            this.tab_gpioD.Controls.Add(this.cb_gpd10);
-            this.tab_gpioD.Controls.Add(this.l_gpd9);
-            this.tab_gpioD.Controls.Add(this.cb_gpd9);
-            this.tab_gpioD.Controls.Add(this.l_gpd8);
-            this.tab_gpioD.Controls.Add(this.cb_gpd8);
-            this.tab_gpioD.Controls.Add(this.l_gpd7);
-            this.tab_gpioD.Controls.Add(this.cb_gpd7);
-            this.tab_gpioD.Controls.Add(this.l_gpd6);
-            this.tab_gpioD.Controls.Add(this.cb_gpd6);
-            this.tab_gpioD.Controls.Add(this.l_gpd5);
-            this.tab_gpioD.Controls.Add(this.cb_gpd5);
-            this.tab_gpioD.Controls.Add(this.l_gpd4);
-            this.tab_gpioD.Controls.Add(this.cb_gpd4);
-            this.tab_gpioD.Controls.Add(this.l_gpd3);
-            this.tab_gpioD.Controls.Add(this.cb_gpd3);
-            this.tab_gpioD.Controls.Add(this.l_gpd2);
-            this.tab_gpioD.Controls.Add(this.cb_gpd2);
-            this.tab_gpioD.Controls.Add(this.l_gpd1);
-            this.tab_gpioD.Controls.Add(this.cb_gpd1);
-            this.tab_gpioD.Controls.Add(this.l_gpd0);
-            this.tab_gpioD.Controls.Add(this.cb_gpd0);
-            this.tab_gpioD.Controls.Add(this.chBox_D);
-            this.tab_gpioD.Location = new System.Drawing.Point(4, 25);
-            this.tab_gpioD.Name = "tab_gpioD";
-            this.tab_gpioD.Padding = new System.Windows.Forms.Padding(3);
-            this.tab_gpioD.Size = new System.Drawing.Size(1003, 360);
-            this.tab_gpioD.TabIndex = 3;
-            this.tab_gpioD.Text = "PORT D";
-            this.tab_gpioD.UseVisualStyleBackColor = true;
-			// 
-			// but_pd_save
-			// 
-			this.but_pd_save.Location = new System.Drawing.Point(841, 331);
-			this.but_pd_save.Name = "but_pd_save";
-			this.but_pd_save.Size = new System.Drawing.Size(75, 23);
-			this.but_pd_save.TabIndex = 98;
-			this.but_pd_save.Text = "code";
-			this.but_pd_save.UseVisualStyleBackColor = true;
-			this.but_pd_save.Click += new System.EventHandler(this.but_pd_save_Click); 
-			
-			this.but_res_pd.Location = new System.Drawing.Point(922, 331);
-			this.but_res_pd.Name = "but_res_pd";
-			this.but_res_pd.Size = new System.Drawing.Size(75, 23);
-			this.but_res_pd.TabIndex = 97;
-			this.but_res_pd.Text = "Reset";
-			this.but_res_pd.UseVisualStyleBackColor = true;
-			this.but_res_pd.Click += new System.EventHandler(this.but_res_pd_Click); 
-			
-			
-			
-			this.cb_gpd315.AutoCompleteCustomSource.AddRange(new string[] {
-			                                                	"10 MHz",
-			                                                	"2   MHz",
-			                                                	"50 MHz"});
-			this.cb_gpd315.FormattingEnabled = true;
-			this.cb_gpd315.Location = new System.Drawing.Point(788, 243);
-			this.cb_gpd315.Name = "cb_gpd315";
-			this.cb_gpd315.Size = new System.Drawing.Size(80, 24);
-			this.cb_gpd315.TabIndex = 96;
-			this.cb_gpd315.Visible = false; 
-			
-			this.cb_gpd314.AutoCompleteCustomSource.AddRange(new string[] {
-			                                                	"10 MHz",
-			                                                	"2   MHz",
-			                                                	"50 MHz"});
-			this.cb_gpd314.FormattingEnabled = true;
-			this.cb_gpd314.Location = new System.Drawing.Point(788, 213);
-			this.cb_gpd314.Name = "cb_gpd314";
-			this.cb_gpd314.Size = new System.Drawing.Size(80, 24);
-			this.cb_gpd314.TabIndex = 95;
-			this.cb_gpd314.Visible = false; 
-			
-			this.cb_gpd313.AutoCompleteCustomSource.AddRange(new string[] {
-			                                                	"10 MHz",
-			                                                	"2   MHz",
-			                                                	"50 MHz"});
-			this.cb_gpd313.FormattingEnabled = true;
-			this.cb_gpd313.Location = new System.Drawing.Point(788, 183);
-			this.cb_gpd313.Name = "cb_gpd313";
-			this.cb_gpd313.Size = new System.Drawing.Size(80, 24);
-			this.cb_gpd313.TabIndex = 94;
-			this.cb_gpd313.Visible = false; 
-			
-			this.cb_gpd312.AutoCompleteCustomSource.AddRange(new string[] {
-			                                                	"10 MHz",
-			                                                	"2   MHz",
-			                                                	"50 MHz"});
-			this.cb_gpd312.FormattingEnabled = true;
-			this.cb_gpd312.Location = new System.Drawing.Point(788, 153);
-			this.cb_gpd312.Name = "cb_gpd312";
-			this.cb_gpd312.Size = new System.Drawing.Size(80, 24);
-			this.cb_gpd312.TabIndex = 93;
-			this.cb_gpd312.Visible = false; 
-			
-			this.cb_gpd311.AutoCompleteCustomSource.AddRange(new string[] {
-			                                                	"10 MHz",
-			                                                	"2   MHz",
-			                                                	"50 MHz"});
-			this.cb_gpd311.FormattingEnabled = true;
-			this.cb_gpd311.Location = new System.Drawing.Point(788, 123);
-			this.cb_gpd311.Name = "cb_gpd311";
-			this.cb_gpd311.Size = new System.Drawing.Size(80, 24);
-			this.cb_gpd311.TabIndex = 92;
-			this.cb_gpd311.Visible = false; 
-			
-			this.cb_gpd310.AutoCompleteCustomSource.AddRange(new string[] {
-			                                                	"10 MHz",
-			                                                	"2   MHz",
-			                                                	"50 MHz"});
-			this.cb_gpd310.FormattingEnabled = true;
-			this.cb_gpd310.Location = new System.Drawing.Point(788, 93);
-			this.cb_gpd310.Name = "cb_gpd310";
-			this.cb_gpd310.Size = new System.Drawing.Size(80, 24);
-			this.cb_gpd310.TabIndex = 91;
-			this.cb_gpd310.Visible = false; 
-			
-			this.cb_gpd39.AutoCompleteCustomSource.AddRange(new string[] {
-			                                                	"10 MHz",
-			                                                	"2   MHz",
-			                                                	"50 MHz"});
-			this.cb_gpd39.FormattingEnabled = true;
-			this.cb_gpd39.Location = new System.Drawing.Point(788, 63);
-			this.cb_gpd39.Name = "cb_gpd39";
-			this.cb_gpd39.Size = new System.Drawing.Size(80, 24);
-			this.cb_gpd39.TabIndex = 90;
-			this.cb_gpd39.Visible = false; 
-			
-			this.cb_gpd38.AutoCompleteCustomSource.AddRange(new string[] {
-			                                                	"10 MHz",
-			                                                	"2   MHz",
-			                                                	"50 MHz"});
-			this.cb_gpd38.FormattingEnabled = true;
-			this.cb_gpd38.Location = new System.Drawing.Point(788, 33);
-			this.cb_gpd38.Name = "cb_gpd38";
-			this.cb_gpd38.Size = new System.Drawing.Size(80, 24);
-			this.cb_gpd38.TabIndex = 89;
-			this.cb_gpd38.Visible = false; 
-			
-			this.cb_gpd37.AutoCompleteCustomSource.AddRange(new string[] {
-			                                                	"10 MHz",
-			                                                	"2   MHz",
-			                                                	"50 MHz"});
-			this.cb_gpd37.FormattingEnabled = true;
-			this.cb_gpd37.Location = new System.Drawing.Point(256, 243);
-			this.cb_gpd37.Name = "cb_gpd37";
-			this.cb_gpd37.Size = new System.Drawing.Size(80, 24);
-			this.cb_gpd37.TabIndex = 88;
-			this.cb_gpd37.Visible = false; 
-			
-			this.cb_gpd36.AutoCompleteCustomSource.AddRange(new string[] {
-			                                                	"10 MHz",
-			                                                	"2   MHz",
-			                                                	"50 MHz"});
-			this.cb_gpd36.FormattingEnabled = true;
-			this.cb_gpd36.Location = new System.Drawing.Point(256, 213);
-			this.cb_gpd36.Name = "cb_gpd36";
-			this.cb_gpd36.Size = new System.Drawing.Size(80, 24);
-			this.cb_gpd36.TabIndex = 87;
-			this.cb_gpd36.Visible = false; 
-			
-			this.cb_gpd35.AutoCompleteCustomSource.AddRange(new string[] {
-			                                                	"10 MHz",
-			                                                	"2   MHz",
-			                                                	"50 MHz"});
-			this.cb_gpd35.FormattingEnabled = true;
-			this.cb_gpd35.Location = new System.Drawing.Point(256, 183);
-			this.cb_gpd35.Name = "cb_gpd35";
-			this.cb_gpd35.Size = new System.Drawing.Size(80, 24);
-			this.cb_gpd35.TabIndex = 86;
-			this.cb_gpd35.Visible = false; 
-			
-			this.cb_gpd34.AutoCompleteCustomSource.AddRange(new string[] {
-			                                                	"10 MHz",
-			                                                	"2   MHz",
-			                                                	"50 MHz"});
-			this.cb_gpd34.FormattingEnabled = true;
-			this.cb_gpd34.Location = new System.Drawing.Point(256, 153);
-			this.cb_gpd34.Name = "cb_gpd34";
-			this.cb_gpd34.Size = new System.Drawing.Size(80, 24);
-			this.cb_gpd34.TabIndex = 85;
-			this.cb_gpd34.Visible = false; 
-			
-			this.cb_gpd33.AutoCompleteCustomSource.AddRange(new string[] {
-			                                                	"10 MHz",
-			                                                	"2   MHz",
-			                                                	"50 MHz"});
-			this.cb_gpd33.FormattingEnabled = true;
-			this.cb_gpd33.Location = new System.Drawing.Point(256, 123);
-			this.cb_gpd33.Name = "cb_gpd33";
-			this.cb_gpd33.Size = new System.Drawing.Size(80, 24);
-			this.cb_gpd33.TabIndex = 84;
-			this.cb_gpd33.Visible = false; 
-			
-			this.cb_gpd32.AutoCompleteCustomSource.AddRange(new string[] {
-			                                                	"10 MHz",
-			                                                	"2   MHz",
-			                                                	"50 MHz"});
-			this.cb_gpd32.FormattingEnabled = true;
-			this.cb_gpd32.Location = new System.Drawing.Point(256, 93);
-			this.cb_gpd32.Name = "cb_gpd32";
-			this.cb_gpd32.Size = new System.Drawing.Size(80, 24);
-			this.cb_gpd32.TabIndex = 83;
-			this.cb_gpd32.Visible = false; 
-			
-			this.cb_gpd31.AutoCompleteCustomSource.AddRange(new string[] {
-			                                                	"10 MHz",
-			                                                	"2   MHz",
-			                                                	"50 MHz"});
-			this.cb_gpd31.FormattingEnabled = true;
-			this.cb_gpd31.Location = new System.Drawing.Point(256, 63);
-			this.cb_gpd31.Name = "cb_gpd31";
-			this.cb_gpd31.Size = new System.Drawing.Size(80, 24);
-			this.cb_gpd31.TabIndex = 82;
-			this.cb_gpd31.Visible = false; 
-			
-			this.cb_gpd30.AutoCompleteCustomSource.AddRange(new string[] {
-			                                                	"10 MHz",
-			                                                	"2   MHz",
-			                                                	"50 MHz"});
-			this.cb_gpd30.FormattingEnabled = true;
-			this.cb_gpd30.Location = new System.Drawing.Point(256, 33);
-			this.cb_gpd30.Name = "cb_gpd30";
-			this.cb_gpd30.Size = new System.Drawing.Size(80, 24);
-			this.cb_gpd30.TabIndex = 81;
-			this.cb_gpd30.Visible = false; 			this.cb_gpd215.FormattingEnabled = true;
-			this.cb_gpd215.Location = new System.Drawing.Point(686, 243);
-			this.cb_gpd215.Name = "cb_gpd215";
-			this.cb_gpd215.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpd215.TabIndex = 80;
-			this.cb_gpd215.Visible = false; 
-			this.cb_gpd214.FormattingEnabled = true;
-			this.cb_gpd214.Location = new System.Drawing.Point(686, 213);
-			this.cb_gpd214.Name = "cb_gpd214";
-			this.cb_gpd214.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpd214.TabIndex = 79;
-			this.cb_gpd214.Visible = false; 
-			this.cb_gpd213.FormattingEnabled = true;
-			this.cb_gpd213.Location = new System.Drawing.Point(686, 183);
-			this.cb_gpd213.Name = "cb_gpd213";
-			this.cb_gpd213.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpd213.TabIndex = 78;
-			this.cb_gpd213.Visible = false; 
-			this.cb_gpd212.FormattingEnabled = true;
-			this.cb_gpd212.Location = new System.Drawing.Point(686, 153);
-			this.cb_gpd212.Name = "cb_gpd212";
-			this.cb_gpd212.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpd212.TabIndex = 77;
-			this.cb_gpd212.Visible = false; 
-			this.cb_gpd211.FormattingEnabled = true;
-			this.cb_gpd211.Location = new System.Drawing.Point(686, 123);
-			this.cb_gpd211.Name = "cb_gpd211";
-			this.cb_gpd211.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpd211.TabIndex = 76;
-			this.cb_gpd211.Visible = false; 
-			this.cb_gpd210.FormattingEnabled = true;
-			this.cb_gpd210.Location = new System.Drawing.Point(686, 93);
-			this.cb_gpd210.Name = "cb_gpd210";
-			this.cb_gpd210.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpd210.TabIndex = 75;
-			this.cb_gpd210.Visible = false; 
-			this.cb_gpd29.FormattingEnabled = true;
-			this.cb_gpd29.Location = new System.Drawing.Point(686, 63);
-			this.cb_gpd29.Name = "cb_gpd29";
-			this.cb_gpd29.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpd29.TabIndex = 74;
-			this.cb_gpd29.Visible = false; 
-			this.cb_gpd28.FormattingEnabled = true;
-			this.cb_gpd28.Location = new System.Drawing.Point(686, 33);
-			this.cb_gpd28.Name = "cb_gpd28";
-			this.cb_gpd28.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpd28.TabIndex = 73;
-			this.cb_gpd28.Visible = false; 
-			this.cb_gpd27.FormattingEnabled = true;
-			this.cb_gpd27.Location = new System.Drawing.Point(154, 243);
-			this.cb_gpd27.Name = "cb_gpd27";
-			this.cb_gpd27.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpd27.TabIndex = 72;
-			this.cb_gpd27.Visible = false; 
-			this.cb_gpd26.FormattingEnabled = true;
-			this.cb_gpd26.Location = new System.Drawing.Point(154, 213);
-			this.cb_gpd26.Name = "cb_gpd26";
-			this.cb_gpd26.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpd26.TabIndex = 71;
-			this.cb_gpd26.Visible = false; 
-			this.cb_gpd25.FormattingEnabled = true;
-			this.cb_gpd25.Location = new System.Drawing.Point(154, 183);
-			this.cb_gpd25.Name = "cb_gpd25";
-			this.cb_gpd25.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpd25.TabIndex = 70;
-			this.cb_gpd25.Visible = false; 
-			this.cb_gpd24.FormattingEnabled = true;
-			this.cb_gpd24.Location = new System.Drawing.Point(154, 153);
-			this.cb_gpd24.Name = "cb_gpd24";
-			this.cb_gpd24.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpd24.TabIndex = 69;
-			this.cb_gpd24.Visible = false; 
-			this.cb_gpd23.FormattingEnabled = true;
-			this.cb_gpd23.Location = new System.Drawing.Point(154, 123);
-			this.cb_gpd23.Name = "cb_gpd23";
-			this.cb_gpd23.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpd23.TabIndex = 68;
-			this.cb_gpd23.Visible = false; 
-			this.cb_gpd22.FormattingEnabled = true;
-			this.cb_gpd22.Location = new System.Drawing.Point(154, 93);
-			this.cb_gpd22.Name = "cb_gpd22";
-			this.cb_gpd22.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpd22.TabIndex = 67;
-			this.cb_gpd22.Visible = false; 
-			this.cb_gpd21.FormattingEnabled = true;
-			this.cb_gpd21.Location = new System.Drawing.Point(154, 63);
-			this.cb_gpd21.Name = "cb_gpd21";
-			this.cb_gpd21.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpd21.TabIndex = 66;
-			this.cb_gpd21.Visible = false; 
-			this.cb_gpd20.FormattingEnabled = true;
-			this.cb_gpd20.Location = new System.Drawing.Point(154, 33);
-			this.cb_gpd20.Name = "cb_gpd20";
-			this.cb_gpd20.Size = new System.Drawing.Size(96, 24);
-			this.cb_gpd20.TabIndex = 65;
-			this.cb_gpd20.Visible = false; 
-			
-			this.l_gpd15.AutoSize = true;
-			this.l_gpd15.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpd15.Location = new System.Drawing.Point(551, 247);
-			this.l_gpd15.Name = "l_gpd15";
-			this.l_gpd15.Size = new System.Drawing.Size(51, 20);
-			this.l_gpd15.TabIndex = 64;
-			this.l_gpd15.Text = "PD15";
-			this.l_gpd15.Visible = false; 
-			
-			this.cb_gpd15.FormattingEnabled = true;
-			this.cb_gpd15.Items.AddRange(new object[] {
-			                                           	"Input",
-			                                           	"Output",
-			                                           	"Alternate",
-			                                           	"Analog"});
-			this.cb_gpd15.Location = new System.Drawing.Point(597, 243);
-			this.cb_gpd15.Name = "cb_gpd15";
-			this.cb_gpd15.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpd15.TabIndex = 63;
-			this.cb_gpd15.Visible = false; 
-			this.cb_gpd15.SelectedIndexChanged += new System.EventHandler(this.cb_gpd15_SelectedIndexChanged);
-			
-			this.l_gpd14.AutoSize = true;
-			this.l_gpd14.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpd14.Location = new System.Drawing.Point(551, 217);
-			this.l_gpd14.Name = "l_gpd14";
-			this.l_gpd14.Size = new System.Drawing.Size(51, 20);
-			this.l_gpd14.TabIndex = 62;
-			this.l_gpd14.Text = "PD14";
-			this.l_gpd14.Visible = false; 
-			
-			this.cb_gpd14.FormattingEnabled = true;
-			this.cb_gpd14.Items.AddRange(new object[] {
-			                                           	"Input",
-			                                           	"Output",
-			                                           	"Alternate",
-			                                           	"Analog"});
-			this.cb_gpd14.Location = new System.Drawing.Point(597, 213);
-			this.cb_gpd14.Name = "cb_gpd14";
-			this.cb_gpd14.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpd14.TabIndex = 61;
-			this.cb_gpd14.Visible = false; 
-			this.cb_gpd14.SelectedIndexChanged += new System.EventHandler(this.cb_gpd14_SelectedIndexChanged);
-			
-			this.l_gpd13.AutoSize = true;
-			this.l_gpd13.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpd13.Location = new System.Drawing.Point(551, 187);
-			this.l_gpd13.Name = "l_gpd13";
-			this.l_gpd13.Size = new System.Drawing.Size(51, 20);
-			this.l_gpd13.TabIndex = 60;
-			this.l_gpd13.Text = "PD13";
-			this.l_gpd13.Visible = false; 
-			
-			this.cb_gpd13.FormattingEnabled = true;
-			this.cb_gpd13.Items.AddRange(new object[] {
-			                                           	"Input",
-			                                           	"Output",
-			                                           	"Alternate",
-			                                           	"Analog"});
-			this.cb_gpd13.Location = new System.Drawing.Point(597, 183);
-			this.cb_gpd13.Name = "cb_gpd13";
-			this.cb_gpd13.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpd13.TabIndex = 59;
-			this.cb_gpd13.Visible = false; 
-			this.cb_gpd13.SelectedIndexChanged += new System.EventHandler(this.cb_gpd13_SelectedIndexChanged);
-			
-			this.l_gpd12.AutoSize = true;
-			this.l_gpd12.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpd12.Location = new System.Drawing.Point(551, 157);
-			this.l_gpd12.Name = "l_gpd12";
-			this.l_gpd12.Size = new System.Drawing.Size(51, 20);
-			this.l_gpd12.TabIndex = 58;
-			this.l_gpd12.Text = "PD12";
-			this.l_gpd12.Visible = false; 
-			
-			this.cb_gpd12.FormattingEnabled = true;
-			this.cb_gpd12.Items.AddRange(new object[] {
-			                                           	"Input",
-			                                           	"Output",
-			                                           	"Alternate",
-			                                           	"Analog"});
-			this.cb_gpd12.Location = new System.Drawing.Point(597, 153);
-			this.cb_gpd12.Name = "cb_gpd12";
-			this.cb_gpd12.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpd12.TabIndex = 57;
-			this.cb_gpd12.Visible = false; 
-			this.cb_gpd12.SelectedIndexChanged += new System.EventHandler(this.cb_gpd12_SelectedIndexChanged);
-			
-			this.l_gpd11.AutoSize = true;
-			this.l_gpd11.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpd11.Location = new System.Drawing.Point(551, 127);
-			this.l_gpd11.Name = "l_gpd11";
-			this.l_gpd11.Size = new System.Drawing.Size(51, 20);
-			this.l_gpd11.TabIndex = 56;
-			this.l_gpd11.Text = "PD11";
-			this.l_gpd11.Visible = false; 
-			
-			this.cb_gpd11.FormattingEnabled = true;
-			this.cb_gpd11.Items.AddRange(new object[] {
-			                                           	"Input",
-			                                           	"Output",
-			                                           	"Alternate",
-			                                           	"Analog"});
-			this.cb_gpd11.Location = new System.Drawing.Point(597, 123);
-			this.cb_gpd11.Name = "cb_gpd11";
-			this.cb_gpd11.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpd11.TabIndex = 55;
-			this.cb_gpd11.Visible = false; 
-			this.cb_gpd11.SelectedIndexChanged += new System.EventHandler(this.cb_gpd11_SelectedIndexChanged);
-			
-			this.l_gpd10.AutoSize = true;
-			this.l_gpd10.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpd10.Location = new System.Drawing.Point(551, 97);
-			this.l_gpd10.Name = "l_gpd10";
-			this.l_gpd10.Size = new System.Drawing.Size(51, 20);
-			this.l_gpd10.TabIndex = 54;
-			this.l_gpd10.Text = "PD10";
-			this.l_gpd10.Visible = false; 
-			
-			this.cb_gpd10.FormattingEnabled = true;
-			this.cb_gpd10.Items.AddRange(new object[] {
-			                                           	"Input",
-			                                           	"Output",
-			                                           	"Alternate",
-			                                           	"Analog"});
-			this.cb_gpd10.Location = new System.Drawing.Point(597, 93);
-			this.cb_gpd10.Name = "cb_gpd10";
-			this.cb_gpd10.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpd10.TabIndex = 53;
-			this.cb_gpd10.Visible = false; 
-			this.cb_gpd10.SelectedIndexChanged += new System.EventHandler(this.cb_gpd10_SelectedIndexChanged);
-			
-			this.l_gpd9.AutoSize = true;
-			this.l_gpd9.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpd9.Location = new System.Drawing.Point(551, 67);
-			this.l_gpd9.Name = "l_gpd9";
-			this.l_gpd9.Size = new System.Drawing.Size(42, 20);
-			this.l_gpd9.TabIndex = 52;
-			this.l_gpd9.Text = "PD9";
-			this.l_gpd9.Visible = false; 
-			
-			this.cb_gpd9.FormattingEnabled = true;
-			this.cb_gpd9.Items.AddRange(new object[] {
-			                                          	"Input",
-			                                          	"Output",
-			                                          	"Alternate",
-			                                          	"Analog"});
-			this.cb_gpd9.Location = new System.Drawing.Point(597, 63);
-			this.cb_gpd9.Name = "cb_gpd9";
-			this.cb_gpd9.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpd9.TabIndex = 51;
-			this.cb_gpd9.Visible = false; 
-			this.cb_gpd9.SelectedIndexChanged += new System.EventHandler(this.cb_gpd9_SelectedIndexChanged);
-			
-			this.l_gpd8.AutoSize = true;
-			this.l_gpd8.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpd8.Location = new System.Drawing.Point(551, 37);
-			this.l_gpd8.Name = "l_gpd8";
-			this.l_gpd8.Size = new System.Drawing.Size(42, 20);
-			this.l_gpd8.TabIndex = 50;
-			this.l_gpd8.Text = "PD8";
-			this.l_gpd8.Visible = false; 
-			
-			this.cb_gpd8.FormattingEnabled = true;
-			this.cb_gpd8.Items.AddRange(new object[] {
-			                                          	"Input",
-			                                          	"Output",
-			                                          	"Alternate",
-			                                          	"Analog"});
-			this.cb_gpd8.Location = new System.Drawing.Point(597, 33);
-			this.cb_gpd8.Name = "cb_gpd8";
-			this.cb_gpd8.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpd8.TabIndex = 49;
-			this.cb_gpd8.Visible = false; 
-			this.cb_gpd8.SelectedIndexChanged += new System.EventHandler(this.cb_gpd8_SelectedIndexChanged);
-			
-			this.l_gpd7.AutoSize = true;
-			this.l_gpd7.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpd7.Location = new System.Drawing.Point(18, 247);
-			this.l_gpd7.Name = "l_gpd7";
-			this.l_gpd7.Size = new System.Drawing.Size(42, 20);
-			this.l_gpd7.TabIndex = 48;
-			this.l_gpd7.Text = "PD7";
-			this.l_gpd7.Visible = false; 
-			
-			this.cb_gpd7.FormattingEnabled = true;
-			this.cb_gpd7.Items.AddRange(new object[] {
-			                                          	"Input",
-			                                          	"Output",
-			                                          	"Alternate",
-			                                          	"Analog"});
-			this.cb_gpd7.Location = new System.Drawing.Point(65, 243);
-			this.cb_gpd7.Name = "cb_gpd7";
-			this.cb_gpd7.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpd7.TabIndex = 47;
-			this.cb_gpd7.Visible = false; 
-			this.cb_gpd7.SelectedIndexChanged += new System.EventHandler(this.cb_gpd7_SelectedIndexChanged);
-			
-			this.l_gpd6.AutoSize = true;
-			this.l_gpd6.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpd6.Location = new System.Drawing.Point(18, 217);
-			this.l_gpd6.Name = "l_gpd6";
-			this.l_gpd6.Size = new System.Drawing.Size(42, 20);
-			this.l_gpd6.TabIndex = 46;
-			this.l_gpd6.Text = "PD6";
-			this.l_gpd6.Visible = false; 
-			
-			this.cb_gpd6.FormattingEnabled = true;
-			this.cb_gpd6.Items.AddRange(new object[] {
-			                                          	"Input",
-			                                          	"Output",
-			                                          	"Alternate",
-			                                          	"Analog"});
-			this.cb_gpd6.Location = new System.Drawing.Point(65, 213);
-			this.cb_gpd6.Name = "cb_gpd6";
-			this.cb_gpd6.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpd6.TabIndex = 45;
-			this.cb_gpd6.Visible = false; 
-			this.cb_gpd6.SelectedIndexChanged += new System.EventHandler(this.cb_gpd6_SelectedIndexChanged);
-			
-			this.l_gpd5.AutoSize = true;
-			this.l_gpd5.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpd5.Location = new System.Drawing.Point(18, 187);
-			this.l_gpd5.Name = "l_gpd5";
-			this.l_gpd5.Size = new System.Drawing.Size(42, 20);
-			this.l_gpd5.TabIndex = 44;
-			this.l_gpd5.Text = "PD5";
-			this.l_gpd5.Visible = false; 
-			
-			this.cb_gpd5.FormattingEnabled = true;
-			this.cb_gpd5.Items.AddRange(new object[] {
-			                                          	"Input",
-			                                          	"Output",
-			                                          	"Alternate",
-			                                          	"Analog"});
-			this.cb_gpd5.Location = new System.Drawing.Point(65, 183);
-			this.cb_gpd5.Name = "cb_gpd5";
-			this.cb_gpd5.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpd5.TabIndex = 43;
-			this.cb_gpd5.Visible = false; 
-			this.cb_gpd5.SelectedIndexChanged += new System.EventHandler(this.cb_gpd5_SelectedIndexChanged);
-			
-			this.l_gpd4.AutoSize = true;
-			this.l_gpd4.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpd4.Location = new System.Drawing.Point(18, 157);
-			this.l_gpd4.Name = "l_gpd4";
-			this.l_gpd4.Size = new System.Drawing.Size(42, 20);
-			this.l_gpd4.TabIndex = 42;
-			this.l_gpd4.Text = "PD4";
-			this.l_gpd4.Visible = false; 
-			
-			this.cb_gpd4.FormattingEnabled = true;
-			this.cb_gpd4.Items.AddRange(new object[] {
-			                                          	"Input",
-			                                          	"Output",
-			                                          	"Alternate",
-			                                          	"Analog"});
-			this.cb_gpd4.Location = new System.Drawing.Point(64, 153);
-			this.cb_gpd4.Name = "cb_gpd4";
-			this.cb_gpd4.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpd4.TabIndex = 41;
-			this.cb_gpd4.Visible = false; 
-			this.cb_gpd4.SelectedIndexChanged += new System.EventHandler(this.cb_gpd4_SelectedIndexChanged);
-			
-			this.l_gpd3.AutoSize = true;
-			this.l_gpd3.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpd3.Location = new System.Drawing.Point(18, 127);
-			this.l_gpd3.Name = "l_gpd3";
-			this.l_gpd3.Size = new System.Drawing.Size(42, 20);
-			this.l_gpd3.TabIndex = 40;
-			this.l_gpd3.Text = "PD3";
-			this.l_gpd3.Visible = false; 
-			
-			this.cb_gpd3.FormattingEnabled = true;
-			this.cb_gpd3.Items.AddRange(new object[] {
-			                                          	"Input",
-			                                          	"Output",
-			                                          	"Alternate",
-			                                          	"Analog"});
-			this.cb_gpd3.Location = new System.Drawing.Point(64, 123);
-			this.cb_gpd3.Name = "cb_gpd3";
-			this.cb_gpd3.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpd3.TabIndex = 39;
-			this.cb_gpd3.Visible = false; 
-			this.cb_gpd3.SelectedIndexChanged += new System.EventHandler(this.cb_gpd3_SelectedIndexChanged);
-			
-			this.l_gpd2.AutoSize = true;
-			this.l_gpd2.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpd2.Location = new System.Drawing.Point(18, 97);
-			this.l_gpd2.Name = "l_gpd2";
-			this.l_gpd2.Size = new System.Drawing.Size(42, 20);
-			this.l_gpd2.TabIndex = 38;
-			this.l_gpd2.Text = "PD2";
-			this.l_gpd2.Visible = false; 
-			
-			this.cb_gpd2.FormattingEnabled = true;
-			this.cb_gpd2.Items.AddRange(new object[] {
-			                                          	"Input",
-			                                          	"Output",
-			                                          	"Alternate",
-			                                          	"Analog"});
-			this.cb_gpd2.Location = new System.Drawing.Point(64, 93);
-			this.cb_gpd2.Name = "cb_gpd2";
-			this.cb_gpd2.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpd2.TabIndex = 37;
-			this.cb_gpd2.Visible = false; 
-			this.cb_gpd2.SelectedIndexChanged += new System.EventHandler(this.cb_gpd2_SelectedIndexChanged);
-			
-			this.l_gpd1.AutoSize = true;
-			this.l_gpd1.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpd1.Location = new System.Drawing.Point(18, 67);
-			this.l_gpd1.Name = "l_gpd1";
-			this.l_gpd1.Size = new System.Drawing.Size(42, 20);
-			this.l_gpd1.TabIndex = 36;
-			this.l_gpd1.Text = "PD1";
-			this.l_gpd1.Visible = false; 
-			
-			this.cb_gpd1.FormattingEnabled = true;
-			this.cb_gpd1.Items.AddRange(new object[] {
-			                                          	"Input",
-			                                          	"Output",
-			                                          	"Alternate",
-			                                          	"Analog"});
-			this.cb_gpd1.Location = new System.Drawing.Point(65, 63);
-			this.cb_gpd1.Name = "cb_gpd1";
-			this.cb_gpd1.Size = new System.Drawing.Size(83, 24);
-			this.cb_gpd1.TabIndex = 35;
-			this.cb_gpd1.Visible = false; 
-			this.cb_gpd1.SelectedIndexChanged += new System.EventHandler(this.cb_gpd1_SelectedIndexChanged);
-			
-			this.l_gpd0.AutoSize = true;
-			this.l_gpd0.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-			this.l_gpd0.Location = new System.Drawing.Point(18, 37);
-			this.l_gpd0.Name = "l_gpd0";
-			this.l_gpd0.Size = new System.Drawing.Size(42, 20);
-			this.l_gpd0.TabIndex = 34;
-			this.l_gpd0.Text = "PD0";
-			this.l_gpd0.Visible = false; 
-			
-			this.cb_gpd0.FormattingEnabled = true;
-
-
-
-		}
-		
-		
-		
-	}
+    private void InitializeComponentPart2()
+    {
+      this.tab_gpioB.Controls.Add(this.but_pb_save);
+      this.tab_gpioB.Controls.Add(this.but_res_pb);
+      this.tab_gpioB.Controls.Add(this.cb_gpb315);
+      this.tab_gpioB.Controls.Add(this.cb_gpb314);
+      this.tab_gpioB.Controls.Add(this.cb_gpb313);
+      this.tab_gpioB.Controls.Add(this.cb_gpb312);
+      this.tab_gpioB.Controls.Add(this.cb_gpb311);
+      this.tab_gpioB.Controls.Add(this.cb_gpb310);
+      this.tab_gpioB.Controls.Add(this.cb_gpb39);
+      this.tab_gpioB.Controls.Add(this.cb_gpb38);
+      this.tab_gpioB.Controls.Add(this.cb_gpb37);
+      this.tab_gpioB.Controls.Add(this.cb_gpb36);
+      this.tab_gpioB.Controls.Add(this.cb_gpb35);
+      this.tab_gpioB.Controls.Add(this.cb_gpb34);
+      this.tab_gpioB.Controls.Add(this.cb_gpb33);
+      this.tab_gpioB.Controls.Add(this.cb_gpb32);
+      this.tab_gpioB.Controls.Add(this.cb_gpb31);
+      this.tab_gpioB.Controls.Add(this.cb_gpb30);
+      this.tab_gpioB.Controls.Add(this.cb_gpb215);
+      this.tab_gpioB.Controls.Add(this.cb_gpb214);
+      this.tab_gpioB.Controls.Add(this.cb_gpb213);
+      this.tab_gpioB.Controls.Add(this.cb_gpb212);
+      this.tab_gpioB.Controls.Add(this.cb_gpb211);
+      this.tab_gpioB.Controls.Add(this.cb_gpb210);
+      this.tab_gpioB.Controls.Add(this.cb_gpb29);
+      this.tab_gpioB.Controls.Add(this.cb_gpb28);
+      this.tab_gpioB.Controls.Add(this.cb_gpb27);
+      this.tab_gpioB.Controls.Add(this.cb_gpb26);
+      this.tab_gpioB.Controls.Add(this.cb_gpb25);
+      this.tab_gpioB.Controls.Add(this.cb_gpb24);
+      this.tab_gpioB.Controls.Add(this.cb_gpb23);
+      this.tab_gpioB.Controls.Add(this.cb_gpb22);
+      this.tab_gpioB.Controls.Add(this.cb_gpb21);
+      this.tab_gpioB.Controls.Add(this.cb_gpb20);
+      this.tab_gpioB.Controls.Add(this.l_gpb15);
+      this.tab_gpioB.Controls.Add(this.cb_gpb15);
+      this.tab_gpioB.Controls.Add(this.l_gpb14);
+      this.tab_gpioB.Controls.Add(this.cb_gpb14);
+      this.tab_gpioB.Controls.Add(this.l_gpb13);
+      this.tab_gpioB.Controls.Add(this.cb_gpb13);
+      this.tab_gpioB.Controls.Add(this.l_gpb12);
+      this.tab_gpioB.Controls.Add(this.cb_gpb12);
+      this.tab_gpioB.Controls.Add(this.l_gpb11);
+      this.tab_gpioB.Controls.Add(this.cb_gpb11);
+      this.tab_gpioB.Controls.Add(this.l_gpb10);
+      this.tab_gpioB.Controls.Add(this.cb_gpb10);
+      this.tab_gpioB.Controls.Add(this.l_gpb9);
+      this.tab_gpioB.Controls.Add(this.cb_gpb9);
+      this.tab_gpioB.Controls.Add(this.l_gpb8);
+      this.tab_gpioB.Controls.Add(this.cb_gpb8);
+      this.tab_gpioB.Controls.Add(this.l_gpb7);
+      this.tab_gpioB.Controls.Add(this.cb_gpb7);
+      this.tab_gpioB.Controls.Add(this.l_gpb6);
+      this.tab_gpioB.Controls.Add(this.cb_gpb6);
+      this.tab_gpioB.Controls.Add(this.l_gpb5);
+      this.tab_gpioB.Controls.Add(this.cb_gpb5);
+      this.tab_gpioB.Controls.Add(this.l_gpb4);
+      this.tab_gpioB.Controls.Add(this.cb_gpb4);
+      this.tab_gpioB.Controls.Add(this.l_gpb3);
+      this.tab_gpioB.Controls.Add(this.cb_gpb3);
+      this.tab_gpioB.Controls.Add(this.l_gpb2);
+      this.tab_gpioB.Controls.Add(this.cb_gpb2);
+      this.tab_gpioB.Controls.Add(this.l_gpb1);
+      this.tab_gpioB.Controls.Add(this.cb_gpb1);
+      this.tab_gpioB.Controls.Add(this.l_gpb0);
+      this.tab_gpioB.Controls.Add(this.cb_gpb0);
+      this.tab_gpioB.Controls.Add(this.chBox_B);
+      this.tab_gpioB.Location = new Point(4, 0x19);
+      this.tab_gpioB.Name = "tab_gpioB";
+      this.tab_gpioB.Padding = new Padding(3);
+      this.tab_gpioB.Size = new Size(0x3eb, 360);
+      this.tab_gpioB.TabIndex = 1;
+      this.tab_gpioB.Text = "PORT B";
+      this.tab_gpioB.UseVisualStyleBackColor = true;
+      this.but_pb_save.Location = new Point(0x349, 0x14b);
+      this.but_pb_save.Name = "but_pb_save";
+      this.but_pb_save.Size = new Size(0x4b, 0x17);
+      this.but_pb_save.TabIndex = 0x62;
+      this.but_pb_save.Text = "code";
+      this.but_pb_save.UseVisualStyleBackColor = true;
+      this.but_pb_save.Click += new EventHandler(this.but_pb_save_Click);
+      this.but_res_pb.Location = new Point(0x39a, 0x14b);
+      this.but_res_pb.Name = "but_res_pb";
+      this.but_res_pb.Size = new Size(0x4b, 0x17);
+      this.but_res_pb.TabIndex = 0x61;
+      this.but_res_pb.Text = "Reset";
+      this.but_res_pb.UseVisualStyleBackColor = true;
+      this.but_res_pb.Click += new EventHandler(this.but_res_pb_Click);
+      this.cb_gpb315.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpb315.FormattingEnabled = true;
+      this.cb_gpb315.Location = new Point(0x314, 0xf3);
+      this.cb_gpb315.Name = "cb_gpb315";
+      this.cb_gpb315.Size = new Size(80, 0x18);
+      this.cb_gpb315.TabIndex = 0x60;
+      this.cb_gpb315.Visible = false;
+      this.cb_gpb314.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpb314.FormattingEnabled = true;
+      this.cb_gpb314.Location = new Point(0x314, 0xd5);
+      this.cb_gpb314.Name = "cb_gpb314";
+      this.cb_gpb314.Size = new Size(80, 0x18);
+      this.cb_gpb314.TabIndex = 0x5f;
+      this.cb_gpb314.Visible = false;
+      this.cb_gpb313.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpb313.FormattingEnabled = true;
+      this.cb_gpb313.Location = new Point(0x314, 0xb7);
+      this.cb_gpb313.Name = "cb_gpb313";
+      this.cb_gpb313.Size = new Size(80, 0x18);
+      this.cb_gpb313.TabIndex = 0x5e;
+      this.cb_gpb313.Visible = false;
+      this.cb_gpb312.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpb312.FormattingEnabled = true;
+      this.cb_gpb312.Location = new Point(0x314, 0x99);
+      this.cb_gpb312.Name = "cb_gpb312";
+      this.cb_gpb312.Size = new Size(80, 0x18);
+      this.cb_gpb312.TabIndex = 0x5d;
+      this.cb_gpb312.Visible = false;
+      this.cb_gpb311.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpb311.FormattingEnabled = true;
+      this.cb_gpb311.Location = new Point(0x314, 0x7b);
+      this.cb_gpb311.Name = "cb_gpb311";
+      this.cb_gpb311.Size = new Size(80, 0x18);
+      this.cb_gpb311.TabIndex = 0x5c;
+      this.cb_gpb311.Visible = false;
+      this.cb_gpb310.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpb310.FormattingEnabled = true;
+      this.cb_gpb310.Location = new Point(0x314, 0x5d);
+      this.cb_gpb310.Name = "cb_gpb310";
+      this.cb_gpb310.Size = new Size(80, 0x18);
+      this.cb_gpb310.TabIndex = 0x5b;
+      this.cb_gpb310.Visible = false;
+      this.cb_gpb39.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpb39.FormattingEnabled = true;
+      this.cb_gpb39.Location = new Point(0x314, 0x3f);
+      this.cb_gpb39.Name = "cb_gpb39";
+      this.cb_gpb39.Size = new Size(80, 0x18);
+      this.cb_gpb39.TabIndex = 90;
+      this.cb_gpb39.Visible = false;
+      this.cb_gpb38.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpb38.FormattingEnabled = true;
+      this.cb_gpb38.Location = new Point(0x314, 0x21);
+      this.cb_gpb38.Name = "cb_gpb38";
+      this.cb_gpb38.Size = new Size(80, 0x18);
+      this.cb_gpb38.TabIndex = 0x59;
+      this.cb_gpb38.Visible = false;
+      this.cb_gpb37.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpb37.FormattingEnabled = true;
+      this.cb_gpb37.Location = new Point(0xff, 0xf3);
+      this.cb_gpb37.Name = "cb_gpb37";
+      this.cb_gpb37.Size = new Size(80, 0x18);
+      this.cb_gpb37.TabIndex = 0x58;
+      this.cb_gpb37.Visible = false;
+      this.cb_gpb36.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpb36.FormattingEnabled = true;
+      this.cb_gpb36.Location = new Point(0xff, 0xd5);
+      this.cb_gpb36.Name = "cb_gpb36";
+      this.cb_gpb36.Size = new Size(80, 0x18);
+      this.cb_gpb36.TabIndex = 0x57;
+      this.cb_gpb36.Visible = false;
+      this.cb_gpb35.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpb35.FormattingEnabled = true;
+      this.cb_gpb35.Location = new Point(0xff, 0xb7);
+      this.cb_gpb35.Name = "cb_gpb35";
+      this.cb_gpb35.Size = new Size(80, 0x18);
+      this.cb_gpb35.TabIndex = 0x56;
+      this.cb_gpb35.Visible = false;
+      this.cb_gpb34.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpb34.FormattingEnabled = true;
+      this.cb_gpb34.Location = new Point(0xff, 0x99);
+      this.cb_gpb34.Name = "cb_gpb34";
+      this.cb_gpb34.Size = new Size(80, 0x18);
+      this.cb_gpb34.TabIndex = 0x55;
+      this.cb_gpb34.Visible = false;
+      this.cb_gpb33.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpb33.FormattingEnabled = true;
+      this.cb_gpb33.Location = new Point(0xff, 0x7b);
+      this.cb_gpb33.Name = "cb_gpb33";
+      this.cb_gpb33.Size = new Size(80, 0x18);
+      this.cb_gpb33.TabIndex = 0x54;
+      this.cb_gpb33.Visible = false;
+      this.cb_gpb32.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpb32.FormattingEnabled = true;
+      this.cb_gpb32.Location = new Point(0xff, 0x5d);
+      this.cb_gpb32.Name = "cb_gpb32";
+      this.cb_gpb32.Size = new Size(80, 0x18);
+      this.cb_gpb32.TabIndex = 0x53;
+      this.cb_gpb32.Visible = false;
+      this.cb_gpb31.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpb31.FormattingEnabled = true;
+      this.cb_gpb31.Location = new Point(0xff, 0x3f);
+      this.cb_gpb31.Name = "cb_gpb31";
+      this.cb_gpb31.Size = new Size(80, 0x18);
+      this.cb_gpb31.TabIndex = 0x52;
+      this.cb_gpb31.Visible = false;
+      this.cb_gpb30.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpb30.FormattingEnabled = true;
+      this.cb_gpb30.Location = new Point(0xff, 0x21);
+      this.cb_gpb30.Name = "cb_gpb30";
+      this.cb_gpb30.Size = new Size(80, 0x18);
+      this.cb_gpb30.TabIndex = 0x51;
+      this.cb_gpb30.Visible = false;
+      this.cb_gpb215.FormattingEnabled = true;
+      this.cb_gpb215.Location = new Point(0x2ae, 0xf3);
+      this.cb_gpb215.Name = "cb_gpb215";
+      this.cb_gpb215.Size = new Size(0x60, 0x18);
+      this.cb_gpb215.TabIndex = 80;
+      this.cb_gpb215.Visible = false;
+      this.cb_gpb214.FormattingEnabled = true;
+      this.cb_gpb214.Location = new Point(0x2ae, 0xd5);
+      this.cb_gpb214.Name = "cb_gpb214";
+      this.cb_gpb214.Size = new Size(0x60, 0x18);
+      this.cb_gpb214.TabIndex = 0x4f;
+      this.cb_gpb214.Visible = false;
+      this.cb_gpb213.FormattingEnabled = true;
+      this.cb_gpb213.Location = new Point(0x2ae, 0xb7);
+      this.cb_gpb213.Name = "cb_gpb213";
+      this.cb_gpb213.Size = new Size(0x60, 0x18);
+      this.cb_gpb213.TabIndex = 0x4e;
+      this.cb_gpb213.Visible = false;
+      this.cb_gpb212.FormattingEnabled = true;
+      this.cb_gpb212.Location = new Point(0x2ae, 0x99);
+      this.cb_gpb212.Name = "cb_gpb212";
+      this.cb_gpb212.Size = new Size(0x60, 0x18);
+      this.cb_gpb212.TabIndex = 0x4d;
+      this.cb_gpb212.Visible = false;
+      this.cb_gpb211.FormattingEnabled = true;
+      this.cb_gpb211.Location = new Point(0x2ae, 0x7b);
+      this.cb_gpb211.Name = "cb_gpb211";
+      this.cb_gpb211.Size = new Size(0x60, 0x18);
+      this.cb_gpb211.TabIndex = 0x4c;
+      this.cb_gpb211.Visible = false;
+      this.cb_gpb210.FormattingEnabled = true;
+      this.cb_gpb210.Location = new Point(0x2ae, 0x5d);
+      this.cb_gpb210.Name = "cb_gpb210";
+      this.cb_gpb210.Size = new Size(0x60, 0x18);
+      this.cb_gpb210.TabIndex = 0x4b;
+      this.cb_gpb210.Visible = false;
+      this.cb_gpb29.FormattingEnabled = true;
+      this.cb_gpb29.Location = new Point(0x2ae, 0x3f);
+      this.cb_gpb29.Name = "cb_gpb29";
+      this.cb_gpb29.Size = new Size(0x60, 0x18);
+      this.cb_gpb29.TabIndex = 0x4a;
+      this.cb_gpb29.Visible = false;
+      this.cb_gpb28.FormattingEnabled = true;
+      this.cb_gpb28.Location = new Point(0x2ae, 0x21);
+      this.cb_gpb28.Name = "cb_gpb28";
+      this.cb_gpb28.Size = new Size(0x60, 0x18);
+      this.cb_gpb28.TabIndex = 0x49;
+      this.cb_gpb28.Visible = false;
+      this.cb_gpb27.FormattingEnabled = true;
+      this.cb_gpb27.Location = new Point(0x99, 0xf3);
+      this.cb_gpb27.Name = "cb_gpb27";
+      this.cb_gpb27.Size = new Size(0x60, 0x18);
+      this.cb_gpb27.TabIndex = 0x48;
+      this.cb_gpb27.Visible = false;
+      this.cb_gpb26.FormattingEnabled = true;
+      this.cb_gpb26.Location = new Point(0x99, 0xd5);
+      this.cb_gpb26.Name = "cb_gpb26";
+      this.cb_gpb26.Size = new Size(0x60, 0x18);
+      this.cb_gpb26.TabIndex = 0x47;
+      this.cb_gpb26.Visible = false;
+      this.cb_gpb25.FormattingEnabled = true;
+      this.cb_gpb25.Location = new Point(0x99, 0xb7);
+      this.cb_gpb25.Name = "cb_gpb25";
+      this.cb_gpb25.Size = new Size(0x60, 0x18);
+      this.cb_gpb25.TabIndex = 70;
+      this.cb_gpb25.Visible = false;
+      this.cb_gpb24.FormattingEnabled = true;
+      this.cb_gpb24.Location = new Point(0x99, 0x99);
+      this.cb_gpb24.Name = "cb_gpb24";
+      this.cb_gpb24.Size = new Size(0x60, 0x18);
+      this.cb_gpb24.TabIndex = 0x45;
+      this.cb_gpb24.Visible = false;
+      this.cb_gpb23.FormattingEnabled = true;
+      this.cb_gpb23.Location = new Point(0x99, 0x7b);
+      this.cb_gpb23.Name = "cb_gpb23";
+      this.cb_gpb23.Size = new Size(0x60, 0x18);
+      this.cb_gpb23.TabIndex = 0x44;
+      this.cb_gpb23.Visible = false;
+      this.cb_gpb22.FormattingEnabled = true;
+      this.cb_gpb22.Location = new Point(0x99, 0x5d);
+      this.cb_gpb22.Name = "cb_gpb22";
+      this.cb_gpb22.Size = new Size(0x60, 0x18);
+      this.cb_gpb22.TabIndex = 0x43;
+      this.cb_gpb22.Visible = false;
+      this.cb_gpb21.FormattingEnabled = true;
+      this.cb_gpb21.Location = new Point(0x99, 0x3f);
+      this.cb_gpb21.Name = "cb_gpb21";
+      this.cb_gpb21.Size = new Size(0x60, 0x18);
+      this.cb_gpb21.TabIndex = 0x42;
+      this.cb_gpb21.Visible = false;
+      this.cb_gpb20.FormattingEnabled = true;
+      this.cb_gpb20.Location = new Point(0x99, 0x21);
+      this.cb_gpb20.Name = "cb_gpb20";
+      this.cb_gpb20.Size = new Size(0x60, 0x18);
+      this.cb_gpb20.TabIndex = 0x41;
+      this.cb_gpb20.Visible = false;
+      this.l_gpb15.AutoSize = true;
+      this.l_gpb15.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpb15.Location = new Point(0x227, 0xf7);
+      this.l_gpb15.Name = "l_gpb15";
+      this.l_gpb15.Size = new Size(0x31, 0x14);
+      this.l_gpb15.TabIndex = 0x40;
+      this.l_gpb15.Text = "PB15";
+      this.l_gpb15.Visible = false;
+      this.cb_gpb15.FormattingEnabled = true;
+      this.cb_gpb15.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpb15.Location = new Point(0x24d, 0xf3);
+      this.cb_gpb15.Name = "cb_gpb15";
+      this.cb_gpb15.Size = new Size(0x53, 0x18);
+      this.cb_gpb15.TabIndex = 0x3f;
+      this.cb_gpb15.Visible = false;
+      this.cb_gpb15.SelectedIndexChanged += new EventHandler(this.cb_gpb15_SelectedIndexChanged);
+      this.l_gpb14.AutoSize = true;
+      this.l_gpb14.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpb14.Location = new Point(0x227, 0xd9);
+      this.l_gpb14.Name = "l_gpb14";
+      this.l_gpb14.Size = new Size(0x31, 0x14);
+      this.l_gpb14.TabIndex = 0x3e;
+      this.l_gpb14.Text = "PB14";
+      this.l_gpb14.Visible = false;
+      this.cb_gpb14.FormattingEnabled = true;
+      this.cb_gpb14.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpb14.Location = new Point(0x24d, 0xd5);
+      this.cb_gpb14.Name = "cb_gpb14";
+      this.cb_gpb14.Size = new Size(0x53, 0x18);
+      this.cb_gpb14.TabIndex = 0x3d;
+      this.cb_gpb14.Visible = false;
+      this.cb_gpb14.SelectedIndexChanged += new EventHandler(this.cb_gpb14_SelectedIndexChanged);
+      this.l_gpb13.AutoSize = true;
+      this.l_gpb13.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpb13.Location = new Point(0x227, 0xbb);
+      this.l_gpb13.Name = "l_gpb13";
+      this.l_gpb13.Size = new Size(0x31, 0x14);
+      this.l_gpb13.TabIndex = 60;
+      this.l_gpb13.Text = "PB13";
+      this.l_gpb13.Visible = false;
+      this.cb_gpb13.FormattingEnabled = true;
+      this.cb_gpb13.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpb13.Location = new Point(0x24d, 0xb7);
+      this.cb_gpb13.Name = "cb_gpb13";
+      this.cb_gpb13.Size = new Size(0x53, 0x18);
+      this.cb_gpb13.TabIndex = 0x3b;
+      this.cb_gpb13.Visible = false;
+      this.cb_gpb13.SelectedIndexChanged += new EventHandler(this.cb_gpb13_SelectedIndexChanged);
+      this.l_gpb12.AutoSize = true;
+      this.l_gpb12.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpb12.Location = new Point(0x227, 0x9d);
+      this.l_gpb12.Name = "l_gpb12";
+      this.l_gpb12.Size = new Size(0x31, 0x14);
+      this.l_gpb12.TabIndex = 0x3a;
+      this.l_gpb12.Text = "PB12";
+      this.l_gpb12.Visible = false;
+      this.cb_gpb12.FormattingEnabled = true;
+      this.cb_gpb12.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpb12.Location = new Point(0x24d, 0x99);
+      this.cb_gpb12.Name = "cb_gpb12";
+      this.cb_gpb12.Size = new Size(0x53, 0x18);
+      this.cb_gpb12.TabIndex = 0x39;
+      this.cb_gpb12.Visible = false;
+      this.cb_gpb12.SelectedIndexChanged += new EventHandler(this.cb_gpb12_SelectedIndexChanged);
+      this.l_gpb11.AutoSize = true;
+      this.l_gpb11.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpb11.Location = new Point(0x227, 0x7f);
+      this.l_gpb11.Name = "l_gpb11";
+      this.l_gpb11.Size = new Size(0x31, 0x14);
+      this.l_gpb11.TabIndex = 0x38;
+      this.l_gpb11.Text = "PB11";
+      this.l_gpb11.Visible = false;
+      this.cb_gpb11.FormattingEnabled = true;
+      this.cb_gpb11.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpb11.Location = new Point(0x24d, 0x7b);
+      this.cb_gpb11.Name = "cb_gpb11";
+      this.cb_gpb11.Size = new Size(0x53, 0x18);
+      this.cb_gpb11.TabIndex = 0x37;
+      this.cb_gpb11.Visible = false;
+      this.cb_gpb11.SelectedIndexChanged += new EventHandler(this.cb_gpb11_SelectedIndexChanged);
+      this.l_gpb10.AutoSize = true;
+      this.l_gpb10.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpb10.Location = new Point(0x227, 0x61);
+      this.l_gpb10.Name = "l_gpb10";
+      this.l_gpb10.Size = new Size(0x31, 0x14);
+      this.l_gpb10.TabIndex = 0x36;
+      this.l_gpb10.Text = "PB10";
+      this.l_gpb10.Visible = false;
+      this.cb_gpb10.FormattingEnabled = true;
+      this.cb_gpb10.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpb10.Location = new Point(0x24d, 0x5d);
+      this.cb_gpb10.Name = "cb_gpb10";
+      this.cb_gpb10.Size = new Size(0x53, 0x18);
+      this.cb_gpb10.TabIndex = 0x35;
+      this.cb_gpb10.Visible = false;
+      this.cb_gpb10.SelectedIndexChanged += new EventHandler(this.cb_gpb10_SelectedIndexChanged);
+      this.l_gpb9.AutoSize = true;
+      this.l_gpb9.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpb9.Location = new Point(0x227, 0x43);
+      this.l_gpb9.Name = "l_gpb9";
+      this.l_gpb9.Size = new Size(40, 20);
+      this.l_gpb9.TabIndex = 0x34;
+      this.l_gpb9.Text = "PB9";
+      this.l_gpb9.Visible = false;
+      this.cb_gpb9.FormattingEnabled = true;
+      this.cb_gpb9.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpb9.Location = new Point(0x24d, 0x3f);
+      this.cb_gpb9.Name = "cb_gpb9";
+      this.cb_gpb9.Size = new Size(0x53, 0x18);
+      this.cb_gpb9.TabIndex = 0x33;
+      this.cb_gpb9.Visible = false;
+      this.cb_gpb9.SelectedIndexChanged += new EventHandler(this.cb_gpb9_SelectedIndexChanged);
+      this.l_gpb8.AutoSize = true;
+      this.l_gpb8.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpb8.Location = new Point(0x227, 0x25);
+      this.l_gpb8.Name = "l_gpb8";
+      this.l_gpb8.Size = new Size(40, 20);
+      this.l_gpb8.TabIndex = 50;
+      this.l_gpb8.Text = "PB8";
+      this.l_gpb8.Visible = false;
+      this.cb_gpb8.FormattingEnabled = true;
+      this.cb_gpb8.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpb8.Location = new Point(0x24d, 0x21);
+      this.cb_gpb8.Name = "cb_gpb8";
+      this.cb_gpb8.Size = new Size(0x53, 0x18);
+      this.cb_gpb8.TabIndex = 0x31;
+      this.cb_gpb8.Visible = false;
+      this.cb_gpb8.SelectedIndexChanged += new EventHandler(this.cb_gpb8_SelectedIndexChanged);
+      this.l_gpb7.AutoSize = true;
+      this.l_gpb7.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpb7.Location = new Point(0x12, 0xf7);
+      this.l_gpb7.Name = "l_gpb7";
+      this.l_gpb7.Size = new Size(40, 20);
+      this.l_gpb7.TabIndex = 0x30;
+      this.l_gpb7.Text = "PB7";
+      this.l_gpb7.Visible = false;
+      this.cb_gpb7.FormattingEnabled = true;
+      this.cb_gpb7.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpb7.Location = new Point(0x40, 0xf3);
+      this.cb_gpb7.Name = "cb_gpb7";
+      this.cb_gpb7.Size = new Size(0x53, 0x18);
+      this.cb_gpb7.TabIndex = 0x2f;
+      this.cb_gpb7.Visible = false;
+      this.cb_gpb7.SelectedIndexChanged += new EventHandler(this.cb_gpb7_SelectedIndexChanged);
+      this.l_gpb6.AutoSize = true;
+      this.l_gpb6.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpb6.Location = new Point(0x12, 0xd9);
+      this.l_gpb6.Name = "l_gpb6";
+      this.l_gpb6.Size = new Size(40, 20);
+      this.l_gpb6.TabIndex = 0x2e;
+      this.l_gpb6.Text = "PB6";
+      this.l_gpb6.Visible = false;
+      this.cb_gpb6.FormattingEnabled = true;
+      this.cb_gpb6.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpb6.Location = new Point(0x40, 0xd5);
+      this.cb_gpb6.Name = "cb_gpb6";
+      this.cb_gpb6.Size = new Size(0x53, 0x18);
+      this.cb_gpb6.TabIndex = 0x2d;
+      this.cb_gpb6.Visible = false;
+      this.cb_gpb6.SelectedIndexChanged += new EventHandler(this.cb_gpb6_SelectedIndexChanged);
+      this.l_gpb5.AutoSize = true;
+      this.l_gpb5.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpb5.Location = new Point(0x12, 0xbb);
+      this.l_gpb5.Name = "l_gpb5";
+      this.l_gpb5.Size = new Size(40, 20);
+      this.l_gpb5.TabIndex = 0x2c;
+      this.l_gpb5.Text = "PB5";
+      this.l_gpb5.Visible = false;
+      this.cb_gpb5.FormattingEnabled = true;
+      this.cb_gpb5.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpb5.Location = new Point(0x40, 0xb7);
+      this.cb_gpb5.Name = "cb_gpb5";
+      this.cb_gpb5.Size = new Size(0x53, 0x18);
+      this.cb_gpb5.TabIndex = 0x2b;
+      this.cb_gpb5.Visible = false;
+      this.cb_gpb5.SelectedIndexChanged += new EventHandler(this.cb_gpb5_SelectedIndexChanged);
+      this.l_gpb4.AutoSize = true;
+      this.l_gpb4.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpb4.Location = new Point(0x12, 0x9d);
+      this.l_gpb4.Name = "l_gpb4";
+      this.l_gpb4.Size = new Size(40, 20);
+      this.l_gpb4.TabIndex = 0x2a;
+      this.l_gpb4.Text = "PB4";
+      this.l_gpb4.Visible = false;
+      this.cb_gpb4.FormattingEnabled = true;
+      this.cb_gpb4.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpb4.Location = new Point(0x40, 0x99);
+      this.cb_gpb4.Name = "cb_gpb4";
+      this.cb_gpb4.Size = new Size(0x53, 0x18);
+      this.cb_gpb4.TabIndex = 0x29;
+      this.cb_gpb4.Visible = false;
+      this.cb_gpb4.SelectedIndexChanged += new EventHandler(this.cb_gpb4_SelectedIndexChanged);
+      this.l_gpb3.AutoSize = true;
+      this.l_gpb3.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpb3.Location = new Point(0x12, 0x7f);
+      this.l_gpb3.Name = "l_gpb3";
+      this.l_gpb3.Size = new Size(40, 20);
+      this.l_gpb3.TabIndex = 40;
+      this.l_gpb3.Text = "PB3";
+      this.l_gpb3.Visible = false;
+      this.cb_gpb3.FormattingEnabled = true;
+      this.cb_gpb3.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpb3.Location = new Point(0x40, 0x7b);
+      this.cb_gpb3.Name = "cb_gpb3";
+      this.cb_gpb3.Size = new Size(0x53, 0x18);
+      this.cb_gpb3.TabIndex = 0x27;
+      this.cb_gpb3.Visible = false;
+      this.cb_gpb3.SelectedIndexChanged += new EventHandler(this.cb_gpb3_SelectedIndexChanged);
+      this.l_gpb2.AutoSize = true;
+      this.l_gpb2.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpb2.Location = new Point(0x12, 0x61);
+      this.l_gpb2.Name = "l_gpb2";
+      this.l_gpb2.Size = new Size(40, 20);
+      this.l_gpb2.TabIndex = 0x26;
+      this.l_gpb2.Text = "PB2";
+      this.l_gpb2.Visible = false;
+      this.cb_gpb2.FormattingEnabled = true;
+      this.cb_gpb2.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpb2.Location = new Point(0x40, 0x5d);
+      this.cb_gpb2.Name = "cb_gpb2";
+      this.cb_gpb2.Size = new Size(0x53, 0x18);
+      this.cb_gpb2.TabIndex = 0x25;
+      this.cb_gpb2.Visible = false;
+      this.cb_gpb2.SelectedIndexChanged += new EventHandler(this.cb_gpb2_SelectedIndexChanged);
+      this.l_gpb1.AutoSize = true;
+      this.l_gpb1.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpb1.Location = new Point(0x12, 0x43);
+      this.l_gpb1.Name = "l_gpb1";
+      this.l_gpb1.Size = new Size(40, 20);
+      this.l_gpb1.TabIndex = 0x24;
+      this.l_gpb1.Text = "PB1";
+      this.l_gpb1.Visible = false;
+      this.cb_gpb1.FormattingEnabled = true;
+      this.cb_gpb1.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpb1.Location = new Point(0x40, 0x3f);
+      this.cb_gpb1.Name = "cb_gpb1";
+      this.cb_gpb1.Size = new Size(0x53, 0x18);
+      this.cb_gpb1.TabIndex = 0x23;
+      this.cb_gpb1.Visible = false;
+      this.cb_gpb1.SelectedIndexChanged += new EventHandler(this.cb_gpb1_SelectedIndexChanged);
+      this.l_gpb0.AutoSize = true;
+      this.l_gpb0.Font = new Font("Microsoft Sans Serif", 10f, FontStyle.Regular, GraphicsUnit.Point, 0xcc);
+      this.l_gpb0.Location = new Point(0x12, 0x25);
+      this.l_gpb0.Name = "l_gpb0";
+      this.l_gpb0.Size = new Size(40, 20);
+      this.l_gpb0.TabIndex = 0x22;
+      this.l_gpb0.Text = "PB0";
+      this.l_gpb0.Visible = false;
+      this.cb_gpb0.FormattingEnabled = true;
+      this.cb_gpb0.Items.AddRange(new object[] { "Input", "Output", "Alternate", "Analog" });
+      this.cb_gpb0.Location = new Point(0x40, 0x21);
+      this.cb_gpb0.Name = "cb_gpb0";
+      this.cb_gpb0.Size = new Size(0x53, 0x18);
+      this.cb_gpb0.TabIndex = 0x21;
+      this.cb_gpb0.Visible = false;
+      this.cb_gpb0.SelectedIndexChanged += new EventHandler(this.cb_gpb0_SelectedIndexChanged);
+      this.chBox_B.AutoSize = true;
+      this.chBox_B.Location = new Point(6, 6);
+      this.chBox_B.Name = "chBox_B";
+      this.chBox_B.Size = new Size(0x8d, 0x15);
+      this.chBox_B.TabIndex = 1;
+      this.chBox_B.Text = "Включить GPIOB";
+      this.chBox_B.UseVisualStyleBackColor = true;
+      this.chBox_B.CheckedChanged += new EventHandler(this.chBox_B_CheckedChanged);
+      this.tab_gpioC.Controls.Add(this.but_pc_save);
+      this.tab_gpioC.Controls.Add(this.but_res_pc);
+      this.tab_gpioC.Controls.Add(this.cb_gpc315);
+      this.tab_gpioC.Controls.Add(this.cb_gpc314);
+      this.tab_gpioC.Controls.Add(this.cb_gpc313);
+      this.tab_gpioC.Controls.Add(this.cb_gpc312);
+      this.tab_gpioC.Controls.Add(this.cb_gpc311);
+      this.tab_gpioC.Controls.Add(this.cb_gpc310);
+      this.tab_gpioC.Controls.Add(this.cb_gpc39);
+      this.tab_gpioC.Controls.Add(this.cb_gpc38);
+      this.tab_gpioC.Controls.Add(this.cb_gpc37);
+      this.tab_gpioC.Controls.Add(this.cb_gpc36);
+      this.tab_gpioC.Controls.Add(this.cb_gpc35);
+      this.tab_gpioC.Controls.Add(this.cb_gpc34);
+      this.tab_gpioC.Controls.Add(this.cb_gpc33);
+      this.tab_gpioC.Controls.Add(this.cb_gpc32);
+      this.tab_gpioC.Controls.Add(this.cb_gpc31);
+      this.tab_gpioC.Controls.Add(this.cb_gpc30);
+      this.tab_gpioC.Controls.Add(this.cb_gpc215);
+      this.tab_gpioC.Controls.Add(this.cb_gpc214);
+      this.tab_gpioC.Controls.Add(this.cb_gpc213);
+      this.tab_gpioC.Controls.Add(this.cb_gpc212);
+      this.tab_gpioC.Controls.Add(this.cb_gpc211);
+      this.tab_gpioC.Controls.Add(this.cb_gpc210);
+      this.tab_gpioC.Controls.Add(this.cb_gpc29);
+      this.tab_gpioC.Controls.Add(this.cb_gpc28);
+      this.tab_gpioC.Controls.Add(this.cb_gpc27);
+      this.tab_gpioC.Controls.Add(this.cb_gpc26);
+      this.tab_gpioC.Controls.Add(this.cb_gpc25);
+      this.tab_gpioC.Controls.Add(this.cb_gpc24);
+      this.tab_gpioC.Controls.Add(this.cb_gpc23);
+      this.tab_gpioC.Controls.Add(this.cb_gpc22);
+      this.tab_gpioC.Controls.Add(this.cb_gpc21);
+      this.tab_gpioC.Controls.Add(this.cb_gpc20);
+      this.tab_gpioC.Controls.Add(this.l_gpc15);
+      this.tab_gpioC.Controls.Add(this.cb_gpc15);
+      this.tab_gpioC.Controls.Add(this.l_gpc14);
+      this.tab_gpioC.Controls.Add(this.cb_gpc14);
+      this.tab_gpioC.Controls.Add(this.l_gpc13);
+      this.tab_gpioC.Controls.Add(this.cb_gpc13);
+      this.tab_gpioC.Controls.Add(this.l_gpc12);
+      this.tab_gpioC.Controls.Add(this.cb_gpc12);
+      this.tab_gpioC.Controls.Add(this.l_gpc11);
+      this.tab_gpioC.Controls.Add(this.cb_gpc11);
+      this.tab_gpioC.Controls.Add(this.l_gpc10);
+      this.tab_gpioC.Controls.Add(this.cb_gpc10);
+      this.tab_gpioC.Controls.Add(this.l_gpc9);
+      this.tab_gpioC.Controls.Add(this.cb_gpc9);
+      this.tab_gpioC.Controls.Add(this.l_gpc8);
+      this.tab_gpioC.Controls.Add(this.cb_gpc8);
+      this.tab_gpioC.Controls.Add(this.l_gpc7);
+      this.tab_gpioC.Controls.Add(this.cb_gpc7);
+      this.tab_gpioC.Controls.Add(this.l_gpc6);
+      this.tab_gpioC.Controls.Add(this.cb_gpc6);
+      this.tab_gpioC.Controls.Add(this.l_gpc5);
+      this.tab_gpioC.Controls.Add(this.cb_gpc5);
+      this.tab_gpioC.Controls.Add(this.l_gpc4);
+      this.tab_gpioC.Controls.Add(this.cb_gpc4);
+      this.tab_gpioC.Controls.Add(this.l_gpc3);
+      this.tab_gpioC.Controls.Add(this.cb_gpc3);
+      this.tab_gpioC.Controls.Add(this.l_gpc2);
+      this.tab_gpioC.Controls.Add(this.cb_gpc2);
+      this.tab_gpioC.Controls.Add(this.l_gpc1);
+      this.tab_gpioC.Controls.Add(this.cb_gpc1);
+      this.tab_gpioC.Controls.Add(this.l_gpc0);
+      this.tab_gpioC.Controls.Add(this.cb_gpc0);
+      this.tab_gpioC.Controls.Add(this.chBox_C);
+      this.tab_gpioC.Location = new Point(4, 0x19);
+      this.tab_gpioC.Name = "tab_gpioC";
+      this.tab_gpioC.Padding = new Padding(3);
+      this.tab_gpioC.Size = new Size(0x3eb, 360);
+      this.tab_gpioC.TabIndex = 2;
+      this.tab_gpioC.Text = "PORT C";
+      this.tab_gpioC.UseVisualStyleBackColor = true;
+      this.but_pc_save.Location = new Point(0x349, 0x14b);
+      this.but_pc_save.Name = "but_pc_save";
+      this.but_pc_save.Size = new Size(0x4b, 0x17);
+      this.but_pc_save.TabIndex = 0x62;
+      this.but_pc_save.Text = "code";
+      this.but_pc_save.UseVisualStyleBackColor = true;
+      this.but_pc_save.Click += new EventHandler(this.but_pc_save_Click);
+      this.but_res_pc.Location = new Point(0x39a, 0x14b);
+      this.but_res_pc.Name = "but_res_pc";
+      this.but_res_pc.Size = new Size(0x4b, 0x17);
+      this.but_res_pc.TabIndex = 0x61;
+      this.but_res_pc.Text = "Reset";
+      this.but_res_pc.UseVisualStyleBackColor = true;
+      this.but_res_pc.Click += new EventHandler(this.but_res_pc_Click);
+      this.cb_gpc315.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpc315.FormattingEnabled = true;
+      this.cb_gpc315.Location = new Point(0x314, 0xf3);
+      this.cb_gpc315.Name = "cb_gpc315";
+      this.cb_gpc315.Size = new Size(80, 0x18);
+      this.cb_gpc315.TabIndex = 0x60;
+      this.cb_gpc315.Visible = false;
+      this.cb_gpc314.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpc314.FormattingEnabled = true;
+      this.cb_gpc314.Location = new Point(0x314, 0xd5);
+      this.cb_gpc314.Name = "cb_gpc314";
+      this.cb_gpc314.Size = new Size(80, 0x18);
+      this.cb_gpc314.TabIndex = 0x5f;
+      this.cb_gpc314.Visible = false;
+      this.cb_gpc313.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpc313.FormattingEnabled = true;
+      this.cb_gpc313.Location = new Point(0x314, 0xb7);
+      this.cb_gpc313.Name = "cb_gpc313";
+      this.cb_gpc313.Size = new Size(80, 0x18);
+      this.cb_gpc313.TabIndex = 0x5e;
+      this.cb_gpc313.Visible = false;
+      this.cb_gpc312.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpc312.FormattingEnabled = true;
+      this.cb_gpc312.Location = new Point(0x314, 0x99);
+      this.cb_gpc312.Name = "cb_gpc312";
+      this.cb_gpc312.Size = new Size(80, 0x18);
+      this.cb_gpc312.TabIndex = 0x5d;
+      this.cb_gpc312.Visible = false;
+      this.cb_gpc311.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpc311.FormattingEnabled = true;
+      this.cb_gpc311.Location = new Point(0x314, 0x7b);
+      this.cb_gpc311.Name = "cb_gpc311";
+      this.cb_gpc311.Size = new Size(80, 0x18);
+      this.cb_gpc311.TabIndex = 0x5c;
+      this.cb_gpc311.Visible = false;
+      this.cb_gpc310.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpc310.FormattingEnabled = true;
+      this.cb_gpc310.Location = new Point(0x314, 0x5d);
+      this.cb_gpc310.Name = "cb_gpc310";
+      this.cb_gpc310.Size = new Size(80, 0x18);
+      this.cb_gpc310.TabIndex = 0x5b;
+      this.cb_gpc310.Visible = false;
+      this.cb_gpc39.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpc39.FormattingEnabled = true;
+      this.cb_gpc39.Location = new Point(0x314, 0x3f);
+      this.cb_gpc39.Name = "cb_gpc39";
+      this.cb_gpc39.Size = new Size(80, 0x18);
+      this.cb_gpc39.TabIndex = 90;
+      this.cb_gpc39.Visible = false;
+      this.cb_gpc38.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpc38.FormattingEnabled = true;
+      this.cb_gpc38.Location = new Point(0x314, 0x21);
+      this.cb_gpc38.Name = "cb_gpc38";
+      this.cb_gpc38.Size = new Size(80, 0x18);
+      this.cb_gpc38.TabIndex = 0x59;
+      this.cb_gpc38.Visible = false;
+      this.cb_gpc37.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpc37.FormattingEnabled = true;
+      this.cb_gpc37.Location = new Point(0xff, 0xf3);
+      this.cb_gpc37.Name = "cb_gpc37";
+      this.cb_gpc37.Size = new Size(80, 0x18);
+      this.cb_gpc37.TabIndex = 0x58;
+      this.cb_gpc37.Visible = false;
+      this.cb_gpc36.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpc36.FormattingEnabled = true;
+      this.cb_gpc36.Location = new Point(0xff, 0xd5);
+      this.cb_gpc36.Name = "cb_gpc36";
+      this.cb_gpc36.Size = new Size(80, 0x18);
+      this.cb_gpc36.TabIndex = 0x57;
+      this.cb_gpc36.Visible = false;
+      this.cb_gpc35.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpc35.FormattingEnabled = true;
+      this.cb_gpc35.Location = new Point(0xff, 0xb7);
+      this.cb_gpc35.Name = "cb_gpc35";
+      this.cb_gpc35.Size = new Size(80, 0x18);
+      this.cb_gpc35.TabIndex = 0x56;
+      this.cb_gpc35.Visible = false;
+      this.cb_gpc34.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpc34.FormattingEnabled = true;
+      this.cb_gpc34.Location = new Point(0xff, 0x99);
+      this.cb_gpc34.Name = "cb_gpc34";
+      this.cb_gpc34.Size = new Size(80, 0x18);
+      this.cb_gpc34.TabIndex = 0x55;
+      this.cb_gpc34.Visible = false;
+      this.cb_gpc33.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpc33.FormattingEnabled = true;
+      this.cb_gpc33.Location = new Point(0xff, 0x7b);
+      this.cb_gpc33.Name = "cb_gpc33";
+      this.cb_gpc33.Size = new Size(80, 0x18);
+      this.cb_gpc33.TabIndex = 0x54;
+      this.cb_gpc33.Visible = false;
+      this.cb_gpc32.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpc32.FormattingEnabled = true;
+      this.cb_gpc32.Location = new Point(0xff, 0x5d);
+      this.cb_gpc32.Name = "cb_gpc32";
+      this.cb_gpc32.Size = new Size(80, 0x18);
+      this.cb_gpc32.TabIndex = 0x53;
+      this.cb_gpc32.Visible = false;
+      this.cb_gpc31.AutoCompleteCustomSource.AddRange(new string[] { "10 MHz", "2   MHz", "50 MHz" });
+      this.cb_gpc31.FormattingEnabled = true;
+      this.cb_gpc31.Location = new Point(0xff, 0x3f);
+    }
+  }
 }
