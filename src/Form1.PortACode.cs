@@ -7,8 +7,6 @@
  * clock-enable line. A closing brace is added only when none of the check boxes for ports B to E
  * is ticked.
  */
-using System.IO.Ports;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
 

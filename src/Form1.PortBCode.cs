@@ -9,7 +9,6 @@
  * the brace.
  */
 using System.Windows.Forms;
-using System.Drawing.Imaging;
 
 namespace Wiz_ARM
 {

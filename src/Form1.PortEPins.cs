@@ -8,9 +8,7 @@
  * hold all the state.
  */
 using System;
-using System.IO.Ports;
 using System.Windows.Forms;
-using System.Runtime.ExceptionServices;
 
 namespace Wiz_ARM
 {

@@ -9,7 +9,6 @@
  * the HSI/2 branch.
  */
 using System.Windows.Forms;
-using System.Linq;
 
 namespace Wiz_ARM
 {

@@ -7,21 +7,6 @@
  * each call replaces the previous text instead of adding to it. f_sysclk is compared as hertz and
  * must already match the chosen clocks, or the latency line will not fit them.
  */
-#define MDR3203d
-#define MDR1986
-#define MDR1986_1234
-#define KDR1879
-#define STM32F10X_MD
-#define NEZNAYKA
-#define ROBOTDMITOV_QT104R
-#define MDR_603_lite
-#define MDR_603si         
-#define STM103_ECB
-#define STM32F1024_2
-#define stm32f1024_3
-#define STM32F40XOD
-#define STM32F040OC
-#define STM32F103HT
 
 using System.Windows.Forms;
 using System;

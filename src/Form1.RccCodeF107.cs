@@ -10,8 +10,6 @@
  */
 using System;
 using System.Windows.Forms;
-using Microsoft.Win32;
-using System.Resources;
 
 namespace Wiz_ARM
 {

@@ -8,8 +8,6 @@
  * combo box change each other this way.
  */
 using System;
-using System.IO.Ports;
-using System.Threading;     //定时器包括在此namespace下
 using System.Windows.Forms;
 
 namespace Wiz_ARM
