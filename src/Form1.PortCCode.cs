@@ -74,7 +74,7 @@ namespace Wiz_ARM
                 // is enabled before the port's registers are written.
                 str_GPIOC += "\nRCC->APB2ENR |= RCC_APB2ENR_IOPCEN;   // enable clock for GPIOC";
 
-                #region Port0
+                #region Pin0
                 // Pin 0 digit. The first combo picks one of four groups. Index 0 reads only the
                 // second combo: 0 gives 4, while 1 and 2 both give 8 and also set this pin's bit
                 // in BSRR or BRR respectively. The third combo is not consulted in this group.
@@ -163,7 +163,7 @@ namespace Wiz_ARM
                 }
                 #endregion
 
-                #region Port1
+                #region Pin1
                 // Pin 1 uses cb_gpc1, cb_gpc21 and cb_gpc31 in the same tree as pin 0. Its digit
                 // is second from the right in the CRL literal.
                 if (cb_gpc1.SelectedIndex == 0)
@@ -244,7 +244,7 @@ namespace Wiz_ARM
                 }
                 #endregion
 
-                #region Port2
+                #region Pin2
                 // Pin 2's digit is third from the right in CRL, and its mask weight is 4.
                 if (cb_gpc2.SelectedIndex == 0)
                 {
@@ -324,7 +324,7 @@ namespace Wiz_ARM
                 }
                 #endregion
 
-                #region Port3
+                #region Pin3
                 // Pin 3's digit is fourth from the right in CRL. Its weight 8 completes the lowest
                 // hex digit of a mask together with pins 0 to 2.
                 if (cb_gpc3.SelectedIndex == 0)
@@ -403,7 +403,7 @@ namespace Wiz_ARM
                 }
                 #endregion
 
-                #region Port4
+                #region Pin4
                 // Pin 4's digit is fifth from the right in CRL. Its weight 16 starts the second
                 // hex digit of the masks.
                 if (cb_gpc4.SelectedIndex == 0)
@@ -482,7 +482,7 @@ namespace Wiz_ARM
                 }
                 #endregion
 
-                #region Port5
+                #region Pin5
                 // Pin 5's digit is sixth from the right in CRL, with mask weight 32.
                 if (cb_gpc5.SelectedIndex == 0)
                 {
@@ -559,7 +559,7 @@ namespace Wiz_ARM
                 }
                 #endregion
 
-                #region Port6
+                #region Pin6
                 // Pin 6's digit is seventh from the right in CRL, with mask weight 64.
                 if (cb_gpc6.SelectedIndex == 0)
                 {
@@ -638,7 +638,7 @@ namespace Wiz_ARM
                 }
                 #endregion
 
-                #region Port7
+                #region Pin7
                 // Pin 7 supplies the leftmost, most significant digit of the CRL literal. Its
                 // weight 128 is the highest bit the CRL pins contribute to the masks.
                 if (cb_gpc7.SelectedIndex == 0)
@@ -718,7 +718,7 @@ namespace Wiz_ARM
                 }
                 #endregion
 
-                #region Port8
+                #region Pin8
                 // Pin 8 is the first pin whose digit goes into CRH. It is the rightmost digit
                 // there, just as pin 0 is in CRL.
                 if (cb_gpc8.SelectedIndex == 0)
@@ -797,7 +797,7 @@ namespace Wiz_ARM
                 }
                 #endregion
 
-                #region Port9
+                #region Pin9
                 // Pin 9's digit is second from the right in CRH, with mask weight 512.
                 if (cb_gpc9.SelectedIndex == 0)
                 {
@@ -875,7 +875,7 @@ namespace Wiz_ARM
                 }
                 #endregion
 
-                #region Port10
+                #region Pin10
                 // The combo names join the pin number directly after the prefix, so cb_gpc210 and
                 // cb_gpc310 belong to pin 10, not to pin 0 or pin 2. Pin 10's digit is third from
                 // the right in CRH.
@@ -955,7 +955,7 @@ namespace Wiz_ARM
                 }
                 #endregion
 
-                #region Port11
+                #region Pin11
                 // Pin 11 uses cb_gpc11, cb_gpc211 and cb_gpc311, and its digit is fourth from the
                 // right in CRH.
                 if (cb_gpc11.SelectedIndex == 0)
@@ -1033,7 +1033,7 @@ namespace Wiz_ARM
                 }
                 #endregion
 
-                #region Port12
+                #region Pin12
                 // Pin 12's digit is fifth from the right in CRH. Its weight 4096 starts the fourth
                 // hex digit of the masks.
                 if (cb_gpc12.SelectedIndex == 0)
@@ -1110,7 +1110,7 @@ namespace Wiz_ARM
                 }
                 #endregion
 
-                #region Port13
+                #region Pin13
                 // Pin 13's digit is sixth from the right in CRH, with mask weight 8192.
                 if (cb_gpc13.SelectedIndex == 0)
                 {
@@ -1187,7 +1187,7 @@ namespace Wiz_ARM
                 }
                 #endregion
 
-                #region Port14
+                #region Pin14
                 // Pin 14's digit is seventh from the right in CRH, with mask weight 16384.
                 if (cb_gpc14.SelectedIndex == 0)
                 {
@@ -1263,7 +1263,7 @@ namespace Wiz_ARM
                 }
                 #endregion
 
-                #region Port15
+                #region Pin15
                 // Pin 15 supplies the leftmost digit of the CRH literal.
                 if (cb_gpc15.SelectedIndex == 0)
                 {
@@ -1385,7 +1385,6 @@ namespace Wiz_ARM
                 }
             }
         }
+        #endregion
     }
-    
-    #endregion
 }

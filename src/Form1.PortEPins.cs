@@ -14,7 +14,7 @@ namespace Wiz_ARM
 {
 	public partial class Form1 : Form
 	{
-		#region simulation reset
+		#region GPIOD reset
 		/// <summary>
 		/// Resets thirty-two boxes to their first entry in two groups: the direction boxes cb_gpd0
 		/// to cb_gpd15, then the configuration boxes cb_gpd20 to cb_gpd215. Each chained assignment
