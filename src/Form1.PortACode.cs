@@ -22,38 +22,38 @@ namespace Wiz_ARM
         /// </summary>
         private void Out_string_GPIOA()
 		{
-			// text through text16 hold one hex digit each for pins 0 to 15: text is pin 0, text2
-			// is pin 1, and so on up to text16 for pin 15. Each starts empty. It stays empty if
+			// CNFMODE0 through CNFMODE15 hold one hex digit each for pins 0 to 15, CNFMODEn for pin
+			// n. Each starts empty. It stays empty if
 			// its pin's combination of selector indexes matches no branch below, and then the pin
 			// adds no digit to its register literal.
-			string text = "";
-			string text2 = "";
-			string text3 = "";
-			string text4 = "";
-			string text5 = "";
-			string text6 = "";
-			string text7 = "";
-			string text8 = "";
-			string text9 = "";
-			string text10 = "";
-			string text11 = "";
-			string text12 = "";
-			string text13 = "";
-			string text14 = "";
-			string text15 = "";
-			string text16 = "";
-			// str collects the generated lines for this port. Each piece starts with "\n", so
+			string CNFMODE0 = "";
+			string CNFMODE1 = "";
+			string CNFMODE2 = "";
+			string CNFMODE3 = "";
+			string CNFMODE4 = "";
+			string CNFMODE5 = "";
+			string CNFMODE6 = "";
+			string CNFMODE7 = "";
+			string CNFMODE8 = "";
+			string CNFMODE9 = "";
+			string CNFMODE10 = "";
+			string CNFMODE11 = "";
+			string CNFMODE12 = "";
+			string CNFMODE13 = "";
+			string CNFMODE14 = "";
+			string CNFMODE15 = "";
+			// str_GPIOA collects the generated lines for this port. Each piece starts with "\n", so
 			// lines are separated by newlines with none at the very end.
-			string str = "";
-			// text17 and text18 receive the BSRR and BRR lines, which are built only when their
+			string str_GPIOA = "";
+			// GPIOA_BSRR and GPIOA_BRR receive the BSRR and BRR lines, which are built only when their
 			// mask is nonzero.
-			string text17 = "";
-			string text18 = "";
-			// num gets bit n for each pin n in mode 0 with second-selector index 1, and num2 gets
+			string GPIOA_BSRR = "";
+			string GPIOA_BRR = "";
+			// BSRR gets bit n for each pin n in mode 0 with second-selector index 1, and BRR gets
 			// it for index 2. With sixteen pins both masks fit in the low 16 bits, so neither
 			// exceeds 0xFFFF.
-			int num = 0;
-			int num2 = 0;
+			int BSRR = 0;
+			int BRR = 0;
 			// Cleared before anything else, so an unticked port A leaves an empty string and a
 			// repeated call does not append to an earlier result.
 			V.Out_str_GPIOA = "";
@@ -63,7 +63,7 @@ namespace Wiz_ARM
 			{
 				// The clock-enable line always comes first in the generated block, ahead of the
 				// BSRR, BRR, CRH and CRL lines.
-				str += "\nRCC->APB2ENR |= RCC_APB2ENR_IOPAEN;   // enable clock for GPIOA";
+				str_GPIOA += "\nRCC->APB2ENR |= RCC_APB2ENR_IOPAEN;   // enable clock for GPIOA";
 				// Pin 0, mode 0: the digit depends only on cb_gpa20, and cb_gpa30 is not read.
 				// Index 0 gives 4, and indexes 1 and 2 both give 8. They differ only in which mask
 				// gets bit 0, so one pin never sets both masks.
@@ -71,18 +71,18 @@ namespace Wiz_ARM
 				{
 					if (this.cb_gpa20.SelectedIndex == 0)
 					{
-						text = "4";
+						CNFMODE0 = "4";
 					}
 					if (this.cb_gpa20.SelectedIndex == 1)
 					{
-						text = "8";
-						// num++ adds 1, which is 1 << 0, the bit for pin 0 in the BSRR mask.
-						num++;
+						CNFMODE0 = "8";
+						// BSRR++ adds 1, which is 1 << 0, the bit for pin 0 in the BSRR mask.
+						BSRR++;
 					}
 					if (this.cb_gpa20.SelectedIndex == 2)
 					{
-						text = "8";
-						num2++;
+						CNFMODE0 = "8";
+						BRR++;
 					}
 				}
 				// Modes 1 and 2 follow one rule: digit = (mode 2 ? 8 : 0) + (cb_gpa20 index 0 ? 4
@@ -95,30 +95,30 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa30.SelectedIndex == 0)
 						{
-							text = "5";
+							CNFMODE0 = "5";
 						}
 						if (this.cb_gpa30.SelectedIndex == 1)
 						{
-							text = "6";
+							CNFMODE0 = "6";
 						}
 						if (this.cb_gpa30.SelectedIndex == 2)
 						{
-							text = "7";
+							CNFMODE0 = "7";
 						}
 					}
 					if (this.cb_gpa20.SelectedIndex == 1)
 					{
 						if (this.cb_gpa30.SelectedIndex == 0)
 						{
-							text = "1";
+							CNFMODE0 = "1";
 						}
 						if (this.cb_gpa30.SelectedIndex == 1)
 						{
-							text = "2";
+							CNFMODE0 = "2";
 						}
 						if (this.cb_gpa30.SelectedIndex == 2)
 						{
-							text = "3";
+							CNFMODE0 = "3";
 						}
 					}
 				}
@@ -131,38 +131,38 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa30.SelectedIndex == 0)
 						{
-							text = "D";
+							CNFMODE0 = "D";
 						}
 						if (this.cb_gpa30.SelectedIndex == 1)
 						{
-							text = "E";
+							CNFMODE0 = "E";
 						}
 						if (this.cb_gpa30.SelectedIndex == 2)
 						{
-							text = "F";
+							CNFMODE0 = "F";
 						}
 					}
 					if (this.cb_gpa20.SelectedIndex == 1)
 					{
 						if (this.cb_gpa30.SelectedIndex == 0)
 						{
-							text = "9";
+							CNFMODE0 = "9";
 						}
 						if (this.cb_gpa30.SelectedIndex == 1)
 						{
-							text = "A";
+							CNFMODE0 = "A";
 						}
 						if (this.cb_gpa30.SelectedIndex == 2)
 						{
-							text = "B";
+							CNFMODE0 = "B";
 						}
 					}
 				}
 				// Mode 3 gives digit 0 whatever the other two selectors show, and it never touches
-				// num or num2.
+				// BSRR or BRR.
 				if (this.cb_gpa0.SelectedIndex == 3)
 				{
-					text = "0";
+					CNFMODE0 = "0";
 				}
 				// Pin 1 uses the same mapping as pin 0, with cb_gpa21 and cb_gpa31 as its second
 				// and third selectors. Its digit is second from the right in the CRL literal.
@@ -170,19 +170,19 @@ namespace Wiz_ARM
 				{
 					if (this.cb_gpa21.SelectedIndex == 0)
 					{
-						text2 = "4";
+						CNFMODE1 = "4";
 					}
 					if (this.cb_gpa21.SelectedIndex == 1)
 					{
-						text2 = "8";
+						CNFMODE1 = "8";
 						// Adding 2 sets bit 1. Adding works like OR here because each pin adds its
 						// bit at most once per call.
-						num += 2;
+						BSRR += 2;
 					}
 					if (this.cb_gpa21.SelectedIndex == 2)
 					{
-						text2 = "8";
-						num2 += 2;
+						CNFMODE1 = "8";
+						BRR += 2;
 					}
 				}
 				if (this.cb_gpa1.SelectedIndex == 1)
@@ -191,30 +191,30 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa31.SelectedIndex == 0)
 						{
-							text2 = "5";
+							CNFMODE1 = "5";
 						}
 						if (this.cb_gpa31.SelectedIndex == 1)
 						{
-							text2 = "6";
+							CNFMODE1 = "6";
 						}
 						if (this.cb_gpa31.SelectedIndex == 2)
 						{
-							text2 = "7";
+							CNFMODE1 = "7";
 						}
 					}
 					if (this.cb_gpa21.SelectedIndex == 1)
 					{
 						if (this.cb_gpa31.SelectedIndex == 0)
 						{
-							text2 = "1";
+							CNFMODE1 = "1";
 						}
 						if (this.cb_gpa31.SelectedIndex == 1)
 						{
-							text2 = "2";
+							CNFMODE1 = "2";
 						}
 						if (this.cb_gpa31.SelectedIndex == 2)
 						{
-							text2 = "3";
+							CNFMODE1 = "3";
 						}
 					}
 				}
@@ -224,36 +224,36 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa31.SelectedIndex == 0)
 						{
-							text2 = "D";
+							CNFMODE1 = "D";
 						}
 						if (this.cb_gpa31.SelectedIndex == 1)
 						{
-							text2 = "E";
+							CNFMODE1 = "E";
 						}
 						if (this.cb_gpa31.SelectedIndex == 2)
 						{
-							text2 = "F";
+							CNFMODE1 = "F";
 						}
 					}
 					if (this.cb_gpa21.SelectedIndex == 1)
 					{
 						if (this.cb_gpa31.SelectedIndex == 0)
 						{
-							text2 = "9";
+							CNFMODE1 = "9";
 						}
 						if (this.cb_gpa31.SelectedIndex == 1)
 						{
-							text2 = "A";
+							CNFMODE1 = "A";
 						}
 						if (this.cb_gpa31.SelectedIndex == 2)
 						{
-							text2 = "B";
+							CNFMODE1 = "B";
 						}
 					}
 				}
 				if (this.cb_gpa1.SelectedIndex == 3)
 				{
-					text2 = "0";
+					CNFMODE1 = "0";
 				}
 				// Pin 2 is driven by cb_gpa2, cb_gpa22 and cb_gpa32. Its mask bit is 4 (1 << 2),
 				// and its digit is third from the right in CRL.
@@ -261,17 +261,17 @@ namespace Wiz_ARM
 				{
 					if (this.cb_gpa22.SelectedIndex == 0)
 					{
-						text3 = "4";
+						CNFMODE2 = "4";
 					}
 					if (this.cb_gpa22.SelectedIndex == 1)
 					{
-						text3 = "8";
-						num += 4;
+						CNFMODE2 = "8";
+						BSRR += 4;
 					}
 					if (this.cb_gpa22.SelectedIndex == 2)
 					{
-						text3 = "8";
-						num2 += 4;
+						CNFMODE2 = "8";
+						BRR += 4;
 					}
 				}
 				if (this.cb_gpa2.SelectedIndex == 1)
@@ -280,30 +280,30 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa32.SelectedIndex == 0)
 						{
-							text3 = "5";
+							CNFMODE2 = "5";
 						}
 						if (this.cb_gpa32.SelectedIndex == 1)
 						{
-							text3 = "6";
+							CNFMODE2 = "6";
 						}
 						if (this.cb_gpa32.SelectedIndex == 2)
 						{
-							text3 = "7";
+							CNFMODE2 = "7";
 						}
 					}
 					if (this.cb_gpa22.SelectedIndex == 1)
 					{
 						if (this.cb_gpa32.SelectedIndex == 0)
 						{
-							text3 = "1";
+							CNFMODE2 = "1";
 						}
 						if (this.cb_gpa32.SelectedIndex == 1)
 						{
-							text3 = "2";
+							CNFMODE2 = "2";
 						}
 						if (this.cb_gpa32.SelectedIndex == 2)
 						{
-							text3 = "3";
+							CNFMODE2 = "3";
 						}
 					}
 				}
@@ -313,54 +313,54 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa32.SelectedIndex == 0)
 						{
-							text3 = "D";
+							CNFMODE2 = "D";
 						}
 						if (this.cb_gpa32.SelectedIndex == 1)
 						{
-							text3 = "E";
+							CNFMODE2 = "E";
 						}
 						if (this.cb_gpa32.SelectedIndex == 2)
 						{
-							text3 = "F";
+							CNFMODE2 = "F";
 						}
 					}
 					if (this.cb_gpa22.SelectedIndex == 1)
 					{
 						if (this.cb_gpa32.SelectedIndex == 0)
 						{
-							text3 = "9";
+							CNFMODE2 = "9";
 						}
 						if (this.cb_gpa32.SelectedIndex == 1)
 						{
-							text3 = "A";
+							CNFMODE2 = "A";
 						}
 						if (this.cb_gpa32.SelectedIndex == 2)
 						{
-							text3 = "B";
+							CNFMODE2 = "B";
 						}
 					}
 				}
 				if (this.cb_gpa2.SelectedIndex == 3)
 				{
-					text3 = "0";
+					CNFMODE2 = "0";
 				}
 				// Pin 3 has mask bit 8 and sits fourth from the right in CRL. For example, pins 0
-				// and 3 both in mode 0 with second-selector index 1 make num 1 + 8 = 9.
+				// and 3 both in mode 0 with second-selector index 1 make BSRR 1 + 8 = 9.
 				if (this.cb_gpa3.SelectedIndex == 0)
 				{
 					if (this.cb_gpa23.SelectedIndex == 0)
 					{
-						text4 = "4";
+						CNFMODE3 = "4";
 					}
 					if (this.cb_gpa23.SelectedIndex == 1)
 					{
-						text4 = "8";
-						num += 8;
+						CNFMODE3 = "8";
+						BSRR += 8;
 					}
 					if (this.cb_gpa23.SelectedIndex == 2)
 					{
-						text4 = "8";
-						num2 += 8;
+						CNFMODE3 = "8";
+						BRR += 8;
 					}
 				}
 				if (this.cb_gpa3.SelectedIndex == 1)
@@ -369,30 +369,30 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa33.SelectedIndex == 0)
 						{
-							text4 = "5";
+							CNFMODE3 = "5";
 						}
 						if (this.cb_gpa33.SelectedIndex == 1)
 						{
-							text4 = "6";
+							CNFMODE3 = "6";
 						}
 						if (this.cb_gpa33.SelectedIndex == 2)
 						{
-							text4 = "7";
+							CNFMODE3 = "7";
 						}
 					}
 					if (this.cb_gpa23.SelectedIndex == 1)
 					{
 						if (this.cb_gpa33.SelectedIndex == 0)
 						{
-							text4 = "1";
+							CNFMODE3 = "1";
 						}
 						if (this.cb_gpa33.SelectedIndex == 1)
 						{
-							text4 = "2";
+							CNFMODE3 = "2";
 						}
 						if (this.cb_gpa33.SelectedIndex == 2)
 						{
-							text4 = "3";
+							CNFMODE3 = "3";
 						}
 					}
 				}
@@ -402,36 +402,36 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa33.SelectedIndex == 0)
 						{
-							text4 = "D";
+							CNFMODE3 = "D";
 						}
 						if (this.cb_gpa33.SelectedIndex == 1)
 						{
-							text4 = "E";
+							CNFMODE3 = "E";
 						}
 						if (this.cb_gpa33.SelectedIndex == 2)
 						{
-							text4 = "F";
+							CNFMODE3 = "F";
 						}
 					}
 					if (this.cb_gpa23.SelectedIndex == 1)
 					{
 						if (this.cb_gpa33.SelectedIndex == 0)
 						{
-							text4 = "9";
+							CNFMODE3 = "9";
 						}
 						if (this.cb_gpa33.SelectedIndex == 1)
 						{
-							text4 = "A";
+							CNFMODE3 = "A";
 						}
 						if (this.cb_gpa33.SelectedIndex == 2)
 						{
-							text4 = "B";
+							CNFMODE3 = "B";
 						}
 					}
 				}
 				if (this.cb_gpa3.SelectedIndex == 3)
 				{
-					text4 = "0";
+					CNFMODE3 = "0";
 				}
 				// Pin 4 uses cb_gpa4, cb_gpa24 and cb_gpa34. Its mask bit is 16, and its digit is
 				// fifth from the right in CRL.
@@ -439,17 +439,17 @@ namespace Wiz_ARM
 				{
 					if (this.cb_gpa24.SelectedIndex == 0)
 					{
-						text5 = "4";
+						CNFMODE4 = "4";
 					}
 					if (this.cb_gpa24.SelectedIndex == 1)
 					{
-						text5 = "8";
-						num += 16;
+						CNFMODE4 = "8";
+						BSRR += 16;
 					}
 					if (this.cb_gpa24.SelectedIndex == 2)
 					{
-						text5 = "8";
-						num2 += 16;
+						CNFMODE4 = "8";
+						BRR += 16;
 					}
 				}
 				if (this.cb_gpa4.SelectedIndex == 1)
@@ -458,30 +458,30 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa34.SelectedIndex == 0)
 						{
-							text5 = "5";
+							CNFMODE4 = "5";
 						}
 						if (this.cb_gpa34.SelectedIndex == 1)
 						{
-							text5 = "6";
+							CNFMODE4 = "6";
 						}
 						if (this.cb_gpa34.SelectedIndex == 2)
 						{
-							text5 = "7";
+							CNFMODE4 = "7";
 						}
 					}
 					if (this.cb_gpa24.SelectedIndex == 1)
 					{
 						if (this.cb_gpa34.SelectedIndex == 0)
 						{
-							text5 = "1";
+							CNFMODE4 = "1";
 						}
 						if (this.cb_gpa34.SelectedIndex == 1)
 						{
-							text5 = "2";
+							CNFMODE4 = "2";
 						}
 						if (this.cb_gpa34.SelectedIndex == 2)
 						{
-							text5 = "3";
+							CNFMODE4 = "3";
 						}
 					}
 				}
@@ -491,53 +491,53 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa34.SelectedIndex == 0)
 						{
-							text5 = "D";
+							CNFMODE4 = "D";
 						}
 						if (this.cb_gpa34.SelectedIndex == 1)
 						{
-							text5 = "E";
+							CNFMODE4 = "E";
 						}
 						if (this.cb_gpa34.SelectedIndex == 2)
 						{
-							text5 = "F";
+							CNFMODE4 = "F";
 						}
 					}
 					if (this.cb_gpa24.SelectedIndex == 1)
 					{
 						if (this.cb_gpa34.SelectedIndex == 0)
 						{
-							text5 = "9";
+							CNFMODE4 = "9";
 						}
 						if (this.cb_gpa34.SelectedIndex == 1)
 						{
-							text5 = "A";
+							CNFMODE4 = "A";
 						}
 						if (this.cb_gpa34.SelectedIndex == 2)
 						{
-							text5 = "B";
+							CNFMODE4 = "B";
 						}
 					}
 				}
 				if (this.cb_gpa4.SelectedIndex == 3)
 				{
-					text5 = "0";
+					CNFMODE4 = "0";
 				}
 				// Pin 5 has mask bit 32 (1 << 5) and sits sixth from the right in CRL.
 				if (this.cb_gpa5.SelectedIndex == 0)
 				{
 					if (this.cb_gpa25.SelectedIndex == 0)
 					{
-						text6 = "4";
+						CNFMODE5 = "4";
 					}
 					if (this.cb_gpa25.SelectedIndex == 1)
 					{
-						text6 = "8";
-						num += 32;
+						CNFMODE5 = "8";
+						BSRR += 32;
 					}
 					if (this.cb_gpa25.SelectedIndex == 2)
 					{
-						text6 = "8";
-						num2 += 32;
+						CNFMODE5 = "8";
+						BRR += 32;
 					}
 				}
 				if (this.cb_gpa5.SelectedIndex == 1)
@@ -546,30 +546,30 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa35.SelectedIndex == 0)
 						{
-							text6 = "5";
+							CNFMODE5 = "5";
 						}
 						if (this.cb_gpa35.SelectedIndex == 1)
 						{
-							text6 = "6";
+							CNFMODE5 = "6";
 						}
 						if (this.cb_gpa35.SelectedIndex == 2)
 						{
-							text6 = "7";
+							CNFMODE5 = "7";
 						}
 					}
 					if (this.cb_gpa25.SelectedIndex == 1)
 					{
 						if (this.cb_gpa35.SelectedIndex == 0)
 						{
-							text6 = "1";
+							CNFMODE5 = "1";
 						}
 						if (this.cb_gpa35.SelectedIndex == 1)
 						{
-							text6 = "2";
+							CNFMODE5 = "2";
 						}
 						if (this.cb_gpa35.SelectedIndex == 2)
 						{
-							text6 = "3";
+							CNFMODE5 = "3";
 						}
 					}
 				}
@@ -579,53 +579,53 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa35.SelectedIndex == 0)
 						{
-							text6 = "D";
+							CNFMODE5 = "D";
 						}
 						if (this.cb_gpa35.SelectedIndex == 1)
 						{
-							text6 = "E";
+							CNFMODE5 = "E";
 						}
 						if (this.cb_gpa35.SelectedIndex == 2)
 						{
-							text6 = "F";
+							CNFMODE5 = "F";
 						}
 					}
 					if (this.cb_gpa25.SelectedIndex == 1)
 					{
 						if (this.cb_gpa35.SelectedIndex == 0)
 						{
-							text6 = "9";
+							CNFMODE5 = "9";
 						}
 						if (this.cb_gpa35.SelectedIndex == 1)
 						{
-							text6 = "A";
+							CNFMODE5 = "A";
 						}
 						if (this.cb_gpa35.SelectedIndex == 2)
 						{
-							text6 = "B";
+							CNFMODE5 = "B";
 						}
 					}
 				}
 				if (this.cb_gpa5.SelectedIndex == 3)
 				{
-					text6 = "0";
+					CNFMODE5 = "0";
 				}
 				// Pin 6 has mask bit 64 and sits seventh from the right in CRL.
 				if (this.cb_gpa6.SelectedIndex == 0)
 				{
 					if (this.cb_gpa26.SelectedIndex == 0)
 					{
-						text7 = "4";
+						CNFMODE6 = "4";
 					}
 					if (this.cb_gpa26.SelectedIndex == 1)
 					{
-						text7 = "8";
-						num += 64;
+						CNFMODE6 = "8";
+						BSRR += 64;
 					}
 					if (this.cb_gpa26.SelectedIndex == 2)
 					{
-						text7 = "8";
-						num2 += 64;
+						CNFMODE6 = "8";
+						BRR += 64;
 					}
 				}
 				if (this.cb_gpa6.SelectedIndex == 1)
@@ -634,30 +634,30 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa36.SelectedIndex == 0)
 						{
-							text7 = "5";
+							CNFMODE6 = "5";
 						}
 						if (this.cb_gpa36.SelectedIndex == 1)
 						{
-							text7 = "6";
+							CNFMODE6 = "6";
 						}
 						if (this.cb_gpa36.SelectedIndex == 2)
 						{
-							text7 = "7";
+							CNFMODE6 = "7";
 						}
 					}
 					if (this.cb_gpa26.SelectedIndex == 1)
 					{
 						if (this.cb_gpa36.SelectedIndex == 0)
 						{
-							text7 = "1";
+							CNFMODE6 = "1";
 						}
 						if (this.cb_gpa36.SelectedIndex == 1)
 						{
-							text7 = "2";
+							CNFMODE6 = "2";
 						}
 						if (this.cb_gpa36.SelectedIndex == 2)
 						{
-							text7 = "3";
+							CNFMODE6 = "3";
 						}
 					}
 				}
@@ -667,54 +667,54 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa36.SelectedIndex == 0)
 						{
-							text7 = "D";
+							CNFMODE6 = "D";
 						}
 						if (this.cb_gpa36.SelectedIndex == 1)
 						{
-							text7 = "E";
+							CNFMODE6 = "E";
 						}
 						if (this.cb_gpa36.SelectedIndex == 2)
 						{
-							text7 = "F";
+							CNFMODE6 = "F";
 						}
 					}
 					if (this.cb_gpa26.SelectedIndex == 1)
 					{
 						if (this.cb_gpa36.SelectedIndex == 0)
 						{
-							text7 = "9";
+							CNFMODE6 = "9";
 						}
 						if (this.cb_gpa36.SelectedIndex == 1)
 						{
-							text7 = "A";
+							CNFMODE6 = "A";
 						}
 						if (this.cb_gpa36.SelectedIndex == 2)
 						{
-							text7 = "B";
+							CNFMODE6 = "B";
 						}
 					}
 				}
 				if (this.cb_gpa6.SelectedIndex == 3)
 				{
-					text7 = "0";
+					CNFMODE6 = "0";
 				}
-				// Pin 7 has mask bit 128. Its digit text8 is the leftmost digit of the CRL
+				// Pin 7 has mask bit 128. Its digit CNFMODE7 is the leftmost digit of the CRL
 				// literal.
 				if (this.cb_gpa7.SelectedIndex == 0)
 				{
 					if (this.cb_gpa27.SelectedIndex == 0)
 					{
-						text8 = "4";
+						CNFMODE7 = "4";
 					}
 					if (this.cb_gpa27.SelectedIndex == 1)
 					{
-						text8 = "8";
-						num += 128;
+						CNFMODE7 = "8";
+						BSRR += 128;
 					}
 					if (this.cb_gpa27.SelectedIndex == 2)
 					{
-						text8 = "8";
-						num2 += 128;
+						CNFMODE7 = "8";
+						BRR += 128;
 					}
 				}
 				if (this.cb_gpa7.SelectedIndex == 1)
@@ -723,30 +723,30 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa37.SelectedIndex == 0)
 						{
-							text8 = "5";
+							CNFMODE7 = "5";
 						}
 						if (this.cb_gpa37.SelectedIndex == 1)
 						{
-							text8 = "6";
+							CNFMODE7 = "6";
 						}
 						if (this.cb_gpa37.SelectedIndex == 2)
 						{
-							text8 = "7";
+							CNFMODE7 = "7";
 						}
 					}
 					if (this.cb_gpa27.SelectedIndex == 1)
 					{
 						if (this.cb_gpa37.SelectedIndex == 0)
 						{
-							text8 = "1";
+							CNFMODE7 = "1";
 						}
 						if (this.cb_gpa37.SelectedIndex == 1)
 						{
-							text8 = "2";
+							CNFMODE7 = "2";
 						}
 						if (this.cb_gpa37.SelectedIndex == 2)
 						{
-							text8 = "3";
+							CNFMODE7 = "3";
 						}
 					}
 				}
@@ -756,55 +756,55 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa37.SelectedIndex == 0)
 						{
-							text8 = "D";
+							CNFMODE7 = "D";
 						}
 						if (this.cb_gpa37.SelectedIndex == 1)
 						{
-							text8 = "E";
+							CNFMODE7 = "E";
 						}
 						if (this.cb_gpa37.SelectedIndex == 2)
 						{
-							text8 = "F";
+							CNFMODE7 = "F";
 						}
 					}
 					if (this.cb_gpa27.SelectedIndex == 1)
 					{
 						if (this.cb_gpa37.SelectedIndex == 0)
 						{
-							text8 = "9";
+							CNFMODE7 = "9";
 						}
 						if (this.cb_gpa37.SelectedIndex == 1)
 						{
-							text8 = "A";
+							CNFMODE7 = "A";
 						}
 						if (this.cb_gpa37.SelectedIndex == 2)
 						{
-							text8 = "B";
+							CNFMODE7 = "B";
 						}
 					}
 				}
 				if (this.cb_gpa7.SelectedIndex == 3)
 				{
-					text8 = "0";
+					CNFMODE7 = "0";
 				}
-				// Pin 8 is the first pin whose digit goes into CRH, where text9 is the rightmost
-				// digit. Its mask bit is 256 (1 << 8), so it shares the same num and num2 as the
+				// Pin 8 is the first pin whose digit goes into CRH, where CNFMODE8 is the rightmost
+				// digit. Its mask bit is 256 (1 << 8), so it shares the same BSRR and BRR as the
 				// low pins.
 				if (this.cb_gpa8.SelectedIndex == 0)
 				{
 					if (this.cb_gpa28.SelectedIndex == 0)
 					{
-						text9 = "4";
+						CNFMODE8 = "4";
 					}
 					if (this.cb_gpa28.SelectedIndex == 1)
 					{
-						text9 = "8";
-						num += 256;
+						CNFMODE8 = "8";
+						BSRR += 256;
 					}
 					if (this.cb_gpa28.SelectedIndex == 2)
 					{
-						text9 = "8";
-						num2 += 256;
+						CNFMODE8 = "8";
+						BRR += 256;
 					}
 				}
 				if (this.cb_gpa8.SelectedIndex == 1)
@@ -813,30 +813,30 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa38.SelectedIndex == 0)
 						{
-							text9 = "5";
+							CNFMODE8 = "5";
 						}
 						if (this.cb_gpa38.SelectedIndex == 1)
 						{
-							text9 = "6";
+							CNFMODE8 = "6";
 						}
 						if (this.cb_gpa38.SelectedIndex == 2)
 						{
-							text9 = "7";
+							CNFMODE8 = "7";
 						}
 					}
 					if (this.cb_gpa28.SelectedIndex == 1)
 					{
 						if (this.cb_gpa38.SelectedIndex == 0)
 						{
-							text9 = "1";
+							CNFMODE8 = "1";
 						}
 						if (this.cb_gpa38.SelectedIndex == 1)
 						{
-							text9 = "2";
+							CNFMODE8 = "2";
 						}
 						if (this.cb_gpa38.SelectedIndex == 2)
 						{
-							text9 = "3";
+							CNFMODE8 = "3";
 						}
 					}
 				}
@@ -846,53 +846,53 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa38.SelectedIndex == 0)
 						{
-							text9 = "D";
+							CNFMODE8 = "D";
 						}
 						if (this.cb_gpa38.SelectedIndex == 1)
 						{
-							text9 = "E";
+							CNFMODE8 = "E";
 						}
 						if (this.cb_gpa38.SelectedIndex == 2)
 						{
-							text9 = "F";
+							CNFMODE8 = "F";
 						}
 					}
 					if (this.cb_gpa28.SelectedIndex == 1)
 					{
 						if (this.cb_gpa38.SelectedIndex == 0)
 						{
-							text9 = "9";
+							CNFMODE8 = "9";
 						}
 						if (this.cb_gpa38.SelectedIndex == 1)
 						{
-							text9 = "A";
+							CNFMODE8 = "A";
 						}
 						if (this.cb_gpa38.SelectedIndex == 2)
 						{
-							text9 = "B";
+							CNFMODE8 = "B";
 						}
 					}
 				}
 				if (this.cb_gpa8.SelectedIndex == 3)
 				{
-					text9 = "0";
+					CNFMODE8 = "0";
 				}
 				// Pin 9 has mask bit 512 and sits second from the right in the CRH literal.
 				if (this.cb_gpa9.SelectedIndex == 0)
 				{
 					if (this.cb_gpa29.SelectedIndex == 0)
 					{
-						text10 = "4";
+						CNFMODE9 = "4";
 					}
 					if (this.cb_gpa29.SelectedIndex == 1)
 					{
-						text10 = "8";
-						num += 512;
+						CNFMODE9 = "8";
+						BSRR += 512;
 					}
 					if (this.cb_gpa29.SelectedIndex == 2)
 					{
-						text10 = "8";
-						num2 += 512;
+						CNFMODE9 = "8";
+						BRR += 512;
 					}
 				}
 				if (this.cb_gpa9.SelectedIndex == 1)
@@ -901,30 +901,30 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa39.SelectedIndex == 0)
 						{
-							text10 = "5";
+							CNFMODE9 = "5";
 						}
 						if (this.cb_gpa39.SelectedIndex == 1)
 						{
-							text10 = "6";
+							CNFMODE9 = "6";
 						}
 						if (this.cb_gpa39.SelectedIndex == 2)
 						{
-							text10 = "7";
+							CNFMODE9 = "7";
 						}
 					}
 					if (this.cb_gpa29.SelectedIndex == 1)
 					{
 						if (this.cb_gpa39.SelectedIndex == 0)
 						{
-							text10 = "1";
+							CNFMODE9 = "1";
 						}
 						if (this.cb_gpa39.SelectedIndex == 1)
 						{
-							text10 = "2";
+							CNFMODE9 = "2";
 						}
 						if (this.cb_gpa39.SelectedIndex == 2)
 						{
-							text10 = "3";
+							CNFMODE9 = "3";
 						}
 					}
 				}
@@ -934,55 +934,55 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa39.SelectedIndex == 0)
 						{
-							text10 = "D";
+							CNFMODE9 = "D";
 						}
 						if (this.cb_gpa39.SelectedIndex == 1)
 						{
-							text10 = "E";
+							CNFMODE9 = "E";
 						}
 						if (this.cb_gpa39.SelectedIndex == 2)
 						{
-							text10 = "F";
+							CNFMODE9 = "F";
 						}
 					}
 					if (this.cb_gpa29.SelectedIndex == 1)
 					{
 						if (this.cb_gpa39.SelectedIndex == 0)
 						{
-							text10 = "9";
+							CNFMODE9 = "9";
 						}
 						if (this.cb_gpa39.SelectedIndex == 1)
 						{
-							text10 = "A";
+							CNFMODE9 = "A";
 						}
 						if (this.cb_gpa39.SelectedIndex == 2)
 						{
-							text10 = "B";
+							CNFMODE9 = "B";
 						}
 					}
 				}
 				if (this.cb_gpa9.SelectedIndex == 3)
 				{
-					text10 = "0";
+					CNFMODE9 = "0";
 				}
 				// Pin 10 reads cb_gpa10, cb_gpa210 and cb_gpa310, which play the roles of cb_gpa0,
-				// cb_gpa20 and cb_gpa30 for this pin. Its mask bit is 1024, and its digit text11
+				// cb_gpa20 and cb_gpa30 for this pin. Its mask bit is 1024, and its digit CNFMODE10
 				// is third from the right in CRH.
 				if (this.cb_gpa10.SelectedIndex == 0)
 				{
 					if (this.cb_gpa210.SelectedIndex == 0)
 					{
-						text11 = "4";
+						CNFMODE10 = "4";
 					}
 					if (this.cb_gpa210.SelectedIndex == 1)
 					{
-						text11 = "8";
-						num += 1024;
+						CNFMODE10 = "8";
+						BSRR += 1024;
 					}
 					if (this.cb_gpa210.SelectedIndex == 2)
 					{
-						text11 = "8";
-						num2 += 1024;
+						CNFMODE10 = "8";
+						BRR += 1024;
 					}
 				}
 				if (this.cb_gpa10.SelectedIndex == 1)
@@ -991,30 +991,30 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa310.SelectedIndex == 0)
 						{
-							text11 = "5";
+							CNFMODE10 = "5";
 						}
 						if (this.cb_gpa310.SelectedIndex == 1)
 						{
-							text11 = "6";
+							CNFMODE10 = "6";
 						}
 						if (this.cb_gpa310.SelectedIndex == 2)
 						{
-							text11 = "7";
+							CNFMODE10 = "7";
 						}
 					}
 					if (this.cb_gpa210.SelectedIndex == 1)
 					{
 						if (this.cb_gpa310.SelectedIndex == 0)
 						{
-							text11 = "1";
+							CNFMODE10 = "1";
 						}
 						if (this.cb_gpa310.SelectedIndex == 1)
 						{
-							text11 = "2";
+							CNFMODE10 = "2";
 						}
 						if (this.cb_gpa310.SelectedIndex == 2)
 						{
-							text11 = "3";
+							CNFMODE10 = "3";
 						}
 					}
 				}
@@ -1024,53 +1024,53 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa310.SelectedIndex == 0)
 						{
-							text11 = "D";
+							CNFMODE10 = "D";
 						}
 						if (this.cb_gpa310.SelectedIndex == 1)
 						{
-							text11 = "E";
+							CNFMODE10 = "E";
 						}
 						if (this.cb_gpa310.SelectedIndex == 2)
 						{
-							text11 = "F";
+							CNFMODE10 = "F";
 						}
 					}
 					if (this.cb_gpa210.SelectedIndex == 1)
 					{
 						if (this.cb_gpa310.SelectedIndex == 0)
 						{
-							text11 = "9";
+							CNFMODE10 = "9";
 						}
 						if (this.cb_gpa310.SelectedIndex == 1)
 						{
-							text11 = "A";
+							CNFMODE10 = "A";
 						}
 						if (this.cb_gpa310.SelectedIndex == 2)
 						{
-							text11 = "B";
+							CNFMODE10 = "B";
 						}
 					}
 				}
 				if (this.cb_gpa10.SelectedIndex == 3)
 				{
-					text11 = "0";
+					CNFMODE10 = "0";
 				}
 				// Pin 11 has mask bit 2048 (1 << 11) and sits fourth from the right in CRH.
 				if (this.cb_gpa11.SelectedIndex == 0)
 				{
 					if (this.cb_gpa211.SelectedIndex == 0)
 					{
-						text12 = "4";
+						CNFMODE11 = "4";
 					}
 					if (this.cb_gpa211.SelectedIndex == 1)
 					{
-						text12 = "8";
-						num += 2048;
+						CNFMODE11 = "8";
+						BSRR += 2048;
 					}
 					if (this.cb_gpa211.SelectedIndex == 2)
 					{
-						text12 = "8";
-						num2 += 2048;
+						CNFMODE11 = "8";
+						BRR += 2048;
 					}
 				}
 				if (this.cb_gpa11.SelectedIndex == 1)
@@ -1079,30 +1079,30 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa311.SelectedIndex == 0)
 						{
-							text12 = "5";
+							CNFMODE11 = "5";
 						}
 						if (this.cb_gpa311.SelectedIndex == 1)
 						{
-							text12 = "6";
+							CNFMODE11 = "6";
 						}
 						if (this.cb_gpa311.SelectedIndex == 2)
 						{
-							text12 = "7";
+							CNFMODE11 = "7";
 						}
 					}
 					if (this.cb_gpa211.SelectedIndex == 1)
 					{
 						if (this.cb_gpa311.SelectedIndex == 0)
 						{
-							text12 = "1";
+							CNFMODE11 = "1";
 						}
 						if (this.cb_gpa311.SelectedIndex == 1)
 						{
-							text12 = "2";
+							CNFMODE11 = "2";
 						}
 						if (this.cb_gpa311.SelectedIndex == 2)
 						{
-							text12 = "3";
+							CNFMODE11 = "3";
 						}
 					}
 				}
@@ -1112,53 +1112,53 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa311.SelectedIndex == 0)
 						{
-							text12 = "D";
+							CNFMODE11 = "D";
 						}
 						if (this.cb_gpa311.SelectedIndex == 1)
 						{
-							text12 = "E";
+							CNFMODE11 = "E";
 						}
 						if (this.cb_gpa311.SelectedIndex == 2)
 						{
-							text12 = "F";
+							CNFMODE11 = "F";
 						}
 					}
 					if (this.cb_gpa211.SelectedIndex == 1)
 					{
 						if (this.cb_gpa311.SelectedIndex == 0)
 						{
-							text12 = "9";
+							CNFMODE11 = "9";
 						}
 						if (this.cb_gpa311.SelectedIndex == 1)
 						{
-							text12 = "A";
+							CNFMODE11 = "A";
 						}
 						if (this.cb_gpa311.SelectedIndex == 2)
 						{
-							text12 = "B";
+							CNFMODE11 = "B";
 						}
 					}
 				}
 				if (this.cb_gpa11.SelectedIndex == 3)
 				{
-					text12 = "0";
+					CNFMODE11 = "0";
 				}
 				// Pin 12 has mask bit 4096 and sits fifth from the right in CRH.
 				if (this.cb_gpa12.SelectedIndex == 0)
 				{
 					if (this.cb_gpa212.SelectedIndex == 0)
 					{
-						text13 = "4";
+						CNFMODE12 = "4";
 					}
 					if (this.cb_gpa212.SelectedIndex == 1)
 					{
-						text13 = "8";
-						num += 4096;
+						CNFMODE12 = "8";
+						BSRR += 4096;
 					}
 					if (this.cb_gpa212.SelectedIndex == 2)
 					{
-						text13 = "8";
-						num2 += 4096;
+						CNFMODE12 = "8";
+						BRR += 4096;
 					}
 				}
 				if (this.cb_gpa12.SelectedIndex == 1)
@@ -1167,30 +1167,30 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa312.SelectedIndex == 0)
 						{
-							text13 = "5";
+							CNFMODE12 = "5";
 						}
 						if (this.cb_gpa312.SelectedIndex == 1)
 						{
-							text13 = "6";
+							CNFMODE12 = "6";
 						}
 						if (this.cb_gpa312.SelectedIndex == 2)
 						{
-							text13 = "7";
+							CNFMODE12 = "7";
 						}
 					}
 					if (this.cb_gpa212.SelectedIndex == 1)
 					{
 						if (this.cb_gpa312.SelectedIndex == 0)
 						{
-							text13 = "1";
+							CNFMODE12 = "1";
 						}
 						if (this.cb_gpa312.SelectedIndex == 1)
 						{
-							text13 = "2";
+							CNFMODE12 = "2";
 						}
 						if (this.cb_gpa312.SelectedIndex == 2)
 						{
-							text13 = "3";
+							CNFMODE12 = "3";
 						}
 					}
 				}
@@ -1200,53 +1200,53 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa312.SelectedIndex == 0)
 						{
-							text13 = "D";
+							CNFMODE12 = "D";
 						}
 						if (this.cb_gpa312.SelectedIndex == 1)
 						{
-							text13 = "E";
+							CNFMODE12 = "E";
 						}
 						if (this.cb_gpa312.SelectedIndex == 2)
 						{
-							text13 = "F";
+							CNFMODE12 = "F";
 						}
 					}
 					if (this.cb_gpa212.SelectedIndex == 1)
 					{
 						if (this.cb_gpa312.SelectedIndex == 0)
 						{
-							text13 = "9";
+							CNFMODE12 = "9";
 						}
 						if (this.cb_gpa312.SelectedIndex == 1)
 						{
-							text13 = "A";
+							CNFMODE12 = "A";
 						}
 						if (this.cb_gpa312.SelectedIndex == 2)
 						{
-							text13 = "B";
+							CNFMODE12 = "B";
 						}
 					}
 				}
 				if (this.cb_gpa12.SelectedIndex == 3)
 				{
-					text13 = "0";
+					CNFMODE12 = "0";
 				}
 				// Pin 13 has mask bit 8192 and sits sixth from the right in CRH.
 				if (this.cb_gpa13.SelectedIndex == 0)
 				{
 					if (this.cb_gpa213.SelectedIndex == 0)
 					{
-						text14 = "4";
+						CNFMODE13 = "4";
 					}
 					if (this.cb_gpa213.SelectedIndex == 1)
 					{
-						text14 = "8";
-						num += 8192;
+						CNFMODE13 = "8";
+						BSRR += 8192;
 					}
 					if (this.cb_gpa213.SelectedIndex == 2)
 					{
-						text14 = "8";
-						num2 += 8192;
+						CNFMODE13 = "8";
+						BRR += 8192;
 					}
 				}
 				if (this.cb_gpa13.SelectedIndex == 1)
@@ -1255,30 +1255,30 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa313.SelectedIndex == 0)
 						{
-							text14 = "5";
+							CNFMODE13 = "5";
 						}
 						if (this.cb_gpa313.SelectedIndex == 1)
 						{
-							text14 = "6";
+							CNFMODE13 = "6";
 						}
 						if (this.cb_gpa313.SelectedIndex == 2)
 						{
-							text14 = "7";
+							CNFMODE13 = "7";
 						}
 					}
 					if (this.cb_gpa213.SelectedIndex == 1)
 					{
 						if (this.cb_gpa313.SelectedIndex == 0)
 						{
-							text14 = "1";
+							CNFMODE13 = "1";
 						}
 						if (this.cb_gpa313.SelectedIndex == 1)
 						{
-							text14 = "2";
+							CNFMODE13 = "2";
 						}
 						if (this.cb_gpa313.SelectedIndex == 2)
 						{
-							text14 = "3";
+							CNFMODE13 = "3";
 						}
 					}
 				}
@@ -1288,53 +1288,53 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa313.SelectedIndex == 0)
 						{
-							text14 = "D";
+							CNFMODE13 = "D";
 						}
 						if (this.cb_gpa313.SelectedIndex == 1)
 						{
-							text14 = "E";
+							CNFMODE13 = "E";
 						}
 						if (this.cb_gpa313.SelectedIndex == 2)
 						{
-							text14 = "F";
+							CNFMODE13 = "F";
 						}
 					}
 					if (this.cb_gpa213.SelectedIndex == 1)
 					{
 						if (this.cb_gpa313.SelectedIndex == 0)
 						{
-							text14 = "9";
+							CNFMODE13 = "9";
 						}
 						if (this.cb_gpa313.SelectedIndex == 1)
 						{
-							text14 = "A";
+							CNFMODE13 = "A";
 						}
 						if (this.cb_gpa313.SelectedIndex == 2)
 						{
-							text14 = "B";
+							CNFMODE13 = "B";
 						}
 					}
 				}
 				if (this.cb_gpa13.SelectedIndex == 3)
 				{
-					text14 = "0";
+					CNFMODE13 = "0";
 				}
 				// Pin 14 has mask bit 16384 and sits seventh from the right in CRH.
 				if (this.cb_gpa14.SelectedIndex == 0)
 				{
 					if (this.cb_gpa214.SelectedIndex == 0)
 					{
-						text15 = "4";
+						CNFMODE14 = "4";
 					}
 					if (this.cb_gpa214.SelectedIndex == 1)
 					{
-						text15 = "8";
-						num += 16384;
+						CNFMODE14 = "8";
+						BSRR += 16384;
 					}
 					if (this.cb_gpa214.SelectedIndex == 2)
 					{
-						text15 = "8";
-						num2 += 16384;
+						CNFMODE14 = "8";
+						BRR += 16384;
 					}
 				}
 				if (this.cb_gpa14.SelectedIndex == 1)
@@ -1343,30 +1343,30 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa314.SelectedIndex == 0)
 						{
-							text15 = "5";
+							CNFMODE14 = "5";
 						}
 						if (this.cb_gpa314.SelectedIndex == 1)
 						{
-							text15 = "6";
+							CNFMODE14 = "6";
 						}
 						if (this.cb_gpa314.SelectedIndex == 2)
 						{
-							text15 = "7";
+							CNFMODE14 = "7";
 						}
 					}
 					if (this.cb_gpa214.SelectedIndex == 1)
 					{
 						if (this.cb_gpa314.SelectedIndex == 0)
 						{
-							text15 = "1";
+							CNFMODE14 = "1";
 						}
 						if (this.cb_gpa314.SelectedIndex == 1)
 						{
-							text15 = "2";
+							CNFMODE14 = "2";
 						}
 						if (this.cb_gpa314.SelectedIndex == 2)
 						{
-							text15 = "3";
+							CNFMODE14 = "3";
 						}
 					}
 				}
@@ -1376,55 +1376,55 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa314.SelectedIndex == 0)
 						{
-							text15 = "D";
+							CNFMODE14 = "D";
 						}
 						if (this.cb_gpa314.SelectedIndex == 1)
 						{
-							text15 = "E";
+							CNFMODE14 = "E";
 						}
 						if (this.cb_gpa314.SelectedIndex == 2)
 						{
-							text15 = "F";
+							CNFMODE14 = "F";
 						}
 					}
 					if (this.cb_gpa214.SelectedIndex == 1)
 					{
 						if (this.cb_gpa314.SelectedIndex == 0)
 						{
-							text15 = "9";
+							CNFMODE14 = "9";
 						}
 						if (this.cb_gpa314.SelectedIndex == 1)
 						{
-							text15 = "A";
+							CNFMODE14 = "A";
 						}
 						if (this.cb_gpa314.SelectedIndex == 2)
 						{
-							text15 = "B";
+							CNFMODE14 = "B";
 						}
 					}
 				}
 				if (this.cb_gpa14.SelectedIndex == 3)
 				{
-					text15 = "0";
+					CNFMODE14 = "0";
 				}
 				// Pin 15 has mask bit 32768, the highest bit either mask can hold. Its digit
-				// text16 is the leftmost digit of CRH. With every pin in mode 0 and
-				// second-selector index 1, num reaches 0xFFFF.
+				// CNFMODE15 is the leftmost digit of CRH. With every pin in mode 0 and
+				// second-selector index 1, BSRR reaches 0xFFFF.
 				if (this.cb_gpa15.SelectedIndex == 0)
 				{
 					if (this.cb_gpa215.SelectedIndex == 0)
 					{
-						text16 = "4";
+						CNFMODE15 = "4";
 					}
 					if (this.cb_gpa215.SelectedIndex == 1)
 					{
-						text16 = "8";
-						num += 32768;
+						CNFMODE15 = "8";
+						BSRR += 32768;
 					}
 					if (this.cb_gpa215.SelectedIndex == 2)
 					{
-						text16 = "8";
-						num2 += 32768;
+						CNFMODE15 = "8";
+						BRR += 32768;
 					}
 				}
 				if (this.cb_gpa15.SelectedIndex == 1)
@@ -1433,30 +1433,30 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa315.SelectedIndex == 0)
 						{
-							text16 = "5";
+							CNFMODE15 = "5";
 						}
 						if (this.cb_gpa315.SelectedIndex == 1)
 						{
-							text16 = "6";
+							CNFMODE15 = "6";
 						}
 						if (this.cb_gpa315.SelectedIndex == 2)
 						{
-							text16 = "7";
+							CNFMODE15 = "7";
 						}
 					}
 					if (this.cb_gpa215.SelectedIndex == 1)
 					{
 						if (this.cb_gpa315.SelectedIndex == 0)
 						{
-							text16 = "1";
+							CNFMODE15 = "1";
 						}
 						if (this.cb_gpa315.SelectedIndex == 1)
 						{
-							text16 = "2";
+							CNFMODE15 = "2";
 						}
 						if (this.cb_gpa315.SelectedIndex == 2)
 						{
-							text16 = "3";
+							CNFMODE15 = "3";
 						}
 					}
 				}
@@ -1466,80 +1466,80 @@ namespace Wiz_ARM
 					{
 						if (this.cb_gpa315.SelectedIndex == 0)
 						{
-							text16 = "D";
+							CNFMODE15 = "D";
 						}
 						if (this.cb_gpa315.SelectedIndex == 1)
 						{
-							text16 = "E";
+							CNFMODE15 = "E";
 						}
 						if (this.cb_gpa315.SelectedIndex == 2)
 						{
-							text16 = "F";
+							CNFMODE15 = "F";
 						}
 					}
 					if (this.cb_gpa215.SelectedIndex == 1)
 					{
 						if (this.cb_gpa315.SelectedIndex == 0)
 						{
-							text16 = "9";
+							CNFMODE15 = "9";
 						}
 						if (this.cb_gpa315.SelectedIndex == 1)
 						{
-							text16 = "A";
+							CNFMODE15 = "A";
 						}
 						if (this.cb_gpa315.SelectedIndex == 2)
 						{
-							text16 = "B";
+							CNFMODE15 = "B";
 						}
 					}
 				}
 				if (this.cb_gpa15.SelectedIndex == 3)
 				{
-					text16 = "0";
+					CNFMODE15 = "0";
 				}
-				// The BSRR line is emitted only when at least one pin set a bit in num. X8 pads to
-				// eight uppercase hex digits, so num = 9 is written as "GPIOA->BSRR =
-				// 0x00000009;". The upper four digits are always 0 because num stays within
+				// The BSRR line is emitted only when at least one pin set a bit in the BSRR mask. X8 pads to
+				// eight uppercase hex digits, so BSRR = 9 is written as "GPIOA->BSRR =
+				// 0x00000009;". The upper four digits are always 0 because BSRR stays within
 				// 0xFFFF.
-				if (num > 0)
+				if (BSRR > 0)
 				{
-					text17 = "\nGPIOA->BSRR = 0x";
-					text17 += num.ToString("X8");
-					text17 += ";";
-					str += text17;
+					GPIOA_BSRR = "\nGPIOA->BSRR = 0x";
+					GPIOA_BSRR += BSRR.ToString("X8");
+					GPIOA_BSRR += ";";
+					str_GPIOA += GPIOA_BSRR;
 				}
-				// The BRR line is built the same way from num2 and always follows the BSRR line.
+				// The BRR line is built the same way from the BRR mask and always follows the BSRR line.
 				// For example, pin 15 alone with second-selector index 2 gives "GPIOA->BRR =
 				// 0x00008000;".
-				if (num2 > 0)
+				if (BRR > 0)
 				{
-					text18 = "\nGPIOA->BRR = 0x";
-					text18 += num2.ToString("X8");
-					text18 += ";";
-					str += text18;
+					GPIOA_BRR = "\nGPIOA->BRR = 0x";
+					GPIOA_BRR += BRR.ToString("X8");
+					GPIOA_BRR += ";";
+					str_GPIOA += GPIOA_BRR;
 				}
 				// CRH is written from pin 15 down to pin 8, so its digits read from the highest
 				// pin on the left to the lowest on the right. Eight pins in mode 3 give
 				// 0x00000000. An empty digit makes the literal shorter, and every higher pin's
 				// digit moves one place to the right.
-				str = str + "\nGPIOA->CRH = 0x" + text16 + text15 + text14 + text13 + text12 + text11 + text10 + text9 + ";";
+				str_GPIOA = str_GPIOA + "\nGPIOA->CRH = 0x" + CNFMODE15 + CNFMODE14 + CNFMODE13 + CNFMODE12 + CNFMODE11 + CNFMODE10 + CNFMODE9 + CNFMODE8 + ";";
 				// CRL is built the same way for pins 7 down to 0 and always comes after CRH. For
 				// example, all eight low pins in mode 0 with second-selector index 0 give
 				// "GPIOA->CRL = 0x44444444;".
-				str = str + "\nGPIOA->CRL = 0x" + text8 + text7 + text6 + text5 + text4 + text3 + text2 + text + ";";
+				str_GPIOA = str_GPIOA + "\nGPIOA->CRL = 0x" + CNFMODE7 + CNFMODE6 + CNFMODE5 + CNFMODE4 + CNFMODE3 + CNFMODE2 + CNFMODE1 + CNFMODE0 + ";";
 				// The single | evaluates all four Checked values, and for bools it gives the same
 				// result as ||. If any of ports B to E is ticked, the block is stored without a
 				// closing brace and the method returns early.
 				if (this.chBox_B.Checked | this.chBox_C.Checked | this.chBox_D.Checked | this.chBox_E.Checked)
 				{
 					// V.Out_str_GPIOA was cleared at the top, so after this append it holds
-					// exactly str.
-					V.Out_str_GPIOA += str;
+					// exactly str_GPIOA.
+					V.Out_str_GPIOA += str_GPIOA;
 					return;
 				}
 				// When no other port is ticked, a closing brace line and a blank line follow the
 				// block. This is the only path that adds "\n}\n\n".
-				V.Out_str_GPIOA = V.Out_str_GPIOA + str + "\n}\n\n";
+				V.Out_str_GPIOA = V.Out_str_GPIOA + str_GPIOA + "\n}\n\n";
 			}
 		}
 	}

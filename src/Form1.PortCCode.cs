@@ -44,10 +44,9 @@ namespace Wiz_ARM
             // Collects the whole emitted block. It is appended to V.Out_str_GPIOC only at the very
             // end, after every pin has been evaluated.
             string str_GPIOC = "";
-            // Despite their names, these are scratch strings for the BSRR and BRR lines
-            // respectively. The CRL and CRH lines are built inline further down.
-            string GPIOC_CRL = "";
-            string GPIOC_CRH = "";
+            // Scratch strings for the BSRR and BRR lines. The CRL and CRH lines are built inline further down.
+            string GPIOC_BSRR = "";
+            string GPIOC_BRR = "";
             // Bit masks of pins whose level goes into the BSRR or the BRR line. Pin n adds 2 to
             // the power n, so pins 0 and 13 in BSRR give 1 + 8192 = 8193. A pin takes at most one
             // of the two branches, so the masks never share a bit and each sum equals a bitwise
@@ -1346,19 +1345,19 @@ namespace Wiz_ARM
                 // to eight uppercase hex digits, so pins 0 and 13 give GPIOC->BSRR = 0x00002001;
                 if (BSRR > 0)
                 {
-                    GPIOC_CRL = "\nGPIOC->BSRR = 0x";
-                    GPIOC_CRL += BSRR.ToString("X8");
-                    GPIOC_CRL += ";";
-                    str_GPIOC += GPIOC_CRL;
+                    GPIOC_BSRR = "\nGPIOC->BSRR = 0x";
+                    GPIOC_BSRR += BSRR.ToString("X8");
+                    GPIOC_BSRR += ";";
+                    str_GPIOC += GPIOC_BSRR;
                 }
                 // Likewise for BRR, which is appended after BSRR. If no pin chose the clear
                 // option, the line is left out rather than written as zero.
                 if (BRR > 0)
                 {
-                    GPIOC_CRH = "\nGPIOC->BRR = 0x";
-                    GPIOC_CRH += BRR.ToString("X8");
-                    GPIOC_CRH += ";";
-                    str_GPIOC += GPIOC_CRH;
+                    GPIOC_BRR = "\nGPIOC->BRR = 0x";
+                    GPIOC_BRR += BRR.ToString("X8");
+                    GPIOC_BRR += ";";
+                    str_GPIOC += GPIOC_BRR;
                 }
                 // Pin 15 is concatenated first, so it becomes the most significant hex digit. With
                 // every pin at 4 this gives GPIOC->CRH = 0x44444444; and with pin 8 alone at B it

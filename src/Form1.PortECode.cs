@@ -17,32 +17,32 @@ namespace Wiz_ARM
         /// Reads only the current state of the form's controls and writes only V.Out_str_GPIOE;
         /// nothing is returned, so a caller reads that field after the call. Each pin is handled by
         /// a run of separate if statements rather than else-if chains. Because the indices tested
-        /// are mutually exclusive, at most one assignment per pin letter takes effect.
+        /// are mutually exclusive, at most one assignment per pin digit takes effect.
         /// </summary>
         private void Out_string_GPIOE()
         {
-            // A to P hold one hex digit each for pins 0 to 15 in order, A being pin 0 and P pin
-            // 15. They start empty. A pin whose box indices match no case keeps the empty string
+            // CNFMODE0 to CNFMODE15 hold one hex digit each for pins 0 to 15 in order. They start
+            // empty. A pin whose box indices match no case keeps the empty string
             // and adds no character to its register literal.
-            string A = "";
-            string B = "";
-            string C = "";
-            string D = "";
-            string E = "";
-            string F = "";
-            string G = "";
-            string H = "";
-            string I = "";
-            string J = "";
-            string K = "";
-            string L = "";
-            string M = "";
-            string N = "";
-            string O = "";
-            string P = "";
-            // Header collects the whole emitted block. Every piece appended to it begins with a
+            string CNFMODE0 = "";
+            string CNFMODE1 = "";
+            string CNFMODE2 = "";
+            string CNFMODE3 = "";
+            string CNFMODE4 = "";
+            string CNFMODE5 = "";
+            string CNFMODE6 = "";
+            string CNFMODE7 = "";
+            string CNFMODE8 = "";
+            string CNFMODE9 = "";
+            string CNFMODE10 = "";
+            string CNFMODE11 = "";
+            string CNFMODE12 = "";
+            string CNFMODE13 = "";
+            string CNFMODE14 = "";
+            string CNFMODE15 = "";
+            // str_GPIOE collects the whole emitted block. Every piece appended to it begins with a
             // newline, so the block never shares a line with text placed before it.
-            string Header = "";
+            string str_GPIOE = "";
             // Text forms of the two masks. Each is built only when the matching integer is
             // non-zero.
             string GPIOE_BSRR = "";
@@ -68,12 +68,12 @@ namespace Wiz_ARM
                 // ahead of this block only when another of those ports is also chosen.
                 if (chBox_A.Checked | chBox_B.Checked | chBox_C.Checked | chBox_D.Checked)
                 {
-                    Header += "\n";
+                    str_GPIOE += "\n";
                 }
                 
                 // The clock line is placed first so the emitted C enables the port clock before
                 // any of its registers are written.
-                Header += "\nRCC->APB2ENR |= RCC_APB2ENR_IOPEEN;   // enable clock for GPIOE";
+                str_GPIOE += "\nRCC->APB2ENR |= RCC_APB2ENR_IOPEEN;   // enable clock for GPIOE";
 
                 // Pin 0, branch 0 of cb_gpe0. In this branch cb_gpe30 is never read. Index 0 of
                 // cb_gpe20 gives digit 4, and indices 1 and 2 both give digit 8; the only
@@ -82,18 +82,18 @@ namespace Wiz_ARM
                 {
                     if (cb_gpe20.SelectedIndex == 0)
                     {
-                        A = "4";
+                        CNFMODE0 = "4";
                     }
                     if (cb_gpe20.SelectedIndex == 1)
                     {
-                        A = "8";
+                        CNFMODE0 = "8";
                         // Weight 1 is bit 0. If only pin 0 takes this case, the BSRR line reads
                         // 0x00000001.
                         GPIOE_BSRR_I += 1;
                     }
                     if (cb_gpe20.SelectedIndex == 2)
                     {
-                        A = "8";
+                        CNFMODE0 = "8";
                         // The same weight goes into the reset mask instead. The cb_gpe20 cases
                         // exclude each other, so pin 0 can never be in both masks.
                         GPIOE_BRR_I += 1;
@@ -102,37 +102,37 @@ namespace Wiz_ARM
                 // Branch 1. Index 0 of cb_gpe20 leads to digits 5 to 7 and index 1 to digits 1 to
                 // 3. In both, cb_gpe30 indices 0, 1 and 2 set the low two bits to 01, 10 and 11.
                 // So 5 (0101) and 1 (0001) differ only in bit 2. Index 2 of cb_gpe20 has no case
-                // in this branch and leaves A empty.
+                // in this branch and leaves CNFMODE0 empty.
                 if (cb_gpe0.SelectedIndex == 1)
                 {
                     if (cb_gpe20.SelectedIndex == 0)
                     {
                         if (cb_gpe30.SelectedIndex == 0)
                         {
-                            A = "5";
+                            CNFMODE0 = "5";
                         }
                         if (cb_gpe30.SelectedIndex == 1)
                         {
-                            A = "6";
+                            CNFMODE0 = "6";
                         }
                         if (cb_gpe30.SelectedIndex == 2)
                         {
-                            A = "7";
+                            CNFMODE0 = "7";
                         }
                     }
                     if (cb_gpe20.SelectedIndex == 1)
                     {
                         if (cb_gpe30.SelectedIndex == 0)
                         {
-                            A = "1";
+                            CNFMODE0 = "1";
                         }
                         if (cb_gpe30.SelectedIndex == 1)
                         {
-                            A = "2";
+                            CNFMODE0 = "2";
                         }
                         if (cb_gpe30.SelectedIndex == 2)
                         {
-                            A = "3";
+                            CNFMODE0 = "3";
                         }
                     }
                 }
@@ -145,62 +145,62 @@ namespace Wiz_ARM
                     {
                         if (cb_gpe30.SelectedIndex == 0)
                         {
-                            A = "D";
+                            CNFMODE0 = "D";
                         }
                         if (cb_gpe30.SelectedIndex == 1)
                         {
-                            A = "E";
+                            CNFMODE0 = "E";
                         }
                         if (cb_gpe30.SelectedIndex == 2)
                         {
-                            A = "F";
+                            CNFMODE0 = "F";
                         }
                     }
                     if (cb_gpe20.SelectedIndex == 1)
                     {
                         if (cb_gpe30.SelectedIndex == 0)
                         {
-                            A = "9";
+                            CNFMODE0 = "9";
                         }
                         if (cb_gpe30.SelectedIndex == 1)
                         {
-                            A = "A";
+                            CNFMODE0 = "A";
                         }
                         if (cb_gpe30.SelectedIndex == 2)
                         {
-                            A = "B";
+                            CNFMODE0 = "B";
                         }
                     }
                 }
                 // Branch 3 gives digit 0, with all four bits clear, and reads neither sub-box.
                 if (cb_gpe0.SelectedIndex == 3)
                 {
-                    A = "0";
+                    CNFMODE0 = "0";
                 }
                 // Pin 1 repeats the pin 0 table using cb_gpe1, cb_gpe21 and cb_gpe31, and writes
-                // B. The only other change is the mask weight, which is 2.
+                // CNFMODE1. The only other change is the mask weight, which is 2.
                 if (cb_gpe1.SelectedIndex == 0)
                 {
                     if (cb_gpe21.SelectedIndex == 0)
                     {
-                        B = "4";
+                        CNFMODE1 = "4";
                     }
                     if (cb_gpe21.SelectedIndex == 1)
                     {
-                        B = "8";
+                        CNFMODE1 = "8";
                         // Weight 2 is bit 1. With pins 0 and 1 both in this set case, the mask is
                         // 1 + 2 = 3, emitted as 0x00000003.
                         GPIOE_BSRR_I += 2;
                     }
                     if (cb_gpe21.SelectedIndex == 2)
                     {
-                        B = "8";
+                        CNFMODE1 = "8";
                         // Reset-mask case for pin 1. With pin 0 in the set mask and pin 1 here,
                         // the output is BSRR 0x00000001 and BRR 0x00000002.
                         GPIOE_BRR_I += 2;
                     }
                 }
-                // Branch 1 for pin 1. For example, cb_gpe21 index 1 with cb_gpe31 index 1 gives B
+                // Branch 1 for pin 1. For example, cb_gpe21 index 1 with cb_gpe31 index 1 gives CNFMODE1
                 // = "2" (0010).
                 if (cb_gpe1.SelectedIndex == 1)
                 {
@@ -208,30 +208,30 @@ namespace Wiz_ARM
                     {
                         if (cb_gpe31.SelectedIndex == 0)
                         {
-                            B = "5";
+                            CNFMODE1 = "5";
                         }
                         if (cb_gpe31.SelectedIndex == 1)
                         {
-                            B = "6";
+                            CNFMODE1 = "6";
                         }
                         if (cb_gpe31.SelectedIndex == 2)
                         {
-                            B = "7";
+                            CNFMODE1 = "7";
                         }
                     }
                     if (cb_gpe21.SelectedIndex == 1)
                     {
                         if (cb_gpe31.SelectedIndex == 0)
                         {
-                            B = "1";
+                            CNFMODE1 = "1";
                         }
                         if (cb_gpe31.SelectedIndex == 1)
                         {
-                            B = "2";
+                            CNFMODE1 = "2";
                         }
                         if (cb_gpe31.SelectedIndex == 2)
                         {
-                            B = "3";
+                            CNFMODE1 = "3";
                         }
                     }
                 }
@@ -243,30 +243,30 @@ namespace Wiz_ARM
                     {
                         if (cb_gpe31.SelectedIndex == 0)
                         {
-                            B = "D";
+                            CNFMODE1 = "D";
                         }
                         if (cb_gpe31.SelectedIndex == 1)
                         {
-                            B = "E";
+                            CNFMODE1 = "E";
                         }
                         if (cb_gpe31.SelectedIndex == 2)
                         {
-                            B = "F";
+                            CNFMODE1 = "F";
                         }
                     }
                     if (cb_gpe21.SelectedIndex == 1)
                     {
                         if (cb_gpe31.SelectedIndex == 0)
                         {
-                            B = "9";
+                            CNFMODE1 = "9";
                         }
                         if (cb_gpe31.SelectedIndex == 1)
                         {
-                            B = "A";
+                            CNFMODE1 = "A";
                         }
                         if (cb_gpe31.SelectedIndex == 2)
                         {
-                            B = "B";
+                            CNFMODE1 = "B";
                         }
                     }
                 }
@@ -274,33 +274,33 @@ namespace Wiz_ARM
                 // literal.
                 if (cb_gpe1.SelectedIndex == 3)
                 {
-                    B = "0";
+                    CNFMODE1 = "0";
                 }
-                // Pin 2 uses letter C, boxes cb_gpe2, cb_gpe22 and cb_gpe32, and weight 4. cb_gpe2
+                // Pin 2 uses CNFMODE2, boxes cb_gpe2, cb_gpe22 and cb_gpe32, and weight 4. cb_gpe2
                 // is pin 2's first box, while cb_gpe20 and cb_gpe22 are the second boxes of pins 0
                 // and 2; only the prefix is shared.
                 if (cb_gpe2.SelectedIndex == 0)
                 {
                     if (cb_gpe22.SelectedIndex == 0)
                     {
-                        C = "4";
+                        CNFMODE2 = "4";
                     }
                     if (cb_gpe22.SelectedIndex == 1)
                     {
-                        C = "8";
+                        CNFMODE2 = "8";
                         // Weight 4 is bit 2. With pins 0 and 2 in the set case, the mask is 1 + 4
                         // = 5, i.e. 0x00000005.
                         GPIOE_BSRR_I += 4;
                     }
                     if (cb_gpe22.SelectedIndex == 2)
                     {
-                        C = "8";
+                        CNFMODE2 = "8";
                         // Reset-mask case for pin 2. With pins 1 and 2 both here, BRR becomes 2 +
                         // 4 = 6, or 0x00000006.
                         GPIOE_BRR_I += 4;
                     }
                 }
-                // Branch 1 for pin 2. For example, cb_gpe22 index 0 with cb_gpe32 index 1 gives C
+                // Branch 1 for pin 2. For example, cb_gpe22 index 0 with cb_gpe32 index 1 gives CNFMODE2
                 // = "6" (0110).
                 if (cb_gpe2.SelectedIndex == 1)
                 {
@@ -308,34 +308,34 @@ namespace Wiz_ARM
                     {
                         if (cb_gpe32.SelectedIndex == 0)
                         {
-                            C = "5";
+                            CNFMODE2 = "5";
                         }
                         if (cb_gpe32.SelectedIndex == 1)
                         {
-                            C = "6";
+                            CNFMODE2 = "6";
                         }
                         if (cb_gpe32.SelectedIndex == 2)
                         {
-                            C = "7";
+                            CNFMODE2 = "7";
                         }
                     }
                     if (cb_gpe22.SelectedIndex == 1)
                     {
                         if (cb_gpe32.SelectedIndex == 0)
                         {
-                            C = "1";
+                            CNFMODE2 = "1";
                         }
                         if (cb_gpe32.SelectedIndex == 1)
                         {
-                            C = "2";
+                            CNFMODE2 = "2";
                         }
                         if (cb_gpe32.SelectedIndex == 2)
                         {
-                            C = "3";
+                            CNFMODE2 = "3";
                         }
                     }
                 }
-                // Branch 2 for pin 2. For example, cb_gpe22 index 1 with cb_gpe32 index 0 gives C
+                // Branch 2 for pin 2. For example, cb_gpe22 index 1 with cb_gpe32 index 0 gives CNFMODE2
                 // = "9" (1001).
                 if (cb_gpe2.SelectedIndex == 2)
                 {
@@ -343,30 +343,30 @@ namespace Wiz_ARM
                     {
                         if (cb_gpe32.SelectedIndex == 0)
                         {
-                            C = "D";
+                            CNFMODE2 = "D";
                         }
                         if (cb_gpe32.SelectedIndex == 1)
                         {
-                            C = "E";
+                            CNFMODE2 = "E";
                         }
                         if (cb_gpe32.SelectedIndex == 2)
                         {
-                            C = "F";
+                            CNFMODE2 = "F";
                         }
                     }
                     if (cb_gpe22.SelectedIndex == 1)
                     {
                         if (cb_gpe32.SelectedIndex == 0)
                         {
-                            C = "9";
+                            CNFMODE2 = "9";
                         }
                         if (cb_gpe32.SelectedIndex == 1)
                         {
-                            C = "A";
+                            CNFMODE2 = "A";
                         }
                         if (cb_gpe32.SelectedIndex == 2)
                         {
-                            C = "B";
+                            CNFMODE2 = "B";
                         }
                     }
                 }
@@ -374,31 +374,31 @@ namespace Wiz_ARM
                 // of that value.
                 if (cb_gpe2.SelectedIndex == 3)
                 {
-                    C = "0";
+                    CNFMODE2 = "0";
                 }
-                // Pin 3 uses letter D, boxes cb_gpe3, cb_gpe23 and cb_gpe33, and weight 8. With
+                // Pin 3 uses CNFMODE3, boxes cb_gpe3, cb_gpe23 and cb_gpe33, and weight 8. With
                 // pin 3, pins 0 to 3 fill the low 16 bits of the CRL value.
                 if (cb_gpe3.SelectedIndex == 0)
                 {
                     if (cb_gpe23.SelectedIndex == 0)
                     {
-                        D = "4";
+                        CNFMODE3 = "4";
                     }
                     if (cb_gpe23.SelectedIndex == 1)
                     {
-                        D = "8";
+                        CNFMODE3 = "8";
                         // Weight 8 is bit 3. Pins 0 to 3 all in the set case sum to 15, printed as
                         // 0x0000000F.
                         GPIOE_BSRR_I += 8;
                     }
                     if (cb_gpe23.SelectedIndex == 2)
                     {
-                        D = "8";
+                        CNFMODE3 = "8";
                         // Reset-mask case for pin 3. Pins 0 and 3 here give BRR 9, or 0x00000009.
                         GPIOE_BRR_I += 8;
                     }
                 }
-                // Branch 1 for pin 3. For example, cb_gpe23 index 1 with cb_gpe33 index 2 gives D
+                // Branch 1 for pin 3. For example, cb_gpe23 index 1 with cb_gpe33 index 2 gives CNFMODE3
                 // = "3" (0011).
                 if (cb_gpe3.SelectedIndex == 1)
                 {
@@ -406,34 +406,34 @@ namespace Wiz_ARM
                     {
                         if (cb_gpe33.SelectedIndex == 0)
                         {
-                            D = "5";
+                            CNFMODE3 = "5";
                         }
                         if (cb_gpe33.SelectedIndex == 1)
                         {
-                            D = "6";
+                            CNFMODE3 = "6";
                         }
                         if (cb_gpe33.SelectedIndex == 2)
                         {
-                            D = "7";
+                            CNFMODE3 = "7";
                         }
                     }
                     if (cb_gpe23.SelectedIndex == 1)
                     {
                         if (cb_gpe33.SelectedIndex == 0)
                         {
-                            D = "1";
+                            CNFMODE3 = "1";
                         }
                         if (cb_gpe33.SelectedIndex == 1)
                         {
-                            D = "2";
+                            CNFMODE3 = "2";
                         }
                         if (cb_gpe33.SelectedIndex == 2)
                         {
-                            D = "3";
+                            CNFMODE3 = "3";
                         }
                     }
                 }
-                // Branch 2 for pin 3. For example, cb_gpe23 index 0 with cb_gpe33 index 2 gives D
+                // Branch 2 for pin 3. For example, cb_gpe23 index 0 with cb_gpe33 index 2 gives CNFMODE3
                 // = "F" (1111).
                 if (cb_gpe3.SelectedIndex == 2)
                 {
@@ -441,61 +441,60 @@ namespace Wiz_ARM
                     {
                         if (cb_gpe33.SelectedIndex == 0)
                         {
-                            D = "D";
+                            CNFMODE3 = "D";
                         }
                         if (cb_gpe33.SelectedIndex == 1)
                         {
-                            D = "E";
+                            CNFMODE3 = "E";
                         }
                         if (cb_gpe33.SelectedIndex == 2)
                         {
-                            D = "F";
+                            CNFMODE3 = "F";
                         }
                     }
                     if (cb_gpe23.SelectedIndex == 1)
                     {
                         if (cb_gpe33.SelectedIndex == 0)
                         {
-                            D = "9";
+                            CNFMODE3 = "9";
                         }
                         if (cb_gpe33.SelectedIndex == 1)
                         {
-                            D = "A";
+                            CNFMODE3 = "A";
                         }
                         if (cb_gpe33.SelectedIndex == 2)
                         {
-                            D = "B";
+                            CNFMODE3 = "B";
                         }
                     }
                 }
                 if (cb_gpe3.SelectedIndex == 3)
                 {
-                    D = "0";
+                    CNFMODE3 = "0";
                 }
-                // Pin 4 uses letter E, boxes cb_gpe4, cb_gpe24 and cb_gpe34, and weight 16. The
-                // variable E is just pin 4's digit holder and can itself contain the digit "E".
+                // Pin 4 uses CNFMODE4, boxes cb_gpe4, cb_gpe24 and cb_gpe34, and weight 16.
                 if (cb_gpe4.SelectedIndex == 0)
                 {
                     if (cb_gpe24.SelectedIndex == 0)
                     {
-                        E = "4";
+                        CNFMODE4 = "4";
                     }
                     if (cb_gpe24.SelectedIndex == 1)
                     {
-                        E = "8";
+                        CNFMODE4 = "8";
                         // Weight 16 is bit 4, the first bit of the second mask hex digit. Pin 4
                         // alone gives 0x00000010.
                         GPIOE_BSRR_I += 16;
                     }
                     if (cb_gpe24.SelectedIndex == 2)
                     {
-                        E = "8";
+                        CNFMODE4 = "8";
                         // Reset-mask case for pin 4. With pins 0 and 4 both here, BRR is 17, or
                         // 0x00000011.
                         GPIOE_BRR_I += 16;
                     }
                 }
-                // Branch 1 for pin 4. For example, cb_gpe24 index 0 with cb_gpe34 index 2 gives E
+                // Branch 1 for pin 4. For example, cb_gpe24 index 0 with cb_gpe34 index 2 gives CNFMODE4
                 // = "7" (0111). That digit lands in the fifth position from the right of CRL, bits
                 // 16 to 19.
                 if (cb_gpe4.SelectedIndex == 1)
@@ -504,121 +503,121 @@ namespace Wiz_ARM
                     {
                         if (cb_gpe34.SelectedIndex == 0)
                         {
-                            E = "5";
+                            CNFMODE4 = "5";
                         }
                         if (cb_gpe34.SelectedIndex == 1)
                         {
-                            E = "6";
+                            CNFMODE4 = "6";
                         }
                         if (cb_gpe34.SelectedIndex == 2)
                         {
-                            E = "7";
+                            CNFMODE4 = "7";
                         }
                     }
                     if (cb_gpe24.SelectedIndex == 1)
                     {
                         if (cb_gpe34.SelectedIndex == 0)
                         {
-                            E = "1";
+                            CNFMODE4 = "1";
                         }
                         if (cb_gpe34.SelectedIndex == 1)
                         {
-                            E = "2";
+                            CNFMODE4 = "2";
                         }
                         if (cb_gpe34.SelectedIndex == 2)
                         {
-                            E = "3";
+                            CNFMODE4 = "3";
                         }
                     }
                 }
-                // Branch 2 for pin 4. cb_gpe24 index 1 with cb_gpe34 index 1 gives E = "A" (1010).
+                // Branch 2 for pin 4. cb_gpe24 index 1 with cb_gpe34 index 1 gives CNFMODE4 = "A" (1010).
                 if (cb_gpe4.SelectedIndex == 2)
                 {
                     if (cb_gpe24.SelectedIndex == 0)
                     {
                         if (cb_gpe34.SelectedIndex == 0)
                         {
-                            E = "D";
+                            CNFMODE4 = "D";
                         }
                         if (cb_gpe34.SelectedIndex == 1)
                         {
-                            E = "E";
+                            CNFMODE4 = "E";
                         }
                         if (cb_gpe34.SelectedIndex == 2)
                         {
-                            E = "F";
+                            CNFMODE4 = "F";
                         }
                     }
                     if (cb_gpe24.SelectedIndex == 1)
                     {
                         if (cb_gpe34.SelectedIndex == 0)
                         {
-                            E = "9";
+                            CNFMODE4 = "9";
                         }
                         if (cb_gpe34.SelectedIndex == 1)
                         {
-                            E = "A";
+                            CNFMODE4 = "A";
                         }
                         if (cb_gpe34.SelectedIndex == 2)
                         {
-                            E = "B";
+                            CNFMODE4 = "B";
                         }
                     }
                 }
                 if (cb_gpe4.SelectedIndex == 3)
                 {
-                    E = "0";
+                    CNFMODE4 = "0";
                 }
-                // Pin 5 uses letter F, boxes cb_gpe5, cb_gpe25 and cb_gpe35, and weight 32.
+                // Pin 5 uses CNFMODE5, boxes cb_gpe5, cb_gpe25 and cb_gpe35, and weight 32.
                 if (cb_gpe5.SelectedIndex == 0)
                 {
                     if (cb_gpe25.SelectedIndex == 0)
                     {
-                        F = "4";
+                        CNFMODE5 = "4";
                     }
                     if (cb_gpe25.SelectedIndex == 1)
                     {
-                        F = "8";
+                        CNFMODE5 = "8";
                         // Weight 32 is bit 5. Pins 4 and 5 together give 48, printed 0x00000030.
                         GPIOE_BSRR_I += 32;
                     }
                     if (cb_gpe25.SelectedIndex == 2)
                     {
-                        F = "8";
+                        CNFMODE5 = "8";
                         GPIOE_BRR_I += 32;
                     }
                 }
-                // Branch 1 for pin 5. cb_gpe25 index 1 with cb_gpe35 index 0 gives F = "1" (0001).
+                // Branch 1 for pin 5. cb_gpe25 index 1 with cb_gpe35 index 0 gives CNFMODE5 = "1" (0001).
                 if (cb_gpe5.SelectedIndex == 1)
                 {
                     if (cb_gpe25.SelectedIndex == 0)
                     {
                         if (cb_gpe35.SelectedIndex == 0)
                         {
-                            F = "5";
+                            CNFMODE5 = "5";
                         }
                         if (cb_gpe35.SelectedIndex == 1)
                         {
-                            F = "6";
+                            CNFMODE5 = "6";
                         }
                         if (cb_gpe35.SelectedIndex == 2)
                         {
-                            F = "7";
+                            CNFMODE5 = "7";
                         }
                     }
                     if (cb_gpe25.SelectedIndex == 1)
                     {
                         if (cb_gpe35.SelectedIndex == 0)
                         {
-                            F = "1";
+                            CNFMODE5 = "1";
                         }
                         if (cb_gpe35.SelectedIndex == 1)
                         {
-                            F = "2";
+                            CNFMODE5 = "2";
                         }
                         if (cb_gpe35.SelectedIndex == 2)
                         {
-                            F = "3";
+                            CNFMODE5 = "3";
                         }
                     }
                 }
@@ -628,88 +627,88 @@ namespace Wiz_ARM
                     {
                         if (cb_gpe35.SelectedIndex == 0)
                         {
-                            F = "D";
+                            CNFMODE5 = "D";
                         }
                         if (cb_gpe35.SelectedIndex == 1)
                         {
-                            F = "E";
+                            CNFMODE5 = "E";
                         }
                         if (cb_gpe35.SelectedIndex == 2)
                         {
-                            F = "F";
+                            CNFMODE5 = "F";
                         }
                     }
                     if (cb_gpe25.SelectedIndex == 1)
                     {
                         if (cb_gpe35.SelectedIndex == 0)
                         {
-                            F = "9";
+                            CNFMODE5 = "9";
                         }
                         if (cb_gpe35.SelectedIndex == 1)
                         {
-                            F = "A";
+                            CNFMODE5 = "A";
                         }
                         if (cb_gpe35.SelectedIndex == 2)
                         {
-                            F = "B";
+                            CNFMODE5 = "B";
                         }
                     }
                 }
                 // Digit 0 for pin 5 fills bits 20 to 23 of the CRL value.
                 if (cb_gpe5.SelectedIndex == 3)
                 {
-                    F = "0";
+                    CNFMODE5 = "0";
                 }
-                // Pin 6 uses letter G, boxes cb_gpe6, cb_gpe26 and cb_gpe36, and weight 64.
+                // Pin 6 uses CNFMODE6, boxes cb_gpe6, cb_gpe26 and cb_gpe36, and weight 64.
                 if (cb_gpe6.SelectedIndex == 0)
                 {
                     if (cb_gpe26.SelectedIndex == 0)
                     {
-                        G = "4";
+                        CNFMODE6 = "4";
                     }
                     if (cb_gpe26.SelectedIndex == 1)
                     {
-                        G = "8";
+                        CNFMODE6 = "8";
                         // Weight 64 is bit 6. Pins 4, 5 and 6 together give 112, or 0x00000070.
                         GPIOE_BSRR_I += 64;
                     }
                     if (cb_gpe26.SelectedIndex == 2)
                     {
-                        G = "8";
+                        CNFMODE6 = "8";
                         GPIOE_BRR_I += 64;
                     }
                 }
-                // Branch 1 for pin 6. cb_gpe26 index 0 with cb_gpe36 index 0 gives G = "5" (0101).
+                // Branch 1 for pin 6. cb_gpe26 index 0 with cb_gpe36 index 0 gives CNFMODE6 = "5" (0101).
                 if (cb_gpe6.SelectedIndex == 1)
                 {
                     if (cb_gpe26.SelectedIndex == 0)
                     {
                         if (cb_gpe36.SelectedIndex == 0)
                         {
-                            G = "5";
+                            CNFMODE6 = "5";
                         }
                         if (cb_gpe36.SelectedIndex == 1)
                         {
-                            G = "6";
+                            CNFMODE6 = "6";
                         }
                         if (cb_gpe36.SelectedIndex == 2)
                         {
-                            G = "7";
+                            CNFMODE6 = "7";
                         }
                     }
                     if (cb_gpe26.SelectedIndex == 1)
                     {
                         if (cb_gpe36.SelectedIndex == 0)
                         {
-                            G = "1";
+                            CNFMODE6 = "1";
                         }
                         if (cb_gpe36.SelectedIndex == 1)
                         {
-                            G = "2";
+                            CNFMODE6 = "2";
                         }
                         if (cb_gpe36.SelectedIndex == 2)
                         {
-                            G = "3";
+                            CNFMODE6 = "3";
                         }
                     }
                 }
@@ -719,55 +718,55 @@ namespace Wiz_ARM
                     {
                         if (cb_gpe36.SelectedIndex == 0)
                         {
-                            G = "D";
+                            CNFMODE6 = "D";
                         }
                         if (cb_gpe36.SelectedIndex == 1)
                         {
-                            G = "E";
+                            CNFMODE6 = "E";
                         }
                         if (cb_gpe36.SelectedIndex == 2)
                         {
-                            G = "F";
+                            CNFMODE6 = "F";
                         }
                     }
                     if (cb_gpe26.SelectedIndex == 1)
                     {
                         if (cb_gpe36.SelectedIndex == 0)
                         {
-                            G = "9";
+                            CNFMODE6 = "9";
                         }
                         if (cb_gpe36.SelectedIndex == 1)
                         {
-                            G = "A";
+                            CNFMODE6 = "A";
                         }
                         if (cb_gpe36.SelectedIndex == 2)
                         {
-                            G = "B";
+                            CNFMODE6 = "B";
                         }
                     }
                 }
                 if (cb_gpe6.SelectedIndex == 3)
                 {
-                    G = "0";
+                    CNFMODE6 = "0";
                 }
-                // Pin 7 is the last pin in CRL and uses letter H, boxes cb_gpe7, cb_gpe27 and
-                // cb_gpe37, and weight 128. H becomes the leftmost digit of the CRL literal.
+                // Pin 7 is the last pin in CRL and uses CNFMODE7, boxes cb_gpe7, cb_gpe27 and
+                // cb_gpe37, and weight 128. CNFMODE7 becomes the leftmost digit of the CRL literal.
                 if (cb_gpe7.SelectedIndex == 0)
                 {
                     if (cb_gpe27.SelectedIndex == 0)
                     {
-                        H = "4";
+                        CNFMODE7 = "4";
                     }
                     if (cb_gpe27.SelectedIndex == 1)
                     {
-                        H = "8";
+                        CNFMODE7 = "8";
                         // Weight 128 is bit 7. Pins 0 to 7 all in the set case give 255, i.e.
                         // 0x000000FF.
                         GPIOE_BSRR_I += 128;
                     }
                     if (cb_gpe27.SelectedIndex == 2)
                     {
-                        H = "8";
+                        CNFMODE7 = "8";
                         GPIOE_BRR_I += 128;
                     }
                 }
@@ -777,34 +776,34 @@ namespace Wiz_ARM
                     {
                         if (cb_gpe37.SelectedIndex == 0)
                         {
-                            H = "5";
+                            CNFMODE7 = "5";
                         }
                         if (cb_gpe37.SelectedIndex == 1)
                         {
-                            H = "6";
+                            CNFMODE7 = "6";
                         }
                         if (cb_gpe37.SelectedIndex == 2)
                         {
-                            H = "7";
+                            CNFMODE7 = "7";
                         }
                     }
                     if (cb_gpe27.SelectedIndex == 1)
                     {
                         if (cb_gpe37.SelectedIndex == 0)
                         {
-                            H = "1";
+                            CNFMODE7 = "1";
                         }
                         if (cb_gpe37.SelectedIndex == 1)
                         {
-                            H = "2";
+                            CNFMODE7 = "2";
                         }
                         if (cb_gpe37.SelectedIndex == 2)
                         {
-                            H = "3";
+                            CNFMODE7 = "3";
                         }
                     }
                 }
-                // Branch 2 for pin 7. cb_gpe27 index 1 with cb_gpe37 index 2 gives H = "B", the
+                // Branch 2 for pin 7. cb_gpe27 index 1 with cb_gpe37 index 2 gives CNFMODE7 = "B", the
                 // top digit of the CRL value.
                 if (cb_gpe7.SelectedIndex == 2)
                 {
@@ -812,56 +811,56 @@ namespace Wiz_ARM
                     {
                         if (cb_gpe37.SelectedIndex == 0)
                         {
-                            H = "D";
+                            CNFMODE7 = "D";
                         }
                         if (cb_gpe37.SelectedIndex == 1)
                         {
-                            H = "E";
+                            CNFMODE7 = "E";
                         }
                         if (cb_gpe37.SelectedIndex == 2)
                         {
-                            H = "F";
+                            CNFMODE7 = "F";
                         }
                     }
                     if (cb_gpe27.SelectedIndex == 1)
                     {
                         if (cb_gpe37.SelectedIndex == 0)
                         {
-                            H = "9";
+                            CNFMODE7 = "9";
                         }
                         if (cb_gpe37.SelectedIndex == 1)
                         {
-                            H = "A";
+                            CNFMODE7 = "A";
                         }
                         if (cb_gpe37.SelectedIndex == 2)
                         {
-                            H = "B";
+                            CNFMODE7 = "B";
                         }
                     }
                 }
                 if (cb_gpe7.SelectedIndex == 3)
                 {
-                    H = "0";
+                    CNFMODE7 = "0";
                 }
                 if (cb_gpe8.SelectedIndex == 0)
                 {
                     if (cb_gpe28.SelectedIndex == 0)
                     {
-                        I = "4";
+                        CNFMODE8 = "4";
                     }
                     if (cb_gpe28.SelectedIndex == 1)
                     {
-                        I = "8";
+                        CNFMODE8 = "8";
                         // Weight 256 is bit 8, so pin 8 alone gives 0x00000100.
                         GPIOE_BSRR_I += 256;
                     }
                     if (cb_gpe28.SelectedIndex == 2)
                     {
-                        I = "8";
+                        CNFMODE8 = "8";
                         GPIOE_BRR_I += 256;
                     }
                 }
-                // Branch 1 for pin 8. cb_gpe28 index 1 with cb_gpe38 index 1 gives I = "2", the
+                // Branch 1 for pin 8. cb_gpe28 index 1 with cb_gpe38 index 1 gives CNFMODE8 = "2", the
                 // lowest digit of CRH.
                 if (cb_gpe8.SelectedIndex == 1)
                 {
@@ -869,30 +868,30 @@ namespace Wiz_ARM
                     {
                         if (cb_gpe38.SelectedIndex == 0)
                         {
-                            I = "5";
+                            CNFMODE8 = "5";
                         }
                         if (cb_gpe38.SelectedIndex == 1)
                         {
-                            I = "6";
+                            CNFMODE8 = "6";
                         }
                         if (cb_gpe38.SelectedIndex == 2)
                         {
-                            I = "7";
+                            CNFMODE8 = "7";
                         }
                     }
                     if (cb_gpe28.SelectedIndex == 1)
                     {
                         if (cb_gpe38.SelectedIndex == 0)
                         {
-                            I = "1";
+                            CNFMODE8 = "1";
                         }
                         if (cb_gpe38.SelectedIndex == 1)
                         {
-                            I = "2";
+                            CNFMODE8 = "2";
                         }
                         if (cb_gpe38.SelectedIndex == 2)
                         {
-                            I = "3";
+                            CNFMODE8 = "3";
                         }
                     }
                 }
@@ -902,53 +901,53 @@ namespace Wiz_ARM
                     {
                         if (cb_gpe38.SelectedIndex == 0)
                         {
-                            I = "D";
+                            CNFMODE8 = "D";
                         }
                         if (cb_gpe38.SelectedIndex == 1)
                         {
-                            I = "E";
+                            CNFMODE8 = "E";
                         }
                         if (cb_gpe38.SelectedIndex == 2)
                         {
-                            I = "F";
+                            CNFMODE8 = "F";
                         }
                     }
                     if (cb_gpe28.SelectedIndex == 1)
                     {
                         if (cb_gpe38.SelectedIndex == 0)
                         {
-                            I = "9";
+                            CNFMODE8 = "9";
                         }
                         if (cb_gpe38.SelectedIndex == 1)
                         {
-                            I = "A";
+                            CNFMODE8 = "A";
                         }
                         if (cb_gpe38.SelectedIndex == 2)
                         {
-                            I = "B";
+                            CNFMODE8 = "B";
                         }
                     }
                 }
                 if (cb_gpe8.SelectedIndex == 3)
                 {
-                    I = "0";
+                    CNFMODE8 = "0";
                 }
-                // Pin 9 uses letter J, boxes cb_gpe9, cb_gpe29 and cb_gpe39, and weight 512.
+                // Pin 9 uses CNFMODE9, boxes cb_gpe9, cb_gpe29 and cb_gpe39, and weight 512.
                 if (cb_gpe9.SelectedIndex == 0)
                 {
                     if (cb_gpe29.SelectedIndex == 0)
                     {
-                        J = "4";
+                        CNFMODE9 = "4";
                     }
                     if (cb_gpe29.SelectedIndex == 1)
                     {
-                        J = "8";
+                        CNFMODE9 = "8";
                         // Weight 512 is bit 9. Pins 8 and 9 together give 768, or 0x00000300.
                         GPIOE_BSRR_I += 512;
                     }
                     if (cb_gpe29.SelectedIndex == 2)
                     {
-                        J = "8";
+                        CNFMODE9 = "8";
                         GPIOE_BRR_I += 512;
                     }
                 }
@@ -958,30 +957,30 @@ namespace Wiz_ARM
                     {
                         if (cb_gpe39.SelectedIndex == 0)
                         {
-                            J = "5";
+                            CNFMODE9 = "5";
                         }
                         if (cb_gpe39.SelectedIndex == 1)
                         {
-                            J = "6";
+                            CNFMODE9 = "6";
                         }
                         if (cb_gpe39.SelectedIndex == 2)
                         {
-                            J = "7";
+                            CNFMODE9 = "7";
                         }
                     }
                     if (cb_gpe29.SelectedIndex == 1)
                     {
                         if (cb_gpe39.SelectedIndex == 0)
                         {
-                            J = "1";
+                            CNFMODE9 = "1";
                         }
                         if (cb_gpe39.SelectedIndex == 1)
                         {
-                            J = "2";
+                            CNFMODE9 = "2";
                         }
                         if (cb_gpe39.SelectedIndex == 2)
                         {
-                            J = "3";
+                            CNFMODE9 = "3";
                         }
                     }
                 }
@@ -991,55 +990,55 @@ namespace Wiz_ARM
                     {
                         if (cb_gpe39.SelectedIndex == 0)
                         {
-                            J = "D";
+                            CNFMODE9 = "D";
                         }
                         if (cb_gpe39.SelectedIndex == 1)
                         {
-                            J = "E";
+                            CNFMODE9 = "E";
                         }
                         if (cb_gpe39.SelectedIndex == 2)
                         {
-                            J = "F";
+                            CNFMODE9 = "F";
                         }
                     }
                     if (cb_gpe29.SelectedIndex == 1)
                     {
                         if (cb_gpe39.SelectedIndex == 0)
                         {
-                            J = "9";
+                            CNFMODE9 = "9";
                         }
                         if (cb_gpe39.SelectedIndex == 1)
                         {
-                            J = "A";
+                            CNFMODE9 = "A";
                         }
                         if (cb_gpe39.SelectedIndex == 2)
                         {
-                            J = "B";
+                            CNFMODE9 = "B";
                         }
                     }
                 }
                 if (cb_gpe9.SelectedIndex == 3)
                 {
-                    J = "0";
+                    CNFMODE9 = "0";
                 }
-                // Pin 10 uses letter K, boxes cb_gpe10, cb_gpe210 and cb_gpe310, and weight 1024.
+                // Pin 10 uses CNFMODE10, boxes cb_gpe10, cb_gpe210 and cb_gpe310, and weight 1024.
                 // For pins 10 to 15 the second and third box names end in the two-digit pin
                 // number, so cb_gpe210 is pin 10's second box.
                 if (cb_gpe10.SelectedIndex == 0)
                 {
                     if (cb_gpe210.SelectedIndex == 0)
                     {
-                        K = "4";
+                        CNFMODE10 = "4";
                     }
                     if (cb_gpe210.SelectedIndex == 1)
                     {
-                        K = "8";
+                        CNFMODE10 = "8";
                         // Weight 1024 is bit 10, giving 0x00000400 on its own.
                         GPIOE_BSRR_I += 1024;
                     }
                     if (cb_gpe210.SelectedIndex == 2)
                     {
-                        K = "8";
+                        CNFMODE10 = "8";
                         GPIOE_BRR_I += 1024;
                     }
                 }
@@ -1049,30 +1048,30 @@ namespace Wiz_ARM
                     {
                         if (cb_gpe310.SelectedIndex == 0)
                         {
-                            K = "5";
+                            CNFMODE10 = "5";
                         }
                         if (cb_gpe310.SelectedIndex == 1)
                         {
-                            K = "6";
+                            CNFMODE10 = "6";
                         }
                         if (cb_gpe310.SelectedIndex == 2)
                         {
-                            K = "7";
+                            CNFMODE10 = "7";
                         }
                     }
                     if (cb_gpe210.SelectedIndex == 1)
                     {
                         if (cb_gpe310.SelectedIndex == 0)
                         {
-                            K = "1";
+                            CNFMODE10 = "1";
                         }
                         if (cb_gpe310.SelectedIndex == 1)
                         {
-                            K = "2";
+                            CNFMODE10 = "2";
                         }
                         if (cb_gpe310.SelectedIndex == 2)
                         {
-                            K = "3";
+                            CNFMODE10 = "3";
                         }
                     }
                 }
@@ -1082,54 +1081,54 @@ namespace Wiz_ARM
                     {
                         if (cb_gpe310.SelectedIndex == 0)
                         {
-                            K = "D";
+                            CNFMODE10 = "D";
                         }
                         if (cb_gpe310.SelectedIndex == 1)
                         {
-                            K = "E";
+                            CNFMODE10 = "E";
                         }
                         if (cb_gpe310.SelectedIndex == 2)
                         {
-                            K = "F";
+                            CNFMODE10 = "F";
                         }
                     }
                     if (cb_gpe210.SelectedIndex == 1)
                     {
                         if (cb_gpe310.SelectedIndex == 0)
                         {
-                            K = "9";
+                            CNFMODE10 = "9";
                         }
                         if (cb_gpe310.SelectedIndex == 1)
                         {
-                            K = "A";
+                            CNFMODE10 = "A";
                         }
                         if (cb_gpe310.SelectedIndex == 2)
                         {
-                            K = "B";
+                            CNFMODE10 = "B";
                         }
                     }
                 }
                 if (cb_gpe10.SelectedIndex == 3)
                 {
-                    K = "0";
+                    CNFMODE10 = "0";
                 }
-                // Pin 11 uses letter L, boxes cb_gpe11, cb_gpe211 and cb_gpe311, and weight 2048.
+                // Pin 11 uses CNFMODE11, boxes cb_gpe11, cb_gpe211 and cb_gpe311, and weight 2048.
                 if (cb_gpe11.SelectedIndex == 0)
                 {
                     if (cb_gpe211.SelectedIndex == 0)
                     {
-                        L = "4";
+                        CNFMODE11 = "4";
                     }
                     if (cb_gpe211.SelectedIndex == 1)
                     {
-                        L = "8";
+                        CNFMODE11 = "8";
                         // Weight 2048 is bit 11. Pins 8 to 11 all in the set case give 3840,
                         // printed 0x00000F00.
                         GPIOE_BSRR_I += 2048;
                     }
                     if (cb_gpe211.SelectedIndex == 2)
                     {
-                        L = "8";
+                        CNFMODE11 = "8";
                         GPIOE_BRR_I += 2048;
                     }
                 }
@@ -1139,30 +1138,30 @@ namespace Wiz_ARM
                     {
                         if (cb_gpe311.SelectedIndex == 0)
                         {
-                            L = "5";
+                            CNFMODE11 = "5";
                         }
                         if (cb_gpe311.SelectedIndex == 1)
                         {
-                            L = "6";
+                            CNFMODE11 = "6";
                         }
                         if (cb_gpe311.SelectedIndex == 2)
                         {
-                            L = "7";
+                            CNFMODE11 = "7";
                         }
                     }
                     if (cb_gpe211.SelectedIndex == 1)
                     {
                         if (cb_gpe311.SelectedIndex == 0)
                         {
-                            L = "1";
+                            CNFMODE11 = "1";
                         }
                         if (cb_gpe311.SelectedIndex == 1)
                         {
-                            L = "2";
+                            CNFMODE11 = "2";
                         }
                         if (cb_gpe311.SelectedIndex == 2)
                         {
-                            L = "3";
+                            CNFMODE11 = "3";
                         }
                     }
                 }
@@ -1172,53 +1171,53 @@ namespace Wiz_ARM
                     {
                         if (cb_gpe311.SelectedIndex == 0)
                         {
-                            L = "D";
+                            CNFMODE11 = "D";
                         }
                         if (cb_gpe311.SelectedIndex == 1)
                         {
-                            L = "E";
+                            CNFMODE11 = "E";
                         }
                         if (cb_gpe311.SelectedIndex == 2)
                         {
-                            L = "F";
+                            CNFMODE11 = "F";
                         }
                     }
                     if (cb_gpe211.SelectedIndex == 1)
                     {
                         if (cb_gpe311.SelectedIndex == 0)
                         {
-                            L = "9";
+                            CNFMODE11 = "9";
                         }
                         if (cb_gpe311.SelectedIndex == 1)
                         {
-                            L = "A";
+                            CNFMODE11 = "A";
                         }
                         if (cb_gpe311.SelectedIndex == 2)
                         {
-                            L = "B";
+                            CNFMODE11 = "B";
                         }
                     }
                 }
                 if (cb_gpe11.SelectedIndex == 3)
                 {
-                    L = "0";
+                    CNFMODE11 = "0";
                 }
-                // Pin 12 uses letter M, boxes cb_gpe12, cb_gpe212 and cb_gpe312, and weight 4096.
+                // Pin 12 uses CNFMODE12, boxes cb_gpe12, cb_gpe212 and cb_gpe312, and weight 4096.
                 if (cb_gpe12.SelectedIndex == 0)
                 {
                     if (cb_gpe212.SelectedIndex == 0)
                     {
-                        M = "4";
+                        CNFMODE12 = "4";
                     }
                     if (cb_gpe212.SelectedIndex == 1)
                     {
-                        M = "8";
+                        CNFMODE12 = "8";
                         // Weight 4096 is bit 12, giving 0x00001000 on its own.
                         GPIOE_BSRR_I += 4096;
                     }
                     if (cb_gpe212.SelectedIndex == 2)
                     {
-                        M = "8";
+                        CNFMODE12 = "8";
                         GPIOE_BRR_I += 4096;
                     }
                 }
@@ -1228,30 +1227,30 @@ namespace Wiz_ARM
                     {
                         if (cb_gpe312.SelectedIndex == 0)
                         {
-                            M = "5";
+                            CNFMODE12 = "5";
                         }
                         if (cb_gpe312.SelectedIndex == 1)
                         {
-                            M = "6";
+                            CNFMODE12 = "6";
                         }
                         if (cb_gpe312.SelectedIndex == 2)
                         {
-                            M = "7";
+                            CNFMODE12 = "7";
                         }
                     }
                     if (cb_gpe212.SelectedIndex == 1)
                     {
                         if (cb_gpe312.SelectedIndex == 0)
                         {
-                            M = "1";
+                            CNFMODE12 = "1";
                         }
                         if (cb_gpe312.SelectedIndex == 1)
                         {
-                            M = "2";
+                            CNFMODE12 = "2";
                         }
                         if (cb_gpe312.SelectedIndex == 2)
                         {
-                            M = "3";
+                            CNFMODE12 = "3";
                         }
                     }
                 }
@@ -1261,54 +1260,54 @@ namespace Wiz_ARM
                     {
                         if (cb_gpe312.SelectedIndex == 0)
                         {
-                            M = "D";
+                            CNFMODE12 = "D";
                         }
                         if (cb_gpe312.SelectedIndex == 1)
                         {
-                            M = "E";
+                            CNFMODE12 = "E";
                         }
                         if (cb_gpe312.SelectedIndex == 2)
                         {
-                            M = "F";
+                            CNFMODE12 = "F";
                         }
                     }
                     if (cb_gpe212.SelectedIndex == 1)
                     {
                         if (cb_gpe312.SelectedIndex == 0)
                         {
-                            M = "9";
+                            CNFMODE12 = "9";
                         }
                         if (cb_gpe312.SelectedIndex == 1)
                         {
-                            M = "A";
+                            CNFMODE12 = "A";
                         }
                         if (cb_gpe312.SelectedIndex == 2)
                         {
-                            M = "B";
+                            CNFMODE12 = "B";
                         }
                     }
                 }
                 if (cb_gpe12.SelectedIndex == 3)
                 {
-                    M = "0";
+                    CNFMODE12 = "0";
                 }
-                // Pin 13 uses letter N, boxes cb_gpe13, cb_gpe213 and cb_gpe313, and weight 8192.
+                // Pin 13 uses CNFMODE13, boxes cb_gpe13, cb_gpe213 and cb_gpe313, and weight 8192.
                 if (cb_gpe13.SelectedIndex == 0)
                 {
                     if (cb_gpe213.SelectedIndex == 0)
                     {
-                        N = "4";
+                        CNFMODE13 = "4";
                     }
                     if (cb_gpe213.SelectedIndex == 1)
                     {
-                        N = "8";
+                        CNFMODE13 = "8";
                         // Weight 8192 is bit 13. Pins 12 and 13 together give 12288, or
                         // 0x00003000.
                         GPIOE_BSRR_I += 8192;
                     }
                     if (cb_gpe213.SelectedIndex == 2)
                     {
-                        N = "8";
+                        CNFMODE13 = "8";
                         GPIOE_BRR_I += 8192;
                     }
                 }
@@ -1318,30 +1317,30 @@ namespace Wiz_ARM
                     {
                         if (cb_gpe313.SelectedIndex == 0)
                         {
-                            N = "5";
+                            CNFMODE13 = "5";
                         }
                         if (cb_gpe313.SelectedIndex == 1)
                         {
-                            N = "6";
+                            CNFMODE13 = "6";
                         }
                         if (cb_gpe313.SelectedIndex == 2)
                         {
-                            N = "7";
+                            CNFMODE13 = "7";
                         }
                     }
                     if (cb_gpe213.SelectedIndex == 1)
                     {
                         if (cb_gpe313.SelectedIndex == 0)
                         {
-                            N = "1";
+                            CNFMODE13 = "1";
                         }
                         if (cb_gpe313.SelectedIndex == 1)
                         {
-                            N = "2";
+                            CNFMODE13 = "2";
                         }
                         if (cb_gpe313.SelectedIndex == 2)
                         {
-                            N = "3";
+                            CNFMODE13 = "3";
                         }
                     }
                 }
@@ -1351,53 +1350,53 @@ namespace Wiz_ARM
                     {
                         if (cb_gpe313.SelectedIndex == 0)
                         {
-                            N = "D";
+                            CNFMODE13 = "D";
                         }
                         if (cb_gpe313.SelectedIndex == 1)
                         {
-                            N = "E";
+                            CNFMODE13 = "E";
                         }
                         if (cb_gpe313.SelectedIndex == 2)
                         {
-                            N = "F";
+                            CNFMODE13 = "F";
                         }
                     }
                     if (cb_gpe213.SelectedIndex == 1)
                     {
                         if (cb_gpe313.SelectedIndex == 0)
                         {
-                            N = "9";
+                            CNFMODE13 = "9";
                         }
                         if (cb_gpe313.SelectedIndex == 1)
                         {
-                            N = "A";
+                            CNFMODE13 = "A";
                         }
                         if (cb_gpe313.SelectedIndex == 2)
                         {
-                            N = "B";
+                            CNFMODE13 = "B";
                         }
                     }
                 }
                 if (cb_gpe13.SelectedIndex == 3)
                 {
-                    N = "0";
+                    CNFMODE13 = "0";
                 }
-                // Pin 14 uses letter O, boxes cb_gpe14, cb_gpe214 and cb_gpe314, and weight 16384.
+                // Pin 14 uses CNFMODE14, boxes cb_gpe14, cb_gpe214 and cb_gpe314, and weight 16384.
                 if (cb_gpe14.SelectedIndex == 0)
                 {
                     if (cb_gpe214.SelectedIndex == 0)
                     {
-                        O = "4";
+                        CNFMODE14 = "4";
                     }
                     if (cb_gpe214.SelectedIndex == 1)
                     {
-                        O = "8";
+                        CNFMODE14 = "8";
                         // Weight 16384 is bit 14, giving 0x00004000 on its own.
                         GPIOE_BSRR_I += 16384;
                     }
                     if (cb_gpe214.SelectedIndex == 2)
                     {
-                        O = "8";
+                        CNFMODE14 = "8";
                         GPIOE_BRR_I += 16384;
                     }
                 }
@@ -1407,30 +1406,30 @@ namespace Wiz_ARM
                     {
                         if (cb_gpe314.SelectedIndex == 0)
                         {
-                            O = "5";
+                            CNFMODE14 = "5";
                         }
                         if (cb_gpe314.SelectedIndex == 1)
                         {
-                            O = "6";
+                            CNFMODE14 = "6";
                         }
                         if (cb_gpe314.SelectedIndex == 2)
                         {
-                            O = "7";
+                            CNFMODE14 = "7";
                         }
                     }
                     if (cb_gpe214.SelectedIndex == 1)
                     {
                         if (cb_gpe314.SelectedIndex == 0)
                         {
-                            O = "1";
+                            CNFMODE14 = "1";
                         }
                         if (cb_gpe314.SelectedIndex == 1)
                         {
-                            O = "2";
+                            CNFMODE14 = "2";
                         }
                         if (cb_gpe314.SelectedIndex == 2)
                         {
-                            O = "3";
+                            CNFMODE14 = "3";
                         }
                     }
                 }
@@ -1440,55 +1439,55 @@ namespace Wiz_ARM
                     {
                         if (cb_gpe314.SelectedIndex == 0)
                         {
-                            O = "D";
+                            CNFMODE14 = "D";
                         }
                         if (cb_gpe314.SelectedIndex == 1)
                         {
-                            O = "E";
+                            CNFMODE14 = "E";
                         }
                         if (cb_gpe314.SelectedIndex == 2)
                         {
-                            O = "F";
+                            CNFMODE14 = "F";
                         }
                     }
                     if (cb_gpe214.SelectedIndex == 1)
                     {
                         if (cb_gpe314.SelectedIndex == 0)
                         {
-                            O = "9";
+                            CNFMODE14 = "9";
                         }
                         if (cb_gpe314.SelectedIndex == 1)
                         {
-                            O = "A";
+                            CNFMODE14 = "A";
                         }
                         if (cb_gpe314.SelectedIndex == 2)
                         {
-                            O = "B";
+                            CNFMODE14 = "B";
                         }
                     }
                 }
                 if (cb_gpe14.SelectedIndex == 3)
                 {
-                    O = "0";
+                    CNFMODE14 = "0";
                 }
-                // Pin 15 uses letter P, boxes cb_gpe15, cb_gpe215 and cb_gpe315, and weight 32768,
-                // the highest bit either mask can reach. P is the leftmost CRH digit.
+                // Pin 15 uses CNFMODE15, boxes cb_gpe15, cb_gpe215 and cb_gpe315, and weight 32768,
+                // the highest bit either mask can reach. CNFMODE15 is the leftmost CRH digit.
                 if (cb_gpe15.SelectedIndex == 0)
                 {
                     if (cb_gpe215.SelectedIndex == 0)
                     {
-                        P = "4";
+                        CNFMODE15 = "4";
                     }
                     if (cb_gpe215.SelectedIndex == 1)
                     {
-                        P = "8";
+                        CNFMODE15 = "8";
                         // Weight 32768 is bit 15. All sixteen pins in the set mask total 65535,
                         // printed 0x0000FFFF, the largest mask this method can produce.
                         GPIOE_BSRR_I += 32768;
                     }
                     if (cb_gpe215.SelectedIndex == 2)
                     {
-                        P = "8";
+                        CNFMODE15 = "8";
                         GPIOE_BRR_I += 32768;
                     }
                 }
@@ -1498,30 +1497,30 @@ namespace Wiz_ARM
                     {
                         if (cb_gpe315.SelectedIndex == 0)
                         {
-                            P = "5";
+                            CNFMODE15 = "5";
                         }
                         if (cb_gpe315.SelectedIndex == 1)
                         {
-                            P = "6";
+                            CNFMODE15 = "6";
                         }
                         if (cb_gpe315.SelectedIndex == 2)
                         {
-                            P = "7";
+                            CNFMODE15 = "7";
                         }
                     }
                     if (cb_gpe215.SelectedIndex == 1)
                     {
                         if (cb_gpe315.SelectedIndex == 0)
                         {
-                            P = "1";
+                            CNFMODE15 = "1";
                         }
                         if (cb_gpe315.SelectedIndex == 1)
                         {
-                            P = "2";
+                            CNFMODE15 = "2";
                         }
                         if (cb_gpe315.SelectedIndex == 2)
                         {
-                            P = "3";
+                            CNFMODE15 = "3";
                         }
                     }
                 }
@@ -1531,36 +1530,36 @@ namespace Wiz_ARM
                     {
                         if (cb_gpe315.SelectedIndex == 0)
                         {
-                            P = "D";
+                            CNFMODE15 = "D";
                         }
                         if (cb_gpe315.SelectedIndex == 1)
                         {
-                            P = "E";
+                            CNFMODE15 = "E";
                         }
                         if (cb_gpe315.SelectedIndex == 2)
                         {
-                            P = "F";
+                            CNFMODE15 = "F";
                         }
                     }
                     if (cb_gpe215.SelectedIndex == 1)
                     {
                         if (cb_gpe315.SelectedIndex == 0)
                         {
-                            P = "9";
+                            CNFMODE15 = "9";
                         }
                         if (cb_gpe315.SelectedIndex == 1)
                         {
-                            P = "A";
+                            CNFMODE15 = "A";
                         }
                         if (cb_gpe315.SelectedIndex == 2)
                         {
-                            P = "B";
+                            CNFMODE15 = "B";
                         }
                     }
                 }
                 if (cb_gpe15.SelectedIndex == 3)
                 {
-                    P = "0";
+                    CNFMODE15 = "0";
                 }
                 // The BSRR line is left out when no pin chose the set case, so a zero mask is
                 // never written.
@@ -1571,7 +1570,7 @@ namespace Wiz_ARM
                     // zeros. For example, 9 becomes 00000009 and 65535 becomes 0000FFFF.
                     GPIOE_BSRR += GPIOE_BSRR_I.ToString("X8");
                     GPIOE_BSRR += ";";
-                    Header += GPIOE_BSRR;
+                    str_GPIOE += GPIOE_BSRR;
                 }
                 // Handled the same way as the set mask and emitted after it. When both masks are
                 // zero, the block holds only the clock line and the two register lines.
@@ -1580,16 +1579,16 @@ namespace Wiz_ARM
                     GPIOE_BRR = "\nGPIOE->BRR = 0x";
                     GPIOE_BRR += GPIOE_BRR_I.ToString("X8");
                     GPIOE_BRR += ";";
-                    Header += GPIOE_BRR;
+                    str_GPIOE += GPIOE_BRR;
                 }
-                Header += "\nGPIOE->CRH = 0x" + P + O + N + M + L + K + J + I + ";";
-                // CRL receives pins 7 down to 0, with A last so pin 0 sits in the lowest four
+                str_GPIOE += "\nGPIOE->CRH = 0x" + CNFMODE15 + CNFMODE14 + CNFMODE13 + CNFMODE12 + CNFMODE11 + CNFMODE10 + CNFMODE9 + CNFMODE8 + ";";
+                // CRL receives pins 7 down to 0, with CNFMODE0 last so pin 0 sits in the lowest four
                 // bits. For example, pin 0 with digit B and pins 1 to 7 with digit 4 gives
                 // 0x4444444B.
-                Header += "\nGPIOE->CRL = 0x" + H + G + F + E + D + C + B + A + ";";
+                str_GPIOE += "\nGPIOE->CRL = 0x" + CNFMODE7 + CNFMODE6 + CNFMODE5 + CNFMODE4 + CNFMODE3 + CNFMODE2 + CNFMODE1 + CNFMODE0 + ";";
                 // The field was cleared at the top, so this += behaves like an assignment. A
                 // closing-brace line and a blank line end the block.
-                V.Out_str_GPIOE += Header + "\n}\n\n";
+                V.Out_str_GPIOE += str_GPIOE + "\n}\n\n";
             }
         }
     }
