@@ -411,9 +411,7 @@ namespace Wiz_ARM
             // AHB prescaler index n divides by 2^n up to /16, then /64 to /512 as cb_rcc_ahb lists.
             // Any other index, including -1 with nothing selected, leaves f_hclk at its previous
             // value.
-            int index;
-            index = cb_rcc_ahb.SelectedIndex;
-            switch (index)
+            switch (cb_rcc_ahb.SelectedIndex)
             {
                 case 0:
                     f_hclk = f_sysclk;
@@ -448,8 +446,7 @@ namespace Wiz_ARM
             lbl_rcc_ahbf.Text = Convert.ToString(f_hclk) + " Гц";
 
             // APB1 index n divides HCLK by 2^n, from /1 to /16; other indices keep the old f_apb1.
-            index = cb_rcc_apb1.SelectedIndex;
-            switch (index)
+            switch (cb_rcc_apb1.SelectedIndex)
             {
                 case 0:
                     f_apb1 = f_hclk;
@@ -471,8 +468,7 @@ namespace Wiz_ARM
             }
             lbl_rcc_apb1f.Text = Convert.ToString(f_apb1) + " Гц";
 
-            index = cb_rcc_apb2.SelectedIndex;
-            switch (index)
+            switch (cb_rcc_apb2.SelectedIndex)
             {
                 case 0:
                     f_apb2 = f_hclk;
@@ -634,9 +630,7 @@ namespace Wiz_ARM
                 lbl_rcc_mcof.Text = "Не вкл. PLL";
             }
 
-            int index;
-            index = cb_rcc_ahb.SelectedIndex;
-            switch (index)
+            switch (cb_rcc_ahb.SelectedIndex)
             {
                 case 0:
                     f_hclk = f_sysclk;
@@ -670,8 +664,7 @@ namespace Wiz_ARM
             }
             lbl_rcc_ahbf.Text = Convert.ToString(f_hclk) + " Гц";
 
-            index = cb_rcc_apb1.SelectedIndex;
-            switch (index)
+            switch (cb_rcc_apb1.SelectedIndex)
             {
                 case 0:
                     f_apb1 = f_hclk;
@@ -693,8 +686,7 @@ namespace Wiz_ARM
             }
             lbl_rcc_apb1f.Text = Convert.ToString(f_apb1) + " Гц";
 
-            index = cb_rcc_apb2.SelectedIndex;
-            switch (index)
+            switch (cb_rcc_apb2.SelectedIndex)
             {
                 case 0:
                     f_apb2 = f_hclk;
@@ -716,8 +708,7 @@ namespace Wiz_ARM
             }
             lbl_rcc_apb2f.Text = Convert.ToString(f_apb2) + " Гц";
 
-            index = cb_rcc_adcpre.SelectedIndex;
-            switch (index)
+            switch (cb_rcc_adcpre.SelectedIndex)
             {
                 case 0:
                     f_adc = f_apb2 / 2;

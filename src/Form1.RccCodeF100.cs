@@ -56,8 +56,7 @@ namespace Wiz_ARM
             // does not depend on bits left from earlier. Index 0 emits only the clear, which
             // leaves the output off, and index 4 outputs the PLL clock halved. The case numbers
             // must match the item order of cb_rcc_mco.
-            int index = cb_rcc_mco.SelectedIndex;
-            switch (index)
+            switch (cb_rcc_mco.SelectedIndex)
             {
                 case 0:
                     V.Out_RCC += "\nRCC->CFGR &= ~RCC_CFGR_MCO; // No clock";
@@ -84,8 +83,7 @@ namespace Wiz_ARM
             // HPRE_DIV8. For indexes 5 to 8 the divisor is 2 to the power of the index plus one,
             // so index 5 emits HPRE_DIV64. There is no divide-by-32 case, so the combo box items
             // must skip it as well.
-            int index1 = cb_rcc_ahb.SelectedIndex;
-            switch (index1)
+            switch (cb_rcc_ahb.SelectedIndex)
             {
                 case 0:
                     V.Out_RCC += "\nRCC->CFGR &= ~RCC_CFGR_HPRE; // AHB SYSCLK not divided";
@@ -126,8 +124,7 @@ namespace Wiz_ARM
             }
             // APB1 follows the same pattern, with the divisor equal to 2 to the power of the
             // index. Index 0 is undivided, index 2 emits PPRE1_DIV4 and index 4 emits PPRE1_DIV16.
-            int index2 = cb_rcc_apb1.SelectedIndex;
-            switch (index2)
+            switch (cb_rcc_apb1.SelectedIndex)
             {
                 case 0:
                     V.Out_RCC += "\nRCC->CFGR &= ~RCC_CFGR_PPRE1; // APB1 HCLK not divided";
@@ -151,8 +148,7 @@ namespace Wiz_ARM
             }
             // APB2 uses the same index-to-divisor mapping as APB1 but on the PPRE2 field; for
             // example, index 1 emits PPRE2_DIV2 and index 3 emits PPRE2_DIV8.
-            int index3 = cb_rcc_apb2.SelectedIndex;
-            switch (index3)
+            switch (cb_rcc_apb2.SelectedIndex)
             {
                 case 0:
                     V.Out_RCC += "\nRCC->CFGR &= ~RCC_CFGR_PPRE2; // APB2 HCLK not divided";
@@ -177,8 +173,7 @@ namespace Wiz_ARM
             // For the ADC prescaler the divisor is 2 times (index plus 1). Index 0 emits only the
             // clear, which the emitted comment names as PCLK2 divided by 2, and index 3 emits
             // ADCPRE_DIV8. Unlike the bus prescalers, the lowest choice here still divides.
-            int index4 = cb_rcc_adcpre.SelectedIndex;
-            switch (index4)
+            switch (cb_rcc_adcpre.SelectedIndex)
             {
                 case 0:
                     V.Out_RCC += "\nRCC->CFGR &= ~RCC_CFGR_ADCPRE; // ADCPRE PCLK2 divided by 2";
@@ -247,8 +242,7 @@ namespace Wiz_ARM
                     // ORing into it, so the whole register takes the selected value. With no
                     // selection, nothing is written and CFGR2 keeps the zero from the reset
                     // sequence.
-                    int index11 = cb_rcc_prediv1.SelectedIndex;
-                    switch (index11)
+                    switch (cb_rcc_prediv1.SelectedIndex)
                     {
                         case 0:
                             V.Out_RCC += "\nRCC->CFGR2 = RCC_CFGR2_PREDIV1_DIV1; // HSE PREDIV1 / 1";
@@ -313,9 +307,7 @@ namespace Wiz_ARM
                     // PLLMULL9, so with the HSI/2 input the PLL output is nine times half the HSI
                     // frequency. The multiplier is written even when nothing is selected in
                     // cb_rcc_plmn, in which case the field stays at its reset value.
-                    int index12 = cb_rcc_plmn.SelectedIndex;
-
-                    switch (index12)
+                    switch (cb_rcc_plmn.SelectedIndex)
                 {
                         case 0:
                             V.Out_RCC += "\nRCC->CFGR &= ~RCC_CFGR_PLLMULL; // PLLCLKx2";

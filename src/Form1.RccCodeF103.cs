@@ -73,12 +73,10 @@ namespace Wiz_ARM
 
             }
             //MCO
-            int n = 0;
             // SelectedIndex is -1 when nothing is chosen, and no case of this switch or of the
             // ones below matches then. Nothing is appended for that field, and the generated code
             // leaves it as the reset lines left it.
-            n = cb_rcc_mco.SelectedIndex;
-            switch (n)
+            switch (cb_rcc_mco.SelectedIndex)
             {
                 // Each case clears the MCO field first. Cases 1 to 4 then OR in the chosen source.
                 // Case 0 only clears the field.
@@ -93,10 +91,9 @@ namespace Wiz_ARM
                     V.Out_RCC += "\n" + "RCC->CFGR |= RCC_CFGR_MCO_PLLCLK_Div2; // PLL clock divided by 2 selected"; break;
             }
             // AHB
-            n = cb_rcc_ahb.SelectedIndex;
             // The combo box order must match these cases: indices 0 to 8 give dividers 1, 2, 4, 8,
             // 16, 64, 128, 256, 512. There is no divide-by-32 step, so index 5 already means 64.
-            switch (n)
+            switch (cb_rcc_ahb.SelectedIndex)
             {
                 // Index 0 only clears HPRE, because a cleared field is the not-divided setting;
                 // every other case clears and then ORs in its divider.
@@ -119,10 +116,9 @@ namespace Wiz_ARM
                     V.Out_RCC += "\n" + "RCC->CFGR |= RCC_CFGR_HPRE_DIV512; // AHB SYSCLK divided by 512"; break;
             }
             //APB1
-            n = cb_rcc_apb1.SelectedIndex;
             // Index i selects a divider of 2 to the power i, so index 3 gives HCLK/8 and index 4
             // gives HCLK/16. Index 0 only clears the field.
-            switch (n)
+            switch (cb_rcc_apb1.SelectedIndex)
             {
                 case 0 : V.Out_RCC += "\n" + "RCC->CFGR &= ~RCC_CFGR_PPRE1; // APB1 HCLK not divided"; break;
                 case 1 : V.Out_RCC += "\n" + "RCC->CFGR &= ~RCC_CFGR_PPRE1; // APB1 HCLK divided by 2";
@@ -135,10 +131,9 @@ namespace Wiz_ARM
                     V.Out_RCC += "\n" + "RCC->CFGR |= RCC_CFGR_PPRE1_DIV16; // APB1 HCLK divided by 16"; break;
             }
             // APB2
-            n = cb_rcc_apb2.SelectedIndex;
             // Same index-to-divider mapping as APB1, applied to the PPRE2 field: index 0 leaves
             // HCLK undivided and index 4 divides it by 16.
-            switch (n)
+            switch (cb_rcc_apb2.SelectedIndex)
             {
                 case 0: V.Out_RCC += "\n" + "RCC->CFGR &= ~RCC_CFGR_PPRE2; // APB2 HCLK not divided"; break;
                 case 1: V.Out_RCC += "\n" + "RCC->CFGR &= ~RCC_CFGR_PPRE2; // APB2 HCLK divided by 2";
@@ -151,8 +146,7 @@ namespace Wiz_ARM
                     V.Out_RCC += "\n" + "RCC->CFGR |= RCC_CFGR_PPRE2_DIV16; // APB2 HCLK divided by 16"; break;
             } 
             // ADCpre
-            n = cb_rcc_adcpre.SelectedIndex;
-            switch (n)
+            switch (cb_rcc_adcpre.SelectedIndex)
             {
                 // Here a cleared field already means PCLK2/2, so index 0 only clears it. Indices 1
                 // to 3 give dividers 4, 6 and 8, which step by two rather than doubling.
