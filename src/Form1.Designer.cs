@@ -446,7 +446,7 @@ namespace Wiz_ARM
       this.but_exit.TabIndex = 2;
       this.but_exit.Text = "Exit";
       this.but_exit.UseVisualStyleBackColor = true;
-      this.but_exit.Click += new EventHandler(this.button1_Click);
+      this.but_exit.Click += new EventHandler(this.but_exit_Click);
       this.tab_gpio.Controls.Add(this.tab_gpioA);
       this.tab_gpio.Controls.Add(this.tab_gpioB);
       this.tab_gpio.Controls.Add(this.tab_gpioC);

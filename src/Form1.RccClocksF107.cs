@@ -16,9 +16,9 @@ namespace Wiz_ARM
         private void RCC_Change_f107()
         {
             // Every multiplier starts at 1, so a combo box with no selection leaves the products
-            // below unchanged. The main PLL factor is apbmul divided by core_mul.
-            int apbmul = 1;
-            int core_mul = 1;
+            // below unchanged. The main PLL factor is pll_mul divided by pll_div.
+            int pll_mul = 1;
+            int pll_div = 1;
             int pll2_mul = 1;
             int pll3_mul = 1;
             int f_ethernet = 0;
@@ -44,13 +44,13 @@ namespace Wiz_ARM
             {
                 // Indices 0 to 5 give whole factors 4 to 9. Index 6 gives 6.5, applied as multiply
                 // by 13 and then divide by 2, so 8000000 becomes 52000000.
-                case 0: apbmul = 4; core_mul = 1; break;
-                case 1: apbmul = 5; core_mul = 1; break;
-                case 2: apbmul = 6; core_mul = 1; break;
-                case 3: apbmul = 7; core_mul = 1; break;
-                case 4: apbmul = 8; core_mul = 1; break;
-                case 5: apbmul = 9; core_mul = 1; break;
-                case 6: apbmul = 13; core_mul = 2; break;
+                case 0: pll_mul = 4; pll_div = 1; break;
+                case 1: pll_mul = 5; pll_div = 1; break;
+                case 2: pll_mul = 6; pll_div = 1; break;
+                case 3: pll_mul = 7; pll_div = 1; break;
+                case 4: pll_mul = 8; pll_div = 1; break;
+                case 5: pll_mul = 9; pll_div = 1; break;
+                case 6: pll_mul = 13; pll_div = 2; break;
             }
             switch (cb_rcc_pll2.SelectedIndex)
             {
@@ -118,7 +118,7 @@ namespace Wiz_ARM
                     // Integer arithmetic runs left to right, multiplying before dividing so
                     // fractional factors such as 13/2 keep their precision. The HSI input is
                     // halved at the end.
-                    f_pllclk = f_hsi * apbmul / core_mul / 2;
+                    f_pllclk = f_hsi * pll_mul / pll_div / 2;
                     f_sysclk = f_pllclk;
                     lbl_rcc_sysclkf.Text = Convert.ToString(f_sysclk) + " Гц";
                 }
@@ -128,15 +128,15 @@ namespace Wiz_ARM
                     {
                         // Prediv1 divides by its index plus 1. Example: 8000000 × 9 ÷ 1 ÷ 1 =
                         // 72000000.
-                        f_pllclk = f_input * apbmul / core_mul / (cb_rcc_prediv1.SelectedIndex + 1);
+                        f_pllclk = f_input * pll_mul / pll_div / (cb_rcc_prediv1.SelectedIndex + 1);
                         f_sysclk = f_pllclk;
                         lbl_rcc_sysclkf.Text = Convert.ToString(f_sysclk) + " Гц";
                     }
                     else
                     {
                         // The chain passes through PLL2. Example: 25000000 × 9 × 8 = 1800000000,
-                        // then ÷ 1 (core_mul), ÷ 5 (prediv1) and ÷ 5 (prediv2) gives 72000000.
-                        f_pllclk = (int)((long)f_input * apbmul * pll2_mul / core_mul / (cb_rcc_prediv1.SelectedIndex + 1) / (cb_rcc_prediv2.SelectedIndex + 1));
+                        // then ÷ 1 (pll_div), ÷ 5 (prediv1) and ÷ 5 (prediv2) gives 72000000.
+                        f_pllclk = (int)((long)f_input * pll_mul * pll2_mul / pll_div / (cb_rcc_prediv1.SelectedIndex + 1) / (cb_rcc_prediv2.SelectedIndex + 1));
                         f_sysclk = f_pllclk;
                         lbl_rcc_sysclkf.Text = Convert.ToString(f_sysclk) + " Гц";
                     }

@@ -22,7 +22,7 @@ namespace Wiz_ARM
             // Local flag that records whether the HSE enable-and-wait lines have already been
             // appended in this call, so a later branch does not emit them a second time; it starts
             // false on every call.
-            bool f_start = false;
+            bool hse_on = false;
             V.Out_RCC = "";
 
             // Plain assignment, not +=, starts the text fresh; the function header opened here is
@@ -170,7 +170,7 @@ namespace Wiz_ARM
                 V.Out_RCC += "\n" + "while ((RCC->CFGR & (uint32_t)RCC_CFGR_SWS) != (uint32_t)RCC_CFGR_SWS_HSI){} // Wait till HSI is used as system clock source";
             }
             // HSE
-            if (cb_rcc_ssysclk.SelectedIndex == 1 && f_start == false)
+            if (cb_rcc_ssysclk.SelectedIndex == 1 && hse_on == false)
             {
                 // HSE must be running before it can be selected, so the enable and the HSERDY wait
                 // come before the switch lines.
@@ -178,20 +178,20 @@ namespace Wiz_ARM
                 V.Out_RCC += "\nwhile ((RCC->CR & RCC_CR_HSERDY) == 0); {} //Wait for HSERDY = 1 (HSE is ready)";
                 // Marks HSE as started, so no later branch in this call emits the enable-and-wait
                 // again.
-                f_start = true;
+                hse_on = true;
                 V.Out_RCC += "\nRCC->CFGR &= ~RCC_CFGR_SW; // Reset system clock source";
                 V.Out_RCC += "\nRCC->CFGR |= RCC_CFGR_SW_HSE; // Select HSE as system clock source";
                 V.Out_RCC += "\nwhile ((RCC->CFGR & (uint32_t)RCC_CFGR_SWS) != (uint32_t)RCC_CFGR_SWS_HSE){} // Wait till HSE is used as system clock source";
             }
             //HSEBYP
-            if (cb_rcc_ssysclk.SelectedIndex == 2 && f_start == false)
+            if (cb_rcc_ssysclk.SelectedIndex == 2 && hse_on == false)
             {
                 // Emits the register writes of the HSE branch, with HSEBYP set before HSE is
                 // enabled, so HSE takes the external clock.
                 V.Out_RCC += "\nRCC->CR |= RCC_CR_HSEBYP; // HSE oscillator bypassed with external clock";
                 V.Out_RCC += "\nRCC->CR |= RCC_CR_HSEON; // Enable HSEBYP";
                 V.Out_RCC += "\nwhile ((RCC->CR & RCC_CR_HSERDY) == 0); {} //Wait for HSERDY = 1 (HSE is ready)";
-                f_start = true;
+                hse_on = true;
                 V.Out_RCC += "\nRCC->CFGR &= ~RCC_CFGR_SW; // Reset system clock source";
                 V.Out_RCC += "\nRCC->CFGR |= RCC_CFGR_SW_HSE; // Select HSEBYP as system clock source";
                 V.Out_RCC += "\nwhile ((RCC->CFGR & (uint32_t)RCC_CFGR_SWS) != (uint32_t)RCC_CFGR_SWS_HSE){} // Wait till HSEBYP is used as system clock source";
@@ -205,11 +205,11 @@ namespace Wiz_ARM
                 {
                     // The HSE start-up lines are added here only if no earlier branch has emitted
                     // them, and the flag is set afterwards.
-                    if (f_start == false)
+                    if (hse_on == false)
                     {
                         V.Out_RCC += "\nRCC->CR |= RCC_CR_HSEON; // Enable HSE";
                         V.Out_RCC += "\nwhile ((RCC->CR & RCC_CR_HSERDY) == 0); {} //Wait for HSERDY = 1 (HSE is ready)";
-                        f_start = true;
+                        hse_on = true;
                     }
                     V.Out_RCC += "\nRCC->CFGR |= RCC_CFGR_PLLSRC_HSE; // Clock from HSE selected as the PLL input clock";
                     

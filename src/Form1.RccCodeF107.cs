@@ -27,7 +27,7 @@ namespace Wiz_ARM
             // Becomes true once HSEON and its ready-wait loop have been appended. Every branch
             // that needs HSE checks this flag first, so the generated code enables HSE only once,
             // even when the system clock, PLL2/PLL3 and the PLL source all use it.
-            Boolean hweset=false;
+            Boolean hse_on=false;
             // Guards the PREDIV2 divider block so its lines are appended at most once.
             Boolean pren = false;
             V.Out_RCC = "";
@@ -251,13 +251,13 @@ namespace Wiz_ARM
            // field reports HSE in use.
            if (cb_rcc_ssysclk.SelectedIndex == 1)
            {
-               // Nothing earlier sets hweset, so on this path the enable lines are always emitted
+               // Nothing earlier sets hse_on, so on this path the enable lines are always emitted
                // and the flag is set for the branches that follow.
-               if (hweset == false)  
+               if (hse_on == false)  
                {
                    V.Out_RCC += "\nRCC->CR |= RCC_CR_HSEON; // Enable HSE";
                    V.Out_RCC += "\nwhile ((RCC->CR & RCC_CR_HSERDY) == 0); {} //Wait for HSERDY = 1 (HSE is ready)";
-                      hweset=true;
+                      hse_on=true;
                }
                V.Out_RCC += "\nRCC->CFGR &= ~RCC_CFGR_SW; // Reset system clock source";
                V.Out_RCC += "\nRCC->CFGR |= RCC_CFGR_SW_HSE; // Select HSE as system clock source";
@@ -265,12 +265,12 @@ namespace Wiz_ARM
             }
            if(cb_rcc_ssysclk.SelectedIndex == 2)
            {
-               if (hweset == false)  
+               if (hse_on == false)  
                {
                    V.Out_RCC += "\nRCC->CR |= RCC_CR_HSEBYP; // HSE oscillator bypassed with external clock";
                    V.Out_RCC += "\nRCC->CR |= RCC_CR_HSEON;  // Enable HSEBYP";
                    V.Out_RCC += "\nwhile ((RCC->CR & RCC_CR_HSERDY) == 0); {} //Wait for HSERDY = 1 (HSEBYP is ready)";
-                      hweset=true;
+                      hse_on=true;
                }
                V.Out_RCC += "\nRCC->CFGR &= ~RCC_CFGR_SW; // Reset system clock source";
                V.Out_RCC += "\nRCC->CFGR |= RCC_CFGR_SW_HSE; // Select HSEBYP as system clock source";
@@ -281,11 +281,11 @@ namespace Wiz_ARM
            // system-clock branch above already emitted it.
            if(ch_rcc_pll2.Checked || ch_rcc_pll3.Checked)
             {
-               if (hweset == false)  
+               if (hse_on == false)  
                {
                    V.Out_RCC += "\nRCC->CR |= RCC_CR_HSEON; // Enable HSE";
                    V.Out_RCC += "\nwhile ((RCC->CR & RCC_CR_HSERDY) == 0); {} //Wait for HSERDY = 1 (HSE is ready)";
-                      hweset=true;
+                      hse_on=true;
                }
                if (pren == false)
                {
@@ -432,11 +432,11 @@ namespace Wiz_ARM
                 if (cb_rcc_pllsrc.SelectedIndex == 1)
                 {
                     // Skipped when the PLL2/PLL3 block above has already emitted the HSE start-up.
-                    if (hweset == false)  
+                    if (hse_on == false)  
                     {
                         V.Out_RCC += "\nRCC->CR |= RCC_CR_HSEON; // Enable HSE";
                         V.Out_RCC += "\nwhile ((RCC->CR & RCC_CR_HSERDY) == 0); {} //Wait for HSERDY = 1 (HSE is ready)";
-                        hweset=true;
+                        hse_on=true;
                     }
                     V.Out_RCC += "\n    //  делитель HSE PREDIV1";
                     // PREDIV1 uses the same index-to-divisor rule as PREDIV2: index i divides by i
@@ -562,11 +562,11 @@ namespace Wiz_ARM
                 }
                 else
                 {
-                    if (hweset == false)  
+                    if (hse_on == false)  
                     {
                         V.Out_RCC += "\nRCC->CR |= RCC_CR_HSEON; // Enable HSE";
                         V.Out_RCC += "\nwhile ((RCC->CR & RCC_CR_HSERDY) == 0); {} //Wait for HSERDY = 1 (HSE is ready)";
-                        hweset=true;
+                        hse_on=true;
                     }
                     // Clearing PREDIV1SRC selects HSE as the PREDIV1 input; HSE has already been
                     // started on this path.

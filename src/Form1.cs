@@ -544,7 +544,7 @@ namespace Wiz_ARM
         /// Closes this form. Close first raises FormClosing, where a handler can cancel the close,
         /// and then FormClosed.
         /// </summary>
-        private void button1_Click(object sender, System.EventArgs e)
+        private void but_exit_Click(object sender, System.EventArgs e)
         {
             Close();
         }
