@@ -21,8 +21,8 @@ namespace Wiz_ARM
             int pll_div = 1;
             int pll2_mul = 1;
             int pll3_mul = 1;
-            int f_ethernet = 0;
-            int f_i2s = 0;
+            int f_pll2clk = 0;
+            int f_pll3clk = 0;
             
             // обнуление
             lbl_rcc_sysclkf.Text = "";
@@ -84,8 +84,8 @@ namespace Wiz_ARM
             {
                 // Both values stay 0 unless one of the two boxes is checked. Example: 25000000 × 8
                 // (index 0) with prediv2 index 4 (÷5) gives 40000000.
-                f_ethernet = f_input * pll2_mul / (cb_rcc_prediv2.SelectedIndex + 1);
-                f_i2s = f_input * pll3_mul / (cb_rcc_prediv2.SelectedIndex + 1);
+                f_pll2clk = f_input * pll2_mul / (cb_rcc_prediv2.SelectedIndex + 1);
+                f_pll3clk = f_input * pll3_mul / (cb_rcc_prediv2.SelectedIndex + 1);
             }
     	    //SYSCLK calculation
             if (!ch_HSEen.Checked && !ch_pllen.Checked)
@@ -164,7 +164,7 @@ namespace Wiz_ARM
             }
             if (cb_rcc_i2s2s.SelectedIndex == 1)
             {
-                // This value is double f_i2s. Example: 25000000 × 2 × 8 ÷ 5 = 80000000.
+                // This value is double f_pll3clk. Example: 25000000 × 2 × 8 ÷ 5 = 80000000.
                 lbl_rcc_i2s2f.Text = Convert.ToString(((f_input * 2 * pll3_mul) / (cb_rcc_prediv2.SelectedIndex + 1)) + " Гц");
             }
             if (cb_rcc_i2s3s.SelectedIndex == 1)
@@ -214,8 +214,8 @@ namespace Wiz_ARM
             }
             if ((cb_rcc_mco.SelectedIndex == 5) && (ch_rcc_pll2.Checked))
             {
-                // f_ethernet is 0 unless PLL2 or PLL3 was checked when it was computed above.
-                lbl_rcc_mcof.Text = (Convert.ToString(f_ethernet)) + " Гц";
+                // f_pll2clk is 0 unless PLL2 or PLL3 was checked when it was computed above.
+                lbl_rcc_mcof.Text = (Convert.ToString(f_pll2clk)) + " Гц";
             }
             if ((cb_rcc_mco.SelectedIndex == 5) && (!ch_rcc_pll2.Checked))
             {
@@ -223,8 +223,8 @@ namespace Wiz_ARM
             }
             if ((cb_rcc_mco.SelectedIndex == 6) && (ch_rcc_pll3.Checked))
             {
-                // PLL3 divided by 2 reuses f_i2s. Example: 40000000 gives 20000000.
-                lbl_rcc_mcof.Text = (Convert.ToString(f_i2s / 2)) + " Гц";
+                // PLL3 divided by 2. Example: 40000000 gives 20000000.
+                lbl_rcc_mcof.Text = (Convert.ToString(f_pll3clk / 2)) + " Гц";
             }
             if ((cb_rcc_mco.SelectedIndex == 6) && (!ch_rcc_pll3.Checked))
             {
@@ -242,8 +242,8 @@ namespace Wiz_ARM
             }
             if ((cb_rcc_mco.SelectedIndex == 8) && (ch_rcc_pll3.Checked))
             {
-                // The same f_i2s value as index 6, but without the halving.
-                lbl_rcc_mcof.Text = (Convert.ToString(f_i2s)) + " Гц";
+                // The same f_pll3clk value as index 6, but without the halving.
+                lbl_rcc_mcof.Text = (Convert.ToString(f_pll3clk)) + " Гц";
             }
             if ((cb_rcc_mco.SelectedIndex == 8) && (!ch_rcc_pll3.Checked))
             {
