@@ -15,7 +15,7 @@ namespace Wiz_ARM
 {
     public partial class Form1 : System.Windows.Forms.Form
     {
-        #region Секция Peripheral_F1X
+        #region Секция RCC_F107
         /// <summary>
         /// Reads f_sysclk and each combo box's SelectedIndex as they are at call time, so it must
         /// run after those values reflect the user's latest choices. No switch has a default case,
